@@ -1,0 +1,45 @@
+using System;
+using System.Net.Http;
+using DalnoZa.Data.Sql;
+using DalnoZa.Services;
+using DalnoZa.Utilities;
+
+namespace DalnoZa.Data.Http
+{
+    /// <summary>
+    /// GET query for who an entity is booked for on a given date.
+    /// </summary>
+    public class EntityBookedForQuery : AuthenticatedApiCall<EntityBookedForQuery.ResponseModel>
+    {
+        public DateTime bookingDate { get; set; }
+        public int EntityTypeId { get; set; }
+        public int EntityId { get; set; }
+
+        /// <summary>
+        /// The debug text uses dashes while the query string uses spaces; only the query format
+        /// reaches the server.
+        /// </summary>
+        public override string DebugDescription => $"(bookingDate:{bookingDate.ToString("dd-MMM-yyyy")},entitytype:{EntityTypeId}, entity:{EntityId})";
+
+        protected override HttpRequestMessage CreateRequestMessage()
+        {
+            HttpQSCollection collection = new HttpQSCollection()
+            {
+                { "bookingDate", bookingDate.ToString("dd MMM yyyy") },
+                { "entityTypeId", EntityTypeId.ToString("D") },
+                { "entityId", EntityId.ToString("D") }
+            };
+            var uri = GetUri($"dalnoza2/EntityBookedFor.ashx?{collection}");
+            var request = new HttpRequestMessage(HttpMethod.Get, uri);
+            return request;
+        }
+
+        #region Models
+
+        public class ResponseModel
+        {
+            public string BookedFor { get; set; }
+        }
+        #endregion
+    }
+}

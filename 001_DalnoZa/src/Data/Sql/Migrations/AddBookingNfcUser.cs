@@ -1,0 +1,1086 @@
+using System;
+using DalnoZa.Data.Sql;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Metadata;
+
+namespace DalnoZa.Data.Sql.Migrations
+{
+    /// <summary>
+    /// The DbContext attribute ties this migration to DaldeVik, so the tooling applies it only
+    /// to that context's database. The Migration id begins with a timestamp, and EF Core orders
+    /// migrations by that id, so renaming it changes where this step runs in the sequence.
+    /// </summary>
+    [DbContext(typeof(DaldeVik))]
+    [Migration("20190524164310_AddBookingNfcUser")]
+    public class AddBookingNfcUser : Migration
+    {
+        /// <summary>
+        /// Adds one table holding a single int key and nothing else, so a row records only that a
+        /// given id exists. The column is non-nullable and is the primary key, so a duplicate id is
+        /// rejected by the database.
+        /// </summary>
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // The key column has no identity or generation annotation, matching the model below.
+            // Every insert must therefore supply the id itself.
+            migrationBuilder.CreateTable(
+                name: "BookingNfcUsers",
+                columns: table => new
+                {
+                    Id = table.Column<int>(nullable: false)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_BookingNfcUsers", x => x.Id);
+                });
+        }
+
+        /// <summary>
+        /// Rollback drops the whole table, so any rows recorded in it are lost. Up can recreate the
+        /// table but not its rows.
+        /// </summary>
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropTable(
+                name: "BookingNfcUsers");
+        }
+
+        /// <summary>
+        /// This is the snapshot of the full model as it stands after this step. EF Core compares
+        /// against it when it generates the next migration, so hand edits here that do not match
+        /// the entity classes produce wrong diffs later.
+        /// </summary>
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+            // The ProductVersion annotation records the EF Core tooling that produced this
+            // snapshot. It is metadata and has no effect on the schema.
+            modelBuilder
+                .HasAnnotation("ProductVersion", "2.2.4-servicing-10062");
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Area", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<string>("DeskFloorPlanUrl");
+
+                    b.Property<int>("DisplayOrder");
+
+                    b.Property<string>("Name");
+
+                    b.Property<bool>("RestrictedForUser");
+
+                    b.Property<string>("RoomFloorPlanUrl");
+
+                    b.Property<int?>("SiteId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("SiteId");
+
+                    b.ToTable("Areas");
+                });
+
+            // All booking kinds share this one Bookings table: table-per-hierarchy with
+            // ServiceType as the discriminator. Columns that belong to the subclasses, such as
+            // DeskId or Title, also live here.
+            modelBuilder.Entity("DalnoZa.Data.Sql.Booking", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int?>("BookedOnBehalfOfUserId");
+
+                    b.Property<int?>("BookedOnBehalfOfVisitorId");
+
+                    b.Property<int?>("BookingTypeId");
+
+                    b.Property<int?>("ColorId");
+
+                    b.Property<string>("CostCode");
+
+                    b.Property<int?>("CreatedByUserId");
+
+                    b.Property<int?>("DivisionId");
+
+                    b.Property<DateTime>("FromUtc");
+
+                    b.Property<bool>("IsPrivate");
+
+                    b.Property<string>("Notes");
+
+                    b.Property<string>("ProjectCode");
+
+                    b.Property<int?>("RepeatParentId");
+
+                    b.Property<int>("ServiceType");
+
+                    b.Property<DateTime>("ToUtc");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("BookedOnBehalfOfUserId");
+
+                    b.HasIndex("BookedOnBehalfOfVisitorId");
+
+                    b.HasIndex("BookingTypeId");
+
+                    b.HasIndex("ColorId");
+
+                    b.HasIndex("CreatedByUserId");
+
+                    b.HasIndex("DivisionId");
+
+                    b.ToTable("Bookings");
+
+                    // The int discriminator values are set on each subclass below: RoomBooking is
+                    // 1, DeskBooking is 2 and ParkingSpaceBooking is 6. A row whose ServiceType
+                    // matches none of these cannot be turned into an entity, so changing a value
+                    // breaks rows already stored.
+                    b.HasDiscriminator<int>("ServiceType");
+                });
+
+            // This entity has a key only, with no relationships in this model. Nothing in the
+            // schema links its Id to Bookings, so keeping the two consistent is left to the code
+            // that writes the rows.
+            modelBuilder.Entity("DalnoZa.Data.Sql.BookingNfcUser", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("BookingNfcUsers");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.BookingType", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int>("DisplayOrder");
+
+                    b.Property<bool>("IsDefault");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("SiteId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("SiteId");
+
+                    b.ToTable("BookingTypes");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Color", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<string>("Description");
+
+                    b.Property<int>("DisplayOrder");
+
+                    b.Property<string>("Value");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("Colors");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Currency", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<string>("Code");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("Symbol");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("Currencies");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Desk", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int?>("AreaId");
+
+                    b.Property<string>("Description");
+
+                    b.Property<int>("DisplayOrder");
+
+                    b.Property<int>("FloorplanPosSize");
+
+                    b.Property<int>("FloorplanPosX");
+
+                    b.Property<int>("FloorplanPosY");
+
+                    b.Property<bool>("HasDisabledAccess");
+
+                    b.Property<bool>("HasNetwork");
+
+                    b.Property<bool>("HasPC");
+
+                    b.Property<string>("ImageUrl");
+
+                    b.Property<string>("Name");
+
+                    b.Property<bool>("RestrictedForUser");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("AreaId");
+
+                    b.ToTable("Desks");
+                });
+
+            // The Id of DeskNfcUser is also its foreign key to Desk (see the relationship further
+            // down). That makes it a one-to-one extension row that must use the same id as an
+            // existing desk.
+            modelBuilder.Entity("DalnoZa.Data.Sql.DeskNfcUser", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<bool>("RestrictedForUser");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("DeskNfcUsers");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.DeskResource", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int>("DeskId");
+
+                    b.Property<string>("Detail");
+
+                    b.Property<int?>("ResourceTypeId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DeskId");
+
+                    b.HasIndex("ResourceTypeId");
+
+                    b.ToTable("DeskResources");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Division", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<string>("Name");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("Divisions");
+                });
+
+            // ETag is keyed by the Entity string, so each entity name holds at most one stored
+            // value, and writing it again overwrites the old one.
+            modelBuilder.Entity("DalnoZa.Data.Sql.ETag", b =>
+                {
+                    b.Property<string>("Entity");
+
+                    b.Property<string>("Value");
+
+                    b.HasKey("Entity");
+
+                    b.ToTable("ETags");
+                });
+
+            // Floor uses a string key rather than an int. Since no value generation is set, the id
+            // must always be supplied.
+            modelBuilder.Entity("DalnoZa.Data.Sql.Floor", b =>
+                {
+                    b.Property<string>("Id");
+
+                    b.Property<int>("AutoResetSecs");
+
+                    b.Property<bool>("CanChangeArea");
+
+                    b.Property<int>("DefaultAreaId");
+
+                    b.Property<int>("DeskFloorplanPosSize");
+
+                    b.Property<int>("DeskFloorplanPosX");
+
+                    b.Property<int>("DeskFloorplanPosY");
+
+                    b.Property<string>("ETag");
+
+                    b.Property<string>("LogoFileName");
+
+                    b.Property<string>("Name");
+
+                    b.Property<bool>("NfcEnabled");
+
+                    b.Property<bool>("NfcOnly");
+
+                    b.Property<int>("PollingRateSecs");
+
+                    b.Property<int>("RoomFloorplanPosSize");
+
+                    b.Property<int>("RoomFloorplanPosX");
+
+                    b.Property<int>("RoomFloorplanPosY");
+
+                    b.Property<bool>("ShowDesks");
+
+                    b.Property<bool>("ShowRooms");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("Floors");
+                });
+
+            // The Id of Myself doubles as the foreign key to User (see below). The row can only
+            // exist for a user that is already stored, and it goes away with that user.
+            modelBuilder.Entity("DalnoZa.Data.Sql.Myself", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<string>("Company");
+
+                    b.Property<string>("DefaultCostCode");
+
+                    b.Property<string>("DefaultProjectCode");
+
+                    b.Property<int>("DefaultSiteId");
+
+                    b.Property<string>("Department");
+
+                    b.Property<string>("Division");
+
+                    b.Property<string>("ETag");
+
+                    b.Property<bool>("IsCbAdmin");
+
+                    b.Property<bool>("IsDeviceAdmin");
+
+                    b.Property<bool>("IsGlobalDeviceAdmin");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("Myself");
+                });
+
+            // The NfcUser key is a string and has no relationship to User or to the int-keyed
+            // tables. Its ids are a separate space from User ids.
+            modelBuilder.Entity("DalnoZa.Data.Sql.NfcUser", b =>
+                {
+                    b.Property<string>("Id");
+
+                    b.Property<string>("FirstName");
+
+                    b.Property<string>("LastName");
+
+                    b.Property<DateTime>("ValidatedAtUtc");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("NfcUsers");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.ParkingArea", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int>("DisplayOrder");
+
+                    b.Property<string>("Name");
+
+                    b.Property<bool>("RestrictedForUser");
+
+                    b.Property<int?>("SiteId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("SiteId");
+
+                    b.ToTable("ParkingAreas");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.ParkingSpace", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int>("DisplayOrder");
+
+                    b.Property<bool>("HasDisabledAccess");
+
+                    b.Property<bool>("HasElectricCharging");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("ParkingAreaId");
+
+                    b.Property<bool>("RestrictedForUser");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ParkingAreaId");
+
+                    b.ToTable("ParkingSpaces");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Portal", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int>("DefaultSiteId");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("Style");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("Portals");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.ResourceType", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int>("DisplayOrder");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("SiteId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("SiteId");
+
+                    b.ToTable("ResourceTypes");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Room", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int?>("AreaId");
+
+                    b.Property<int>("Capacity");
+
+                    b.Property<string>("Description");
+
+                    b.Property<int>("DisplayOrder");
+
+                    b.Property<int>("FloorplanPosSize");
+
+                    b.Property<int>("FloorplanPosX");
+
+                    b.Property<int>("FloorplanPosY");
+
+                    b.Property<bool>("HasDisabledAccess");
+
+                    b.Property<bool>("HasProjector");
+
+                    b.Property<bool>("HasVideoConference");
+
+                    b.Property<string>("ImageUrl");
+
+                    b.Property<string>("Name");
+
+                    b.Property<bool>("RestrictedForUser");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("AreaId");
+
+                    b.ToTable("Rooms");
+                });
+
+            // RoomNfcUser shares its key with Room, the same way DeskNfcUser shares its key with
+            // Desk.
+            modelBuilder.Entity("DalnoZa.Data.Sql.RoomNfcUser", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<bool>("RestrictedForUser");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("RoomNfcUsers");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.RoomResource", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<string>("Detail");
+
+                    b.Property<int?>("ResourceTypeId");
+
+                    b.Property<int>("RoomId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ResourceTypeId");
+
+                    b.HasIndex("RoomId");
+
+                    b.ToTable("RoomResources");
+                });
+
+            // The composite key (SiteId, ServiceType) allows at most one service-hours row per
+            // site and service kind. Adding a second row for the same pair fails.
+            modelBuilder.Entity("DalnoZa.Data.Sql.ServiceInfo", b =>
+                {
+                    b.Property<int>("SiteId");
+
+                    b.Property<int>("ServiceType");
+
+                    // The notice-period fields are nullable, so a null means no value was set.
+                    // Code that reads them has to handle null rather than treat it as zero.
+                    b.Property<int?>("CustomMaxNoticePeriodMonths");
+
+                    b.Property<bool>("Friday");
+
+                    // Each weekday has a bool flag plus Start and End times. The times are
+                    // non-nullable and so are always stored, even when the flag is false.
+                    b.Property<TimeSpan>("FridayEnd");
+
+                    b.Property<TimeSpan>("FridayStart");
+
+                    b.Property<int?>("MaxNoticePeriod");
+
+                    b.Property<int?>("MaxNoticeValue");
+
+                    b.Property<int?>("MinNoticeDays");
+
+                    b.Property<TimeSpan?>("MinNoticeTime");
+
+                    b.Property<bool>("Monday");
+
+                    b.Property<TimeSpan>("MondayEnd");
+
+                    b.Property<TimeSpan>("MondayStart");
+
+                    b.Property<bool>("Saturday");
+
+                    b.Property<TimeSpan>("SaturdayEnd");
+
+                    b.Property<TimeSpan>("SaturdayStart");
+
+                    b.Property<bool>("Sunday");
+
+                    b.Property<TimeSpan>("SundayEnd");
+
+                    b.Property<TimeSpan>("SundayStart");
+
+                    b.Property<bool>("Thursday");
+
+                    b.Property<TimeSpan>("ThursdayEnd");
+
+                    b.Property<TimeSpan>("ThursdayStart");
+
+                    b.Property<bool>("Tuesday");
+
+                    b.Property<TimeSpan>("TuesdayEnd");
+
+                    b.Property<TimeSpan>("TuesdayStart");
+
+                    b.Property<bool>("UseCustomMaxNoticePeriod");
+
+                    b.Property<bool>("Wednesday");
+
+                    b.Property<TimeSpan>("WednesdayEnd");
+
+                    b.Property<TimeSpan>("WednesdayStart");
+
+                    b.HasKey("SiteId", "ServiceType");
+
+                    b.ToTable("ServiceInfos");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Site", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<string>("Name");
+
+                    b.Property<bool>("ServiceDesk");
+
+                    b.Property<bool>("ServiceParking");
+
+                    b.Property<bool>("ServiceRoom");
+
+                    b.Property<int?>("SiteGroupId");
+
+                    b.Property<bool>("SyncDetails");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("SiteGroupId");
+
+                    b.ToTable("Sites");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.SiteDetail", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int?>("CurrencyId");
+
+                    b.Property<string>("ETag");
+
+                    b.Property<bool>("SettingBookingTypeDisplay");
+
+                    b.Property<bool>("SettingBookingTypeMandatory");
+
+                    b.Property<bool>("SettingCostCodeDisplay");
+
+                    b.Property<bool>("SettingCostCodeDisplayDesks");
+
+                    b.Property<bool>("SettingCostCodeDisplayParking");
+
+                    b.Property<bool>("SettingCostCodeDisplayRooms");
+
+                    b.Property<bool>("SettingCostCodeMandatory");
+
+                    b.Property<bool>("SettingCostCodeMandatoryDesks");
+
+                    b.Property<bool>("SettingCostCodeMandatoryParking");
+
+                    b.Property<bool>("SettingCostCodeMandatoryRooms");
+
+                    b.Property<string>("SettingCostCodeText");
+
+                    b.Property<bool>("SettingDivisionDisplayDesks");
+
+                    b.Property<bool>("SettingDivisionDisplayParking");
+
+                    b.Property<bool>("SettingDivisionDisplayRooms");
+
+                    b.Property<bool>("SettingDivisionMandatoryDesks");
+
+                    b.Property<bool>("SettingDivisionMandatoryParking");
+
+                    b.Property<bool>("SettingDivisionMandatoryRooms");
+
+                    b.Property<bool>("SettingHidePrivate");
+
+                    b.Property<bool>("SettingManualColorBands");
+
+                    b.Property<bool>("SettingMeetingTitleMandatory");
+
+                    b.Property<bool>("SettingProjectCodeDisplay");
+
+                    b.Property<bool>("SettingProjectCodeMandatory");
+
+                    b.Property<bool>("SettingRoomAttendeesDefaultToOne");
+
+                    b.Property<bool>("SettingShowDisabledDesks");
+
+                    b.Property<bool>("SettingShowDisabledParkingSpaces");
+
+                    b.Property<bool>("SettingShowDisabledRooms");
+
+                    b.Property<bool>("SettingShowElectricCharging");
+
+                    b.Property<bool>("SettingVehicleRegMandatory");
+
+                    b.Property<int?>("TimeZoneId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("CurrencyId");
+
+                    b.HasIndex("TimeZoneId");
+
+                    b.ToTable("SiteDetails");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.SiteGroup", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("PortalId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("PortalId");
+
+                    b.ToTable("SiteGroups");
+                });
+
+            // SyncHistory is the only entity in this model whose key is generated on add. Every
+            // other int key here is expected to be supplied by the code that inserts the row.
+            modelBuilder.Entity("DalnoZa.Data.Sql.SyncHistory", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<DateTime>("At");
+
+                    b.Property<string>("SyncResult");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("SyncHistories");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.TimeZone", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<string>("IanaName");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("TimeZones");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Unavailability", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int>("EntityId");
+
+                    // The _DateOnly suffix is only a naming convention. The columns are full
+                    // DateTime values, so any time part is stored unless the writer strips it.
+                    b.Property<DateTime>("From_DateOnly");
+
+                    b.Property<int>("ServiceType");
+
+                    b.Property<int>("SiteId");
+
+                    b.Property<DateTime>("To_DateOnly");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("SiteId");
+
+                    b.ToTable("UnavailabilityItems");
+                });
+
+            // Unlike Unavailability, this variant has no SiteId and no foreign key, so nothing
+            // removes its rows when a site is deleted.
+            modelBuilder.Entity("DalnoZa.Data.Sql.UnavailabilityNfcUser", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int>("EntityId");
+
+                    b.Property<DateTime>("From_DateOnly");
+
+                    b.Property<int>("ServiceType");
+
+                    b.Property<DateTime>("To_DateOnly");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("UnavailabilityItemsNfcUsers");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.User", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<string>("ETag");
+
+                    b.Property<string>("Email");
+
+                    b.Property<string>("FirstName");
+
+                    b.Property<string>("ImageCacheLocation");
+
+                    b.Property<string>("ImageETag");
+
+                    b.Property<string>("ImageSourceUri");
+
+                    b.Property<bool>("IsImageDownloaded");
+
+                    b.Property<string>("LastName");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("Users");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Visitor", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<string>("ETag");
+
+                    b.Property<string>("FirstName");
+
+                    b.Property<string>("LastName");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("Visitors");
+                });
+
+            // DeskBooking adds its columns to the shared Bookings table. Those columns must stay
+            // nullable in the database because room and parking rows leave them empty.
+            modelBuilder.Entity("DalnoZa.Data.Sql.DeskBooking", b =>
+                {
+                    b.HasBaseType("DalnoZa.Data.Sql.Booking");
+
+                    b.Property<int?>("DeskId");
+
+                    b.Property<string>("DisplayName");
+
+                    b.HasIndex("DeskId");
+
+                    b.HasDiscriminator().HasValue(2);
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.ParkingSpaceBooking", b =>
+                {
+                    b.HasBaseType("DalnoZa.Data.Sql.Booking");
+
+                    b.Property<int?>("ParkingSpaceId");
+
+                    b.Property<string>("VehicleMake");
+
+                    b.Property<string>("VehicleModel");
+
+                    b.Property<string>("VehicleReg");
+
+                    b.HasIndex("ParkingSpaceId");
+
+                    b.HasDiscriminator().HasValue(6);
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.RoomBooking", b =>
+                {
+                    b.HasBaseType("DalnoZa.Data.Sql.Booking");
+
+                    // Attendees is a non-nullable int on a TPH subclass. Rows of the other booking
+                    // kinds still need a value in the shared column.
+                    b.Property<int>("Attendees");
+
+                    b.Property<int?>("RoomId");
+
+                    b.Property<string>("Title");
+
+                    b.HasIndex("RoomId");
+
+                    b.HasDiscriminator().HasValue(1);
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Area", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.Site", "Site")
+                        .WithMany("Areas")
+                        .HasForeignKey("SiteId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Booking", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.User", "BookedOnBehalfOfUser")
+                        .WithMany()
+                        .HasForeignKey("BookedOnBehalfOfUserId");
+
+                    b.HasOne("DalnoZa.Data.Sql.Visitor", "BookedOnBehalfOfVisitor")
+                        .WithMany()
+                        .HasForeignKey("BookedOnBehalfOfVisitorId");
+
+                    b.HasOne("DalnoZa.Data.Sql.BookingType", "BookingType")
+                        .WithMany()
+                        .HasForeignKey("BookingTypeId");
+
+                    b.HasOne("DalnoZa.Data.Sql.Color", "Color")
+                        .WithMany()
+                        .HasForeignKey("ColorId");
+
+                    b.HasOne("DalnoZa.Data.Sql.User", "CreatedByUser")
+                        .WithMany()
+                        .HasForeignKey("CreatedByUserId");
+
+                    b.HasOne("DalnoZa.Data.Sql.Division", "Division")
+                        .WithMany()
+                        .HasForeignKey("DivisionId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.BookingType", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.Site", "Site")
+                        .WithMany()
+                        .HasForeignKey("SiteId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Desk", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.Area", "Area")
+                        .WithMany("Desks")
+                        .HasForeignKey("AreaId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.DeskNfcUser", b =>
+                {
+                    // This one-to-one relationship uses DeskNfcUser.Id as the foreign key.
+                    // Deleting a desk cascades and also deletes its NfcUser row.
+                    b.HasOne("DalnoZa.Data.Sql.Desk", "Desk")
+                        .WithOne("NfcUser")
+                        .HasForeignKey("DalnoZa.Data.Sql.DeskNfcUser", "Id")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.DeskResource", b =>
+                {
+                    // Resources are owned by their desk: DeskId is required and deletes cascade.
+                    // The ResourceType link below is optional and has no cascade set.
+                    b.HasOne("DalnoZa.Data.Sql.Desk", "Desk")
+                        .WithMany("DeskResources")
+                        .HasForeignKey("DeskId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("DalnoZa.Data.Sql.ResourceType", "ResourceType")
+                        .WithMany()
+                        .HasForeignKey("ResourceTypeId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Myself", b =>
+                {
+                    // Myself.Id points at User with cascade delete, so removing that user also
+                    // removes the Myself row.
+                    b.HasOne("DalnoZa.Data.Sql.User", "User")
+                        .WithMany()
+                        .HasForeignKey("Id")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.ParkingArea", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.Site", "Site")
+                        .WithMany("ParkingAreas")
+                        .HasForeignKey("SiteId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.ParkingSpace", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.ParkingArea", "ParkingArea")
+                        .WithMany("ParkingSpaces")
+                        .HasForeignKey("ParkingAreaId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.ResourceType", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.Site", "Site")
+                        .WithMany("ResourceTypes")
+                        .HasForeignKey("SiteId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Room", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.Area", "Area")
+                        .WithMany("Rooms")
+                        .HasForeignKey("AreaId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.RoomNfcUser", b =>
+                {
+                    // Deleting a room cascades to its RoomNfcUser row, which shares the room's id.
+                    b.HasOne("DalnoZa.Data.Sql.Room", "Room")
+                        .WithOne("NfcUser")
+                        .HasForeignKey("DalnoZa.Data.Sql.RoomNfcUser", "Id")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.RoomResource", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.ResourceType", "ResourceType")
+                        .WithMany()
+                        .HasForeignKey("ResourceTypeId");
+
+                    b.HasOne("DalnoZa.Data.Sql.Room", "Room")
+                        .WithMany("RoomResources")
+                        .HasForeignKey("RoomId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.ServiceInfo", b =>
+                {
+                    // Service-hours rows cascade with their site. Removing a site therefore clears
+                    // all of its (SiteId, ServiceType) rows.
+                    b.HasOne("DalnoZa.Data.Sql.Site", "Site")
+                        .WithMany("ServiceInfos")
+                        .HasForeignKey("SiteId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Site", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.SiteGroup", "SiteGroup")
+                        .WithMany("Sites")
+                        .HasForeignKey("SiteGroupId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.SiteDetail", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.Currency", "Currency")
+                        .WithMany()
+                        .HasForeignKey("CurrencyId");
+
+                    // SiteDetail shares its primary key with Site, one-to-one, and is deleted
+                    // along with the site. A detail row can only be inserted once its site exists.
+                    b.HasOne("DalnoZa.Data.Sql.Site", "Site")
+                        .WithOne("SiteDetail")
+                        .HasForeignKey("DalnoZa.Data.Sql.SiteDetail", "Id")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("DalnoZa.Data.Sql.TimeZone", "TimeZone")
+                        .WithMany()
+                        .HasForeignKey("TimeZoneId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.SiteGroup", b =>
+                {
+                    // PortalId is required and cascades. Deleting a portal removes its site
+                    // groups, while the Sites rows only hold an optional SiteGroupId.
+                    b.HasOne("DalnoZa.Data.Sql.Portal", "Portal")
+                        .WithMany("SiteGroups")
+                        .HasForeignKey("PortalId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Unavailability", b =>
+                {
+                    // Unavailability items cascade with their site, whereas the NfcUser variant
+                    // has no such link.
+                    b.HasOne("DalnoZa.Data.Sql.Site", "Site")
+                        .WithMany("UnavailabilityItems")
+                        .HasForeignKey("SiteId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            // Typed bookings reference their desk, space or room through optional keys with no
+            // cascade configured. A booking row is not removed by these relationships when the
+            // resource is deleted.
+            modelBuilder.Entity("DalnoZa.Data.Sql.DeskBooking", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.Desk", "Desk")
+                        .WithMany()
+                        .HasForeignKey("DeskId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.ParkingSpaceBooking", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.ParkingSpace", "ParkingSpace")
+                        .WithMany()
+                        .HasForeignKey("ParkingSpaceId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.RoomBooking", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.Room", "Room")
+                        .WithMany()
+                        .HasForeignKey("RoomId");
+                });
+#pragma warning restore 612, 618
+        }
+    }
+}

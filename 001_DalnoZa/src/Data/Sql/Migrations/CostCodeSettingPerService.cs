@@ -1,0 +1,1005 @@
+using System;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace DalnoZa.Data.Sql.Migrations
+{
+    /// <summary>
+    /// This attribute ties the migration to DaldeVik, and the Migration attribute's id sets
+    /// where it falls in the order of applied migrations. Renaming the id makes it count as a
+    /// different migration on devices that have already applied this one.
+    /// </summary>
+    [DbContext(typeof(DaldeVik))]
+    [Migration("20190430084002_CostCodeSettingPerService")]
+    public class CostCodeSettingPerService : Migration
+    {
+        /// <summary>
+        /// Adds six per-service cost code flags to SiteDetails and then drops every cached site
+        /// detail ETag. The older SettingCostCodeDisplay and SettingCostCodeMandatory columns are
+        /// neither changed nor removed here, and they remain in the target model.
+        /// </summary>
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // Each new flag is non-nullable with a default of false, so rows already in
+            // SiteDetails get a value when the column is added. Until the site details are fetched
+            // again, every site reads as neither showing nor requiring a cost code for desks,
+            // rooms or parking.
+            migrationBuilder.AddColumn<bool>(
+                name: "SettingCostCodeDisplayDesks",
+                table: "SiteDetails",
+                nullable: false,
+                defaultValue: false);
+
+            migrationBuilder.AddColumn<bool>(
+                name: "SettingCostCodeDisplayParking",
+                table: "SiteDetails",
+                nullable: false,
+                defaultValue: false);
+
+            migrationBuilder.AddColumn<bool>(
+                name: "SettingCostCodeDisplayRooms",
+                table: "SiteDetails",
+                nullable: false,
+                defaultValue: false);
+
+            // The mandatory flags are stored apart from the display flags, so one service type can
+            // carry a different pair of values from another. Whatever meaning a combination such
+            // as mandatory without display has is left to the code that reads these columns.
+            migrationBuilder.AddColumn<bool>(
+                name: "SettingCostCodeMandatoryDesks",
+                table: "SiteDetails",
+                nullable: false,
+                defaultValue: false);
+
+            migrationBuilder.AddColumn<bool>(
+                name: "SettingCostCodeMandatoryParking",
+                table: "SiteDetails",
+                nullable: false,
+                defaultValue: false);
+
+            migrationBuilder.AddColumn<bool>(
+                name: "SettingCostCodeMandatoryRooms",
+                table: "SiteDetails",
+                nullable: false,
+                defaultValue: false);
+
+            // Clearing ETag on every cached site detail row means the next sync holds no validator
+            // for it and fetches each site afresh. Without this, a conditional request could
+            // return not-modified and the six new columns would keep the false defaults set above
+            // instead of the site's real settings. It runs after the columns are added, so the
+            // refetched values have somewhere to land.
+            migrationBuilder.Sql("UPDATE SiteDetails SET ETag = NULL;");
+        }
+
+        /// <summary>
+        /// Reverses Up by dropping the six per-service columns, and their values are lost. The ETag
+        /// values cleared by Up are not restored, so after a rollback site details are still
+        /// fetched again on the next sync.
+        /// </summary>
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "SettingCostCodeDisplayDesks",
+                table: "SiteDetails");
+
+            migrationBuilder.DropColumn(
+                name: "SettingCostCodeDisplayParking",
+                table: "SiteDetails");
+
+            migrationBuilder.DropColumn(
+                name: "SettingCostCodeDisplayRooms",
+                table: "SiteDetails");
+
+            migrationBuilder.DropColumn(
+                name: "SettingCostCodeMandatoryDesks",
+                table: "SiteDetails");
+
+            migrationBuilder.DropColumn(
+                name: "SettingCostCodeMandatoryParking",
+                table: "SiteDetails");
+
+            migrationBuilder.DropColumn(
+                name: "SettingCostCodeMandatoryRooms",
+                table: "SiteDetails");
+        }
+
+        /// <summary>
+        /// The snapshot of the full model as it stands after this migration. Later migrations are
+        /// diffed against it, so it has to match the entity classes at this point, including the
+        /// six new SiteDetail properties.
+        /// </summary>
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+            modelBuilder
+                .HasAnnotation("ProductVersion", "2.2.4-servicing-10062");
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Area", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<string>("DeskFloorPlanUrl");
+
+                    b.Property<int>("DisplayOrder");
+
+                    b.Property<string>("Name");
+
+                    b.Property<bool>("RestrictedForUser");
+
+                    b.Property<string>("RoomFloorPlanUrl");
+
+                    b.Property<int?>("SiteId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("SiteId");
+
+                    b.ToTable("Areas");
+                });
+
+            // Desk, room and parking bookings all live in the Bookings table as a single
+            // hierarchy. ServiceType serves as the discriminator and picks the subtype for each
+            // row.
+            modelBuilder.Entity("DalnoZa.Data.Sql.Booking", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int?>("BookedOnBehalfOfUserId");
+
+                    b.Property<int?>("BookedOnBehalfOfVisitorId");
+
+                    b.Property<int?>("BookingTypeId");
+
+                    b.Property<int?>("ColorId");
+
+                    b.Property<string>("CostCode");
+
+                    b.Property<int?>("CreatedByUserId");
+
+                    b.Property<DateTime>("FromUtc");
+
+                    b.Property<bool>("IsPrivate");
+
+                    b.Property<string>("Notes");
+
+                    b.Property<string>("ProjectCode");
+
+                    b.Property<int?>("RepeatParentId");
+
+                    b.Property<int>("ServiceType");
+
+                    b.Property<DateTime>("ToUtc");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("BookedOnBehalfOfUserId");
+
+                    b.HasIndex("BookedOnBehalfOfVisitorId");
+
+                    b.HasIndex("BookingTypeId");
+
+                    b.HasIndex("ColorId");
+
+                    b.HasIndex("CreatedByUserId");
+
+                    b.ToTable("Bookings");
+
+                    // The discriminator values are set on the subtypes: 1 for RoomBooking, 2 for
+                    // DeskBooking and 6 for ParkingSpaceBooking. A row holding any other
+                    // ServiceType value does not map to any of these subtypes.
+                    b.HasDiscriminator<int>("ServiceType");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.BookingType", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int>("DisplayOrder");
+
+                    b.Property<bool>("IsDefault");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("SiteId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("SiteId");
+
+                    b.ToTable("BookingTypes");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Color", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<string>("Description");
+
+                    b.Property<int>("DisplayOrder");
+
+                    b.Property<string>("Value");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("Colors");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Currency", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<string>("Code");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("Symbol");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("Currencies");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Desk", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int?>("AreaId");
+
+                    b.Property<string>("Description");
+
+                    b.Property<int>("DisplayOrder");
+
+                    b.Property<int>("FloorplanPosSize");
+
+                    b.Property<int>("FloorplanPosX");
+
+                    b.Property<int>("FloorplanPosY");
+
+                    b.Property<bool>("HasDisabledAccess");
+
+                    b.Property<bool>("HasNetwork");
+
+                    b.Property<bool>("HasPC");
+
+                    b.Property<string>("ImageUrl");
+
+                    b.Property<string>("Name");
+
+                    b.Property<bool>("RestrictedForUser");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("AreaId");
+
+                    b.ToTable("Desks");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.DeskResource", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int>("DeskId");
+
+                    b.Property<string>("Detail");
+
+                    b.Property<int?>("ResourceTypeId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("DeskId");
+
+                    b.HasIndex("ResourceTypeId");
+
+                    b.ToTable("DeskResources");
+                });
+
+            // ETags is keyed on the Entity string alone, so it holds one value per entity name.
+            // This table is separate from the per-row ETag columns.
+            modelBuilder.Entity("DalnoZa.Data.Sql.ETag", b =>
+                {
+                    b.Property<string>("Entity");
+
+                    b.Property<string>("Value");
+
+                    b.HasKey("Entity");
+
+                    b.ToTable("ETags");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Floor", b =>
+                {
+                    b.Property<string>("Id");
+
+                    b.Property<int>("AutoResetSecs");
+
+                    b.Property<bool>("CanChangeArea");
+
+                    b.Property<int>("DefaultAreaId");
+
+                    b.Property<int>("DeskFloorplanPosSize");
+
+                    b.Property<int>("DeskFloorplanPosX");
+
+                    b.Property<int>("DeskFloorplanPosY");
+
+                    b.Property<string>("ETag");
+
+                    b.Property<string>("LogoFileName");
+
+                    b.Property<bool>("NfcEnabled");
+
+                    b.Property<bool>("NfcOnly");
+
+                    b.Property<int>("PollingRateSecs");
+
+                    b.Property<int>("RoomFloorplanPosSize");
+
+                    b.Property<int>("RoomFloorplanPosX");
+
+                    b.Property<int>("RoomFloorplanPosY");
+
+                    b.Property<bool>("ShowDesks");
+
+                    b.Property<bool>("ShowRooms");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("Floors");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Myself", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<string>("Company");
+
+                    b.Property<string>("DefaultCostCode");
+
+                    b.Property<string>("DefaultProjectCode");
+
+                    b.Property<string>("Department");
+
+                    b.Property<string>("ETag");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("Myself");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.NfcUser", b =>
+                {
+                    b.Property<string>("Id");
+
+                    b.Property<string>("FirstName");
+
+                    b.Property<string>("LastName");
+
+                    b.Property<DateTime>("ValidatedAtUtc");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("NfcUsers");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.ParkingArea", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int>("DisplayOrder");
+
+                    b.Property<string>("Name");
+
+                    b.Property<bool>("RestrictedForUser");
+
+                    b.Property<int?>("SiteId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("SiteId");
+
+                    b.ToTable("ParkingAreas");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.ParkingSpace", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int>("DisplayOrder");
+
+                    b.Property<bool>("HasDisabledAccess");
+
+                    b.Property<bool>("HasElectricCharging");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("ParkingAreaId");
+
+                    b.Property<bool>("RestrictedForUser");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ParkingAreaId");
+
+                    b.ToTable("ParkingSpaces");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Portal", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int>("DefaultSiteId");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("Style");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("Portals");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.ResourceType", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int>("DisplayOrder");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int?>("SiteId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("SiteId");
+
+                    b.ToTable("ResourceTypes");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Room", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int?>("AreaId");
+
+                    b.Property<int>("Capacity");
+
+                    b.Property<string>("Description");
+
+                    b.Property<int>("DisplayOrder");
+
+                    b.Property<int>("FloorplanPosSize");
+
+                    b.Property<int>("FloorplanPosX");
+
+                    b.Property<int>("FloorplanPosY");
+
+                    b.Property<bool>("HasDisabledAccess");
+
+                    b.Property<bool>("HasProjector");
+
+                    b.Property<bool>("HasVideoConference");
+
+                    b.Property<string>("ImageUrl");
+
+                    b.Property<string>("Name");
+
+                    b.Property<bool>("RestrictedForUser");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("AreaId");
+
+                    b.ToTable("Rooms");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.RoomResource", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<string>("Detail");
+
+                    b.Property<int?>("ResourceTypeId");
+
+                    b.Property<int>("RoomId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("ResourceTypeId");
+
+                    b.HasIndex("RoomId");
+
+                    b.ToTable("RoomResources");
+                });
+
+            // ServiceInfo rows are keyed on both SiteId and ServiceType, so a site holds at most
+            // one row per service type. Those rows are removed when their site is removed.
+            modelBuilder.Entity("DalnoZa.Data.Sql.ServiceInfo", b =>
+                {
+                    b.Property<int>("SiteId");
+
+                    b.Property<int>("ServiceType");
+
+                    b.Property<int?>("CustomMaxNoticePeriodMonths");
+
+                    b.Property<bool>("Friday");
+
+                    b.Property<TimeSpan>("FridayEnd");
+
+                    b.Property<TimeSpan>("FridayStart");
+
+                    b.Property<int?>("MaxNoticePeriod");
+
+                    b.Property<int?>("MaxNoticeValue");
+
+                    b.Property<int?>("MinNoticeDays");
+
+                    b.Property<TimeSpan?>("MinNoticeTime");
+
+                    b.Property<bool>("Monday");
+
+                    b.Property<TimeSpan>("MondayEnd");
+
+                    b.Property<TimeSpan>("MondayStart");
+
+                    b.Property<bool>("Saturday");
+
+                    b.Property<TimeSpan>("SaturdayEnd");
+
+                    b.Property<TimeSpan>("SaturdayStart");
+
+                    b.Property<bool>("Sunday");
+
+                    b.Property<TimeSpan>("SundayEnd");
+
+                    b.Property<TimeSpan>("SundayStart");
+
+                    b.Property<bool>("Thursday");
+
+                    b.Property<TimeSpan>("ThursdayEnd");
+
+                    b.Property<TimeSpan>("ThursdayStart");
+
+                    b.Property<bool>("Tuesday");
+
+                    b.Property<TimeSpan>("TuesdayEnd");
+
+                    b.Property<TimeSpan>("TuesdayStart");
+
+                    b.Property<bool>("UseCustomMaxNoticePeriod");
+
+                    b.Property<bool>("Wednesday");
+
+                    b.Property<TimeSpan>("WednesdayEnd");
+
+                    b.Property<TimeSpan>("WednesdayStart");
+
+                    b.HasKey("SiteId", "ServiceType");
+
+                    b.ToTable("ServiceInfos");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Site", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<string>("Name");
+
+                    b.Property<bool>("ServiceDesk");
+
+                    b.Property<bool>("ServiceParking");
+
+                    b.Property<bool>("ServiceRoom");
+
+                    b.Property<int?>("SiteGroupId");
+
+                    b.Property<bool>("SyncDetails");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("SiteGroupId");
+
+                    b.ToTable("Sites");
+                });
+
+            // SiteDetail shares its key with Site. Its Id is also the foreign key to Site, so each
+            // site has at most one detail row, and that row is removed along with its site.
+            modelBuilder.Entity("DalnoZa.Data.Sql.SiteDetail", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int?>("CurrencyId");
+
+                    // This per-row ETag is the value that the Sql step in Up sets to null.
+                    b.Property<string>("ETag");
+
+                    b.Property<bool>("SettingBookingTypeDisplay");
+
+                    b.Property<bool>("SettingBookingTypeMandatory");
+
+                    // The single site-wide cost code flags remain next to the per-service ones, so
+                    // both sets of columns exist after this migration.
+                    b.Property<bool>("SettingCostCodeDisplay");
+
+                    // These six properties are the columns added by Up. They must stay in step
+                    // with its AddColumn calls and with the DropColumn calls in Down.
+                    b.Property<bool>("SettingCostCodeDisplayDesks");
+
+                    b.Property<bool>("SettingCostCodeDisplayParking");
+
+                    b.Property<bool>("SettingCostCodeDisplayRooms");
+
+                    b.Property<bool>("SettingCostCodeMandatory");
+
+                    b.Property<bool>("SettingCostCodeMandatoryDesks");
+
+                    b.Property<bool>("SettingCostCodeMandatoryParking");
+
+                    b.Property<bool>("SettingCostCodeMandatoryRooms");
+
+                    b.Property<string>("SettingCostCodeText");
+
+                    b.Property<bool>("SettingHidePrivate");
+
+                    b.Property<bool>("SettingManualColorBands");
+
+                    b.Property<bool>("SettingMeetingTitleMandatory");
+
+                    b.Property<bool>("SettingProjectCodeDisplay");
+
+                    b.Property<bool>("SettingProjectCodeMandatory");
+
+                    b.Property<bool>("SettingRoomAttendeesDefaultToOne");
+
+                    b.Property<bool>("SettingShowDisabledDesks");
+
+                    b.Property<bool>("SettingShowDisabledParkingSpaces");
+
+                    b.Property<bool>("SettingShowDisabledRooms");
+
+                    b.Property<bool>("SettingShowElectricCharging");
+
+                    b.Property<bool>("SettingVehicleRegMandatory");
+
+                    b.Property<int?>("TimeZoneId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("CurrencyId");
+
+                    b.HasIndex("TimeZoneId");
+
+                    b.ToTable("SiteDetails");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.SiteGroup", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<string>("Name");
+
+                    b.Property<int>("PortalId");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("PortalId");
+
+                    b.ToTable("SiteGroups");
+                });
+
+            // SyncHistory is the only entity here whose key is generated when a row is inserted.
+            // Every other integer key is expected to be filled in before the row is saved.
+            modelBuilder.Entity("DalnoZa.Data.Sql.SyncHistory", b =>
+                {
+                    b.Property<int>("Id")
+                        .ValueGeneratedOnAdd();
+
+                    b.Property<DateTime>("At");
+
+                    b.Property<string>("SyncResult");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("SyncHistories");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.TimeZone", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<string>("IanaName");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("TimeZones");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Unavailability", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int>("EntityId");
+
+                    b.Property<DateTime>("From_DateOnly");
+
+                    b.Property<int>("ServiceType");
+
+                    b.Property<int>("SiteId");
+
+                    b.Property<DateTime>("To_DateOnly");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("SiteId");
+
+                    b.ToTable("UnavailabilityItems");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.User", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<string>("ETag");
+
+                    b.Property<string>("Email");
+
+                    b.Property<string>("FirstName");
+
+                    b.Property<string>("ImageCacheLocation");
+
+                    b.Property<string>("ImageETag");
+
+                    b.Property<string>("ImageSourceUri");
+
+                    b.Property<bool>("IsImageDownloaded");
+
+                    b.Property<string>("LastName");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("Users");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Visitor", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<string>("ETag");
+
+                    b.Property<string>("FirstName");
+
+                    b.Property<string>("LastName");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("Visitors");
+                });
+
+            // Desk, parking and room bookings add their own nullable columns to the shared
+            // Bookings table. Each of these columns is empty on rows that belong to the other two
+            // types.
+            modelBuilder.Entity("DalnoZa.Data.Sql.DeskBooking", b =>
+                {
+                    b.HasBaseType("DalnoZa.Data.Sql.Booking");
+
+                    b.Property<int?>("DeskId");
+
+                    b.Property<string>("DisplayName");
+
+                    b.HasIndex("DeskId");
+
+                    b.HasDiscriminator().HasValue(2);
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.ParkingSpaceBooking", b =>
+                {
+                    b.HasBaseType("DalnoZa.Data.Sql.Booking");
+
+                    b.Property<int?>("ParkingSpaceId");
+
+                    b.Property<string>("VehicleMake");
+
+                    b.Property<string>("VehicleModel");
+
+                    b.Property<string>("VehicleReg");
+
+                    b.HasIndex("ParkingSpaceId");
+
+                    b.HasDiscriminator().HasValue(6);
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.RoomBooking", b =>
+                {
+                    b.HasBaseType("DalnoZa.Data.Sql.Booking");
+
+                    b.Property<int>("Attendees");
+
+                    b.Property<int?>("RoomId");
+
+                    b.Property<string>("Title");
+
+                    b.HasIndex("RoomId");
+
+                    b.HasDiscriminator().HasValue(1);
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Area", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.Site", "Site")
+                        .WithMany("Areas")
+                        .HasForeignKey("SiteId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Booking", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.User", "BookedOnBehalfOfUser")
+                        .WithMany()
+                        .HasForeignKey("BookedOnBehalfOfUserId");
+
+                    b.HasOne("DalnoZa.Data.Sql.Visitor", "BookedOnBehalfOfVisitor")
+                        .WithMany()
+                        .HasForeignKey("BookedOnBehalfOfVisitorId");
+
+                    b.HasOne("DalnoZa.Data.Sql.BookingType", "BookingType")
+                        .WithMany()
+                        .HasForeignKey("BookingTypeId");
+
+                    b.HasOne("DalnoZa.Data.Sql.Color", "Color")
+                        .WithMany()
+                        .HasForeignKey("ColorId");
+
+                    b.HasOne("DalnoZa.Data.Sql.User", "CreatedByUser")
+                        .WithMany()
+                        .HasForeignKey("CreatedByUserId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.BookingType", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.Site", "Site")
+                        .WithMany()
+                        .HasForeignKey("SiteId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Desk", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.Area", "Area")
+                        .WithMany("Desks")
+                        .HasForeignKey("AreaId");
+                });
+
+            // Desk resources are deleted with their desk, but a resource type can be removed
+            // without affecting the resources that reference it, because that link is optional.
+            modelBuilder.Entity("DalnoZa.Data.Sql.DeskResource", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.Desk", "Desk")
+                        .WithMany("DeskResources")
+                        .HasForeignKey("DeskId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("DalnoZa.Data.Sql.ResourceType", "ResourceType")
+                        .WithMany()
+                        .HasForeignKey("ResourceTypeId");
+                });
+
+            // Myself uses its own Id as the foreign key to User, so it shares that user's key and
+            // is deleted together with the user row.
+            modelBuilder.Entity("DalnoZa.Data.Sql.Myself", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.User", "User")
+                        .WithMany()
+                        .HasForeignKey("Id")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.ParkingArea", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.Site", "Site")
+                        .WithMany("ParkingAreas")
+                        .HasForeignKey("SiteId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.ParkingSpace", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.ParkingArea", "ParkingArea")
+                        .WithMany("ParkingSpaces")
+                        .HasForeignKey("ParkingAreaId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.ResourceType", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.Site", "Site")
+                        .WithMany("ResourceTypes")
+                        .HasForeignKey("SiteId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Room", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.Area", "Area")
+                        .WithMany("Rooms")
+                        .HasForeignKey("AreaId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.RoomResource", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.ResourceType", "ResourceType")
+                        .WithMany()
+                        .HasForeignKey("ResourceTypeId");
+
+                    b.HasOne("DalnoZa.Data.Sql.Room", "Room")
+                        .WithMany("RoomResources")
+                        .HasForeignKey("RoomId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.ServiceInfo", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.Site", "Site")
+                        .WithMany("ServiceInfos")
+                        .HasForeignKey("SiteId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Site", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.SiteGroup", "SiteGroup")
+                        .WithMany("Sites")
+                        .HasForeignKey("SiteGroupId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.SiteDetail", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.Currency", "Currency")
+                        .WithMany()
+                        .HasForeignKey("CurrencyId");
+
+                    // The foreign key is declared on SiteDetail's Id, which makes SiteDetail the
+                    // dependent side of this one-to-one link.
+                    b.HasOne("DalnoZa.Data.Sql.Site", "Site")
+                        .WithOne("SiteDetail")
+                        .HasForeignKey("DalnoZa.Data.Sql.SiteDetail", "Id")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.HasOne("DalnoZa.Data.Sql.TimeZone", "TimeZone")
+                        .WithMany()
+                        .HasForeignKey("TimeZoneId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.SiteGroup", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.Portal", "Portal")
+                        .WithMany("SiteGroups")
+                        .HasForeignKey("PortalId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Unavailability", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.Site", "Site")
+                        .WithMany("UnavailabilityItems")
+                        .HasForeignKey("SiteId")
+                        .OnDelete(DeleteBehavior.Cascade);
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.DeskBooking", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.Desk", "Desk")
+                        .WithMany("DeskBookings")
+                        .HasForeignKey("DeskId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.ParkingSpaceBooking", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.ParkingSpace", "ParkingSpace")
+                        .WithMany("ParkingSpaceBookings")
+                        .HasForeignKey("ParkingSpaceId");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.RoomBooking", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.Room", "Room")
+                        .WithMany("RoomBookings")
+                        .HasForeignKey("RoomId");
+                });
+#pragma warning restore 612, 618
+        }
+    }
+}

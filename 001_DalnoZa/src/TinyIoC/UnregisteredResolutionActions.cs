@@ -1,0 +1,12 @@
+namespace TinyIoC
+{
+  /// <summary>
+  /// Behaviour when resolving a type that has no registration.
+  /// </summary>
+  public enum UnregisteredResolutionActions
+  {
+    AttemptResolve,
+    Fail,
+    GenericsOnly
+  }
+}

@@ -1,0 +1,25 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using FFImageLoading;
+using DalnoZa.Util;
+using Xamarin.Essentials;
+using DalnoZa.Cache;
+using DalnoZa.Core;
+using DalnoZa.Extensions;
+using DalnoZa.Models.Serializable.Configuration;
+using DalnoZa.Core.Enums;
+namespace DalnoZa.Views.CheckIn2
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class CheckInTemplate : ControlTemplate
+    {
+        /// <summary>
+        /// Pages using this template need Logo, Title, ShowSettingsCommand and ResetCommand on
+        /// their BindingContext.
+        /// </summary>
+        public CheckInTemplate()
+        {
+            InitializeComponent();
+        }
+    }
+}

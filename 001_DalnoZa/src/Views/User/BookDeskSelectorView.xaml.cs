@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.CompilerServices;
+using DalnoZa.Controls;
+using DalnoZa.Extensions;
+using DalnoZa.Interactions;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace DalnoZa.Views.User
+{
+   [XamlFilePath("Views/User/BookDeskSelectorView.xaml")]
+   public partial class BookDeskSelectorView : BaseView
+   {
+      private IDisposable _availabilityChangedSubscription;
+
+      public BookDeskSelectorView()
+      {
+         InitializeComponent();
+      }
+
+      protected override void OnPropertyChanged([CallerMemberName] string propertyName = null)
+      {
+         base.OnPropertyChanged(propertyName);
+
+         if (propertyName == ViewExtensions.SafeAreaInsetsProperty.PropertyName)
+            OnSafeAreaInsetsChanged();
+      }
+
+      private void OnSafeAreaInsetsChanged()
+      {
+         var safeAreaInsets = this.GetSafeAreaInsets();
+         // Only the side insets become padding and margin. Top and bottom go to the list as insets
+         // instead.
+         var horizontalSafeAreaInsets = new Thickness(safeAreaInsets.Left, 0, safeAreaInsets.Right, 0);
+
+         FilterLayout.Padding = horizontalSafeAreaInsets;
+         ListView.Margin = horizontalSafeAreaInsets;
+         ListView.SetInsets(new Thickness(0, safeAreaInsets.Top, 0, safeAreaInsets.Bottom));
+      }
+
+      protected override void OnBindingContextChanged()
+      {
+         base.OnBindingContextChanged();
+
+         // Drop the previous view model's subscription first, so a replaced context can no longer
+         // refresh this plan. Clearing the field means a context of another type leaves no
+         // subscription.
+         if (_availabilityChangedSubscription != null)
+         {
+            _availabilityChangedSubscription.Dispose();
+            _availabilityChangedSubscription = null;
+         }
+
+         if (BindingContext is BookDeskSelectorViewModel viewModel)
+            _availabilityChangedSubscription = new WeakEventSubscription<BookDeskSelectorViewModel, EventArgs>(viewModel, "AvailabilityChanged", OnAvailabilityChanged);
+      }
+
+      private void OnAvailabilityChanged(object sender, EventArgs e)
+      {
+         FloorplanView?.InvalidateItems();
+      }
+
+      private void OnBeginLoadingFloorplanImage(object sender, EventArgs e)
+      {
+         FloorplanView.IsVisible = false;
+         LoadingFloorplanLabel.IsVisible = true;
+      }
+
+      private void OnEndLoadingFloorplanImage(object sender, FloorplanLoadCompleteEventArgs e)
+      {
+         LoadingFloorplanLabel.IsVisible = false;
+         // If the image failed to load, the plan stays hidden after the loading label goes away.
+         FloorplanView.IsVisible = e.ImageLoaded;
+      }
+   }
+}

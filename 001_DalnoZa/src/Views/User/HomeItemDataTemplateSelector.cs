@@ -1,0 +1,75 @@
+using Xamarin.Forms;
+
+namespace DalnoZa.Views.User
+{
+	/// <summary>
+	/// Picks the cell by the runtime type of the item. The first matching case wins, so a subclass
+	/// of a listed type gets its base type's cell.
+	/// </summary>
+	public class HomeItemDataTemplateSelector : DataTemplateSelector
+	{
+		protected override DataTemplate OnSelectTemplate(object item, BindableObject container)
+		{
+			switch (item)
+			{
+				case HomeBookingItemViewModel _:
+					return new DataTemplate(typeof(HomeBookingItemCell));
+				case HomeNoBookingsItemViewModel _:
+					return new DataTemplate(typeof(HomeNoBookingsItemCell));
+				case HomeUpcomingBookingsItemViewModel _:
+					return new DataTemplate(typeof(HomeUpcomingBookingsItemCell));
+				case HomeAppRatingItemViewModel _:
+					return new DataTemplate(typeof(HomeAppRatingItemCell));
+				case HomeAssignedItemViewModel _:
+					return new DataTemplate(typeof(HomeAssignedItemCell));
+
+				default:
+					// Any item type not listed gets no template.
+					return null;
+			}
+		}
+
+		/// <summary>
+		/// These cells are private and only reachable through this selector.
+		/// </summary>
+		private class HomeBookingItemCell : ViewCell
+		{
+			public HomeBookingItemCell()
+			{
+				View = new HomeBookingItemView();
+			}
+		}
+
+		private class HomeNoBookingsItemCell : ViewCell
+		{
+			public HomeNoBookingsItemCell()
+			{
+				View = new HomeNoBookingsItemView();
+			}
+		}
+
+		private class HomeUpcomingBookingsItemCell : ViewCell
+		{
+			public HomeUpcomingBookingsItemCell()
+			{
+				View = new HomeUpcomingBookingsItemView();
+			}
+		}
+
+		private class HomeAppRatingItemCell : ViewCell
+		{
+			public HomeAppRatingItemCell()
+			{
+				View = new HomeAppRatingItemView();
+			}
+		}
+
+		private class HomeAssignedItemCell : ViewCell
+		{
+			public HomeAssignedItemCell()
+			{
+				View = new HomeAssignedItemView();
+			}
+		}
+	}
+}

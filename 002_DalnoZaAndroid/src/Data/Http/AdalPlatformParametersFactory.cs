@@ -1,0 +1,30 @@
+using Android.App;
+using DalnoZa.Data.Http;
+using Microsoft.IdentityModel.Clients.ActiveDirectory;
+using Exception = System.Exception;
+using Application = Android.App.Application;
+
+namespace DalnoZa.Android.Data.Http
+{   
+    public class AdalPlatformParametersFactory : IAdalPlatformParametersFactory
+    {
+        /// <summary>
+        /// The sign-in UI needs a current Activity; throws if Forms.Context is not one.
+        /// </summary>
+        public IPlatformParameters Create()
+        {
+            var context = Xamarin.Forms.Forms.Context as Activity;
+
+            if (context == null)
+            {
+                throw new Exception("Unable to get current activity");
+            }
+
+            // Always prompts for sign-in, even when a cached token could be used.
+            return new PlatformParameters(context)
+            {
+                PromptBehavior = PromptBehavior.Always
+            };
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using Android.Content;
+using Android.Graphics;
+using Android.Util;
+using DalnoZa.Android.Extensions;
+using DalnoZa.Extensions;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android.AppCompat;
+
+namespace DalnoZa.Android.Renderers
+{
+	public class CustomCarouselPageRenderer : CarouselPageRenderer
+	{
+		/// <summary>
+		/// Declared but not read anywhere in this class.
+		/// </summary>
+		private const int TouchSlop = 8;		
+		public CustomCarouselPageRenderer(Context context) : base(context)
+		{
+
+		}
+
+		protected override void OnElementChanged(Xamarin.Forms.Platform.Android.ElementChangedEventArgs<CarouselPage> e)
+		{
+			base.OnElementChanged(e);
+			UpdateIsSwipeEnabled();
+		}
+
+		private void UpdateIsSwipeEnabled()
+		{
+			var isSwipeEnabled = Element.GetIsSwipeEnabled();
+			// Swiping is always turned off here whatever the element's setting.
+			this.SetEnableGesture(false);
+		}
+	}
+}

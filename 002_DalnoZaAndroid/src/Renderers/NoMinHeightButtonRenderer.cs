@@ -1,0 +1,30 @@
+using Android.Content;
+using Xamarin.Forms.Platform.Android;
+
+namespace DalnoZa.Android.Renderers
+{
+    /// <summary>
+    /// Button that can shrink below the theme's minimum size.
+    /// </summary>
+    public class NoMinHeightButtonRenderer : CustomButtonRenderer
+    {
+        public NoMinHeightButtonRenderer(Context context) : base(context)
+        {
+        }
+
+        protected override void OnElementChanged(ElementChangedEventArgs<Xamarin.Forms.Button> e)
+        {
+            base.OnElementChanged(e);
+			
+			if (e.NewElement is not null)
+			{
+				// The TextView and View minimums are separate properties, so both pairs must be
+				// zeroed for the button to shrink.
+				SetMinHeight(0);
+				SetMinimumHeight(0);
+				SetMinWidth(0);
+				SetMinimumWidth(0);
+			}
+        }
+    }
+}

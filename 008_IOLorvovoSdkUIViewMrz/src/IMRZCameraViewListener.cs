@@ -1,0 +1,6 @@
+namespace IO.Lorvovo.Sdk.UI.View.Mrz
+{
+	public partial interface IMRZCameraViewListener
+	{
+	}
+}
