@@ -11,12 +11,12 @@ namespace DalnoZa.Extensions
         public static readonly BindableProperty IsSwipeEnabledProperty =
             BindableProperty.CreateAttached("IsSwipeEnabled", typeof(bool), typeof(CarouselPageExtensions), true);
 
-        public static bool GetIsSwipeEnabled(BindableObject view)
+        public static bool GetIsSwipeEnabled(this BindableObject view)
         {
             return (bool)view.GetValue(IsSwipeEnabledProperty);
         }
 
-        public static void SetIsSwipeEnabled(BindableObject view, bool value)
+        public static void SetIsSwipeEnabled(this BindableObject view, bool value)
         {
             view.SetValue(IsSwipeEnabledProperty, value);
         }

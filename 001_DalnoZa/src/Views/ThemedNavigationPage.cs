@@ -1,7 +1,6 @@
 using DalnoZa.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
-using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 
 using static Xamarin.Forms.PlatformConfiguration.iOSSpecific.NavigationPage;
 
@@ -11,7 +10,7 @@ namespace DalnoZa.Views
     {
         public ThemedNavigationPage(Page root) : base(root)
         {
-            SetHideNavigationBarSeparator(On<Xamarin.Forms.PlatformConfiguration.iOS>(), true);
+            On<Xamarin.Forms.PlatformConfiguration.iOS>().SetHideNavigationBarSeparator(true);
             // Bar colors are dynamic resources, so they follow a later swap of
             // Application.Resources.
             SetDynamicResource(BarBackgroundColorProperty, "ToolbarBackgroundColor");

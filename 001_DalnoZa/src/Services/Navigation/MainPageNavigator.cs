@@ -12,14 +12,6 @@ using static System.Threading.Tasks.Task;
 
 namespace DalnoZa.Services.Navigation
 {
-    /// <summary>
-    /// Chooses the application's main page from login state and app mode.
-    /// </summary>
-    public interface IMainPageNavigator
-    {
-        void Show();
-    }
-
     public class MainPageNavigator : IMainPageNavigator
     {
         /// <summary>

@@ -1,0 +1,27 @@
+using DalnoZa.Services;
+using DalnoZa.Services.Navigation;
+using TinyIoC;
+
+namespace DalnoZa.Bootstrap
+{
+    /// <summary>
+    /// Registers the shared services, interface to class; the platform head registers its own
+    /// after calling this.
+    /// </summary>
+    public static class SharedRegistrar
+    {
+        public static void Register()
+        {
+            var container = TinyIoCContainer.Current;
+            container
+                .Register<IConfigurationProvider, ConfigurationProvider>()
+                .AsSingleton();
+            container
+                .Register<ITopOfMinuteTimer, TopOfMinuteTimer>()
+                .AsSingleton();
+            container
+                .Register<IPopupService, PopupService>()
+                .AsSingleton();
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using Microsoft.IdentityModel.Clients.ActiveDirectory;
+
+namespace DalnoZa.Data.Http
+{
+    public interface IAdalPlatformParametersFactory
+    {
+        IPlatformParameters Create();
+    }
+}

@@ -1,0 +1,10 @@
+namespace DalnoZa.Services
+{
+    public interface IActivityService
+    {
+        /// <summary>
+        /// The platform's foreground activity, or null.
+        /// </summary>
+        object GetCurrentActivity();
+    }
+}

@@ -1,0 +1,8 @@
+namespace DalnoZa.Services
+{
+    public interface ICheckInAutoResetService
+    {
+        void Start();
+        void Stop();
+    }
+}

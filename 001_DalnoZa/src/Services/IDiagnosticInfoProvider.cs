@@ -1,0 +1,11 @@
+using System.Text;
+
+namespace DalnoZa.Services
+{
+    public interface IDiagnosticInfoProvider
+    {
+        void Append(StringBuilder b);
+
+        string AsJson();
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace DalnoZa.Services
+{
+    public interface IServiceLocator
+    {
+        T Resolve<T>() where T : class;
+
+        object Resolve(Type type);
+    }
+}

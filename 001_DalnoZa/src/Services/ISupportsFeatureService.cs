@@ -1,0 +1,7 @@
+namespace DalnoZa.Services
+{
+    public interface ISupportsFeatureService
+    {
+        bool Camera();
+    }
+}

@@ -1,0 +1,8 @@
+namespace DalnoZa.Services
+{
+    public interface ITopOfMinuteTimer
+    {
+        void Start();
+        void Stop();
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace DalnoZa.Views
+{
+    public interface IFormsDeviceWrapper
+    {
+        void BeginInvokeOnMainThread(Action action);
+    }
+}
