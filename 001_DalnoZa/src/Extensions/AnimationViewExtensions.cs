@@ -8,7 +8,7 @@ namespace DalnoZa.Extensions
         public static readonly BindableProperty FrameProperty =
             BindableProperty.CreateAttached("Frame", typeof(int), typeof(AnimationViewExtensions), 0);
 
-        public static int GetFrame(BindableObject view)
+        public static int GetFrame(this BindableObject view)
         {
             return (int)view.GetValue(FrameProperty);
         }
@@ -43,7 +43,7 @@ namespace DalnoZa.Extensions
         public static readonly BindableProperty AspectProperty =
             BindableProperty.CreateAttached("Aspect", typeof(Aspect), typeof(AnimationViewExtensions), Aspect.AspectFit);
 
-        public static Aspect GetAspect(BindableObject view)
+        public static Aspect GetAspect(this BindableObject view)
         {
             return (Aspect)view.GetValue(AspectProperty);
         }
@@ -56,7 +56,7 @@ namespace DalnoZa.Extensions
         public static readonly BindableProperty ValueCallbacksProperty =
             BindableProperty.CreateAttached("ValueCallbacks", typeof(LottieValueCallbacks), typeof(AnimationViewExtensions), null);
 
-        public static LottieValueCallbacks GetValueCallbacks(BindableObject view)
+        public static LottieValueCallbacks GetValueCallbacks(this BindableObject view)
         {
             return (LottieValueCallbacks)view.GetValue(ValueCallbacksProperty);
         }

@@ -16,7 +16,7 @@ namespace DalnoZa.Extensions
             BindableProperty.CreateAttached("HorizontalTextAlignment", typeof(TextAlignment), typeof(ButtonExtensions),
                 TextAlignment.Center, propertyChanged: OnHorizontalTextAlignmentChanged);
 
-        public static TextAlignment GetHorizontalTextAlignment(BindableObject view)
+        public static TextAlignment GetHorizontalTextAlignment(this BindableObject view)
         {
             return (TextAlignment)view.GetValue(HorizontalTextAlignmentProperty);
         }

@@ -20,7 +20,7 @@ namespace DalnoZa.Extensions
         public static readonly BindableProperty OpenSwipeViewCellScrollViewProperty =
             BindableProperty.CreateAttached("OpenSwipeViewCellScrollView", typeof(SwipeViewCellScrollView), typeof(ListViewExtensions), null);
 
-        public static Thickness GetInsets(BindableObject view)
+        public static Thickness GetInsets(this BindableObject view)
         {
             return (Thickness)view.GetValue(InsetsProperty);
         }

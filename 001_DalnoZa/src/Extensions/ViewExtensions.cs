@@ -31,11 +31,11 @@ namespace DalnoZa.Extensions
         public static readonly BindableProperty FocusElementOnTapProperty =
             BindableProperty.CreateAttached("FocusElementOnTap", typeof(VisualElement), typeof(ViewExtensions), null, BindingMode.OneWay, null, OnFocusElementOnTapChanged);
 
-        public static bool? GetIsReadyAnimated(BindableObject view) => (bool?)view.GetValue(IsReadyAnimatedProperty);
+        public static bool? GetIsReadyAnimated(this BindableObject view) => (bool?)view.GetValue(IsReadyAnimatedProperty);
 
         public static void SetIsReadyAnimated(BindableObject view, bool? value) => view.SetValue(IsReadyAnimatedProperty, value);
 
-        public static Color GetTintColor(BindableObject view) => (Color)view.GetValue(TintColorProperty);
+        public static Color GetTintColor(this BindableObject view) => (Color)view.GetValue(TintColorProperty);
 
         public static void SetTintColor(BindableObject view, Color value) => view.SetValue(TintColorProperty, value);
 
