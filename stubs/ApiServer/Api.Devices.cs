@@ -27,7 +27,7 @@ namespace ApiServer
 
 		/// <summary>
 		/// The device's provisioning code, renewed when it has expired; once the device is
-		/// provisioned, also the account it signs in with.
+		/// provisioned, also the account it signs in with. A device not signed in asks it too.
 		/// </summary>
 		private object DeviceCode(Call call)
 		{

@@ -116,7 +116,7 @@ namespace ApiServer
 			Route(app, "POST", "dalnoza2/EntityEnabled.ashx", EntityEnabled);
 			Route(app, "POST", "dalnoza2/servicenowrequest.ashx", ServiceRequest);
 
-			Route(app, "POST", "dalnoza2/devicecode.ashx", DeviceCode);
+			Route(app, "POST", "dalnoza2/devicecode.ashx", DeviceCode, null);
 			Route(app, "POST", "dalnoza2/deviceprovision.ashx", Provision);
 			Route(app, "POST", "dalnoza2/devicedeprovision.ashx", Deprovision);
 			Route(app, "GET", "dalnoza2/devices.ashx", Devices);
