@@ -1,0 +1,7 @@
+namespace DalnoZa.Data.Sql
+{
+    public interface IDaldeVikFactory
+    {
+        DaldeVik Create();
+    }
+}
