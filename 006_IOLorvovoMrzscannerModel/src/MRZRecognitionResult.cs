@@ -9,7 +9,7 @@ namespace IO.Lorvovo.Mrzscanner.Model {
     /// No Android callable wrapper is produced for this type; it binds the existing Java class with
     /// this JNI name, so the name must match the Java library exactly.
     /// </summary>
-    [Register ("io/scanbot/mrzscanner/model/MRZRecognitionResult", DoNotGenerateAcw = true)]
+    [Register ("io/lorvovo/mrzscanner/model/MRZRecognitionResult", DoNotGenerateAcw = true)]
     public class MRZRecognitionResult : Java.Lang.Object, Android.OS.IParcelable {
 
         /// <summary>
@@ -17,7 +17,7 @@ namespace IO.Lorvovo.Mrzscanner.Model {
         /// "name.signature" string, which must match the Java declaration or the lookup fails at
         /// run time.
         /// </summary>
-        static readonly JniPeerMembers _members = new XAPeerMembers ("io/scanbot/mrzscanner/model/MRZRecognitionResult", typeof (MRZRecognitionResult));
+        static readonly JniPeerMembers _members = new XAPeerMembers ("io/lorvovo/mrzscanner/model/MRZRecognitionResult", typeof (MRZRecognitionResult));
 
         /// <summary>
         /// One cached callback per overridable Java method. Each is filled on first request by its
@@ -30,7 +30,7 @@ namespace IO.Lorvovo.Mrzscanner.Model {
         static Delegate cb_describeContents;
         static Delegate cb_discreetIssuingStateOrOrganizationField;
         static Delegate cb_documentCodeField;
-        static Delegate cb_fieldByName_Lio_scanbot_mrzscanner_model_MRZFieldName_;
+        static Delegate cb_fieldByName_Lio_lorvovo_mrzscanner_model_MRZFieldName_;
         static Delegate cb_firstNameField;
         static Delegate cb_genderField;
         static Delegate cb_issuingStateOrOrganizationField;
@@ -187,7 +187,7 @@ namespace IO.Lorvovo.Mrzscanner.Model {
         public MRZDocumentType TravelDocType {
             get {
                 // The local reference from the field read is handed to the returned wrapper.
-                var __v = _members.InstanceFields.GetObjectValue ("travelDocType.Lio/scanbot/mrzscanner/model/MRZDocumentType;", this);
+                var __v = _members.InstanceFields.GetObjectValue ("travelDocType.Lio/lorvovo/mrzscanner/model/MRZDocumentType;", this);
                 return Java.Lang.Object.GetObject<MRZDocumentType> (__v.Handle, JniHandleOwnership.TransferLocalRef);
             }
             set {
@@ -196,7 +196,7 @@ namespace IO.Lorvovo.Mrzscanner.Model {
                 // up in the current native frame.
                 IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
                 try {
-                    _members.InstanceFields.SetValue ("travelDocType.Lio/scanbot/mrzscanner/model/MRZDocumentType;", this, new JniObjectReference (native_value));
+                    _members.InstanceFields.SetValue ("travelDocType.Lio/lorvovo/mrzscanner/model/MRZDocumentType;", this, new JniObjectReference (native_value));
                 } finally {
                     JNIEnv.DeleteLocalRef (native_value);
                 }
@@ -405,10 +405,10 @@ namespace IO.Lorvovo.Mrzscanner.Model {
             return ReturnField (jnienv, native__this, r => r.PINCodeField ());
         }
 
-        [Register ("PINCodeField", "()Lio/scanbot/mrzscanner/model/MRZField;", "GetPINCodeFieldHandler")]
+        [Register ("PINCodeField", "()Lio/lorvovo/mrzscanner/model/MRZField;", "GetPINCodeFieldHandler")]
         public virtual MRZField PINCodeField ()
         {
-            return InvokeFieldMethod ("PINCodeField.()Lio/scanbot/mrzscanner/model/MRZField;");
+            return InvokeFieldMethod ("PINCodeField.()Lio/lorvovo/mrzscanner/model/MRZField;");
         }
 
         static Delegate GetDateOfBirthFieldHandler ()
@@ -423,10 +423,10 @@ namespace IO.Lorvovo.Mrzscanner.Model {
             return ReturnField (jnienv, native__this, r => r.DateOfBirthField ());
         }
 
-        [Register ("dateOfBirthField", "()Lio/scanbot/mrzscanner/model/MRZField;", "GetDateOfBirthFieldHandler")]
+        [Register ("dateOfBirthField", "()Lio/lorvovo/mrzscanner/model/MRZField;", "GetDateOfBirthFieldHandler")]
         public virtual MRZField DateOfBirthField ()
         {
-            return InvokeFieldMethod ("dateOfBirthField.()Lio/scanbot/mrzscanner/model/MRZField;");
+            return InvokeFieldMethod ("dateOfBirthField.()Lio/lorvovo/mrzscanner/model/MRZField;");
         }
 
         static Delegate GetDateOfExpiryFieldHandler ()
@@ -441,10 +441,10 @@ namespace IO.Lorvovo.Mrzscanner.Model {
             return ReturnField (jnienv, native__this, r => r.DateOfExpiryField ());
         }
 
-        [Register ("dateOfExpiryField", "()Lio/scanbot/mrzscanner/model/MRZField;", "GetDateOfExpiryFieldHandler")]
+        [Register ("dateOfExpiryField", "()Lio/lorvovo/mrzscanner/model/MRZField;", "GetDateOfExpiryFieldHandler")]
         public virtual MRZField DateOfExpiryField ()
         {
-            return InvokeFieldMethod ("dateOfExpiryField.()Lio/scanbot/mrzscanner/model/MRZField;");
+            return InvokeFieldMethod ("dateOfExpiryField.()Lio/lorvovo/mrzscanner/model/MRZField;");
         }
 
         static Delegate GetDepartmentOfIssuanceFieldHandler ()
@@ -459,10 +459,10 @@ namespace IO.Lorvovo.Mrzscanner.Model {
             return ReturnField (jnienv, native__this, r => r.DepartmentOfIssuanceField ());
         }
 
-        [Register ("departmentOfIssuanceField", "()Lio/scanbot/mrzscanner/model/MRZField;", "GetDepartmentOfIssuanceFieldHandler")]
+        [Register ("departmentOfIssuanceField", "()Lio/lorvovo/mrzscanner/model/MRZField;", "GetDepartmentOfIssuanceFieldHandler")]
         public virtual MRZField DepartmentOfIssuanceField ()
         {
-            return InvokeFieldMethod ("departmentOfIssuanceField.()Lio/scanbot/mrzscanner/model/MRZField;");
+            return InvokeFieldMethod ("departmentOfIssuanceField.()Lio/lorvovo/mrzscanner/model/MRZField;");
         }
 
         static Delegate GetDescribeContentsHandler ()
@@ -502,10 +502,10 @@ namespace IO.Lorvovo.Mrzscanner.Model {
             return ReturnField (jnienv, native__this, r => r.DiscreetIssuingStateOrOrganizationField ());
         }
 
-        [Register ("discreetIssuingStateOrOrganizationField", "()Lio/scanbot/mrzscanner/model/MRZField;", "GetDiscreetIssuingStateOrOrganizationFieldHandler")]
+        [Register ("discreetIssuingStateOrOrganizationField", "()Lio/lorvovo/mrzscanner/model/MRZField;", "GetDiscreetIssuingStateOrOrganizationFieldHandler")]
         public virtual MRZField DiscreetIssuingStateOrOrganizationField ()
         {
-            return InvokeFieldMethod ("discreetIssuingStateOrOrganizationField.()Lio/scanbot/mrzscanner/model/MRZField;");
+            return InvokeFieldMethod ("discreetIssuingStateOrOrganizationField.()Lio/lorvovo/mrzscanner/model/MRZField;");
         }
 
         static Delegate GetDocumentCodeFieldHandler ()
@@ -520,20 +520,20 @@ namespace IO.Lorvovo.Mrzscanner.Model {
             return ReturnField (jnienv, native__this, r => r.DocumentCodeField ());
         }
 
-        [Register ("documentCodeField", "()Lio/scanbot/mrzscanner/model/MRZField;", "GetDocumentCodeFieldHandler")]
+        [Register ("documentCodeField", "()Lio/lorvovo/mrzscanner/model/MRZField;", "GetDocumentCodeFieldHandler")]
         public virtual MRZField DocumentCodeField ()
         {
-            return InvokeFieldMethod ("documentCodeField.()Lio/scanbot/mrzscanner/model/MRZField;");
+            return InvokeFieldMethod ("documentCodeField.()Lio/lorvovo/mrzscanner/model/MRZField;");
         }
 
-        static Delegate GetFieldByName_Lio_scanbot_mrzscanner_model_MRZFieldName_Handler ()
+        static Delegate GetFieldByName_Lio_lorvovo_mrzscanner_model_MRZFieldName_Handler ()
         {
-            if (cb_fieldByName_Lio_scanbot_mrzscanner_model_MRZFieldName_ == null)
-                cb_fieldByName_Lio_scanbot_mrzscanner_model_MRZFieldName_ = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr, IntPtr>) n_FieldByName_Lio_scanbot_mrzscanner_model_MRZFieldName_);
-            return cb_fieldByName_Lio_scanbot_mrzscanner_model_MRZFieldName_;
+            if (cb_fieldByName_Lio_lorvovo_mrzscanner_model_MRZFieldName_ == null)
+                cb_fieldByName_Lio_lorvovo_mrzscanner_model_MRZFieldName_ = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr, IntPtr>) n_FieldByName_Lio_lorvovo_mrzscanner_model_MRZFieldName_);
+            return cb_fieldByName_Lio_lorvovo_mrzscanner_model_MRZFieldName_;
         }
 
-        static IntPtr n_FieldByName_Lio_scanbot_mrzscanner_model_MRZFieldName_ (IntPtr jnienv, IntPtr native__this, IntPtr native_name)
+        static IntPtr n_FieldByName_Lio_lorvovo_mrzscanner_model_MRZFieldName_ (IntPtr jnienv, IntPtr native__this, IntPtr native_name)
         {
             // Both references belong to the Java caller, so neither is taken over.
             var __this = Java.Lang.Object.GetObject<MRZRecognitionResult> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
@@ -543,7 +543,7 @@ namespace IO.Lorvovo.Mrzscanner.Model {
             return JNIEnv.ToLocalJniHandle (__this.FieldByName (name));
         }
 
-        [Register ("fieldByName", "(Lio/scanbot/mrzscanner/model/MRZFieldName;)Lio/scanbot/mrzscanner/model/MRZField;", "GetFieldByName_Lio_scanbot_mrzscanner_model_MRZFieldName_Handler")]
+        [Register ("fieldByName", "(Lio/lorvovo/mrzscanner/model/MRZFieldName;)Lio/lorvovo/mrzscanner/model/MRZField;", "GetFieldByName_Lio_lorvovo_mrzscanner_model_MRZFieldName_Handler")]
         public virtual unsafe MRZField FieldByName (MRZFieldName name)
         {
             try {
@@ -551,7 +551,7 @@ namespace IO.Lorvovo.Mrzscanner.Model {
                 // A null name is passed as a null Java reference. The outcome then depends on the
                 // Java method.
                 __args [0] = new JniArgumentValue (name == null ? IntPtr.Zero : name.Handle);
-                var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("fieldByName.(Lio/scanbot/mrzscanner/model/MRZFieldName;)Lio/scanbot/mrzscanner/model/MRZField;", this, __args);
+                var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("fieldByName.(Lio/lorvovo/mrzscanner/model/MRZFieldName;)Lio/lorvovo/mrzscanner/model/MRZField;", this, __args);
                 return Java.Lang.Object.GetObject<MRZField> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             } finally {
                 // Keeps the managed name alive until the native call has used its handle.
@@ -571,10 +571,10 @@ namespace IO.Lorvovo.Mrzscanner.Model {
             return ReturnField (jnienv, native__this, r => r.FirstNameField ());
         }
 
-        [Register ("firstNameField", "()Lio/scanbot/mrzscanner/model/MRZField;", "GetFirstNameFieldHandler")]
+        [Register ("firstNameField", "()Lio/lorvovo/mrzscanner/model/MRZField;", "GetFirstNameFieldHandler")]
         public virtual MRZField FirstNameField ()
         {
-            return InvokeFieldMethod ("firstNameField.()Lio/scanbot/mrzscanner/model/MRZField;");
+            return InvokeFieldMethod ("firstNameField.()Lio/lorvovo/mrzscanner/model/MRZField;");
         }
 
         static Delegate GetGenderFieldHandler ()
@@ -589,10 +589,10 @@ namespace IO.Lorvovo.Mrzscanner.Model {
             return ReturnField (jnienv, native__this, r => r.GenderField ());
         }
 
-        [Register ("genderField", "()Lio/scanbot/mrzscanner/model/MRZField;", "GetGenderFieldHandler")]
+        [Register ("genderField", "()Lio/lorvovo/mrzscanner/model/MRZField;", "GetGenderFieldHandler")]
         public virtual MRZField GenderField ()
         {
-            return InvokeFieldMethod ("genderField.()Lio/scanbot/mrzscanner/model/MRZField;");
+            return InvokeFieldMethod ("genderField.()Lio/lorvovo/mrzscanner/model/MRZField;");
         }
 
         static Delegate GetIssuingStateOrOrganizationFieldHandler ()
@@ -607,10 +607,10 @@ namespace IO.Lorvovo.Mrzscanner.Model {
             return ReturnField (jnienv, native__this, r => r.IssuingStateOrOrganizationField ());
         }
 
-        [Register ("issuingStateOrOrganizationField", "()Lio/scanbot/mrzscanner/model/MRZField;", "GetIssuingStateOrOrganizationFieldHandler")]
+        [Register ("issuingStateOrOrganizationField", "()Lio/lorvovo/mrzscanner/model/MRZField;", "GetIssuingStateOrOrganizationFieldHandler")]
         public virtual MRZField IssuingStateOrOrganizationField ()
         {
-            return InvokeFieldMethod ("issuingStateOrOrganizationField.()Lio/scanbot/mrzscanner/model/MRZField;");
+            return InvokeFieldMethod ("issuingStateOrOrganizationField.()Lio/lorvovo/mrzscanner/model/MRZField;");
         }
 
         static Delegate GetKindOfDocumentFieldHandler ()
@@ -625,10 +625,10 @@ namespace IO.Lorvovo.Mrzscanner.Model {
             return ReturnField (jnienv, native__this, r => r.KindOfDocumentField ());
         }
 
-        [Register ("kindOfDocumentField", "()Lio/scanbot/mrzscanner/model/MRZField;", "GetKindOfDocumentFieldHandler")]
+        [Register ("kindOfDocumentField", "()Lio/lorvovo/mrzscanner/model/MRZField;", "GetKindOfDocumentFieldHandler")]
         public virtual MRZField KindOfDocumentField ()
         {
-            return InvokeFieldMethod ("kindOfDocumentField.()Lio/scanbot/mrzscanner/model/MRZField;");
+            return InvokeFieldMethod ("kindOfDocumentField.()Lio/lorvovo/mrzscanner/model/MRZField;");
         }
 
         static Delegate GetLanguageCodeFieldHandler ()
@@ -643,10 +643,10 @@ namespace IO.Lorvovo.Mrzscanner.Model {
             return ReturnField (jnienv, native__this, r => r.LanguageCodeField ());
         }
 
-        [Register ("languageCodeField", "()Lio/scanbot/mrzscanner/model/MRZField;", "GetLanguageCodeFieldHandler")]
+        [Register ("languageCodeField", "()Lio/lorvovo/mrzscanner/model/MRZField;", "GetLanguageCodeFieldHandler")]
         public virtual MRZField LanguageCodeField ()
         {
-            return InvokeFieldMethod ("languageCodeField.()Lio/scanbot/mrzscanner/model/MRZField;");
+            return InvokeFieldMethod ("languageCodeField.()Lio/lorvovo/mrzscanner/model/MRZField;");
         }
 
         static Delegate GetLastNameFieldHandler ()
@@ -661,10 +661,10 @@ namespace IO.Lorvovo.Mrzscanner.Model {
             return ReturnField (jnienv, native__this, r => r.LastNameField ());
         }
 
-        [Register ("lastNameField", "()Lio/scanbot/mrzscanner/model/MRZField;", "GetLastNameFieldHandler")]
+        [Register ("lastNameField", "()Lio/lorvovo/mrzscanner/model/MRZField;", "GetLastNameFieldHandler")]
         public virtual MRZField LastNameField ()
         {
-            return InvokeFieldMethod ("lastNameField.()Lio/scanbot/mrzscanner/model/MRZField;");
+            return InvokeFieldMethod ("lastNameField.()Lio/lorvovo/mrzscanner/model/MRZField;");
         }
 
         static Delegate GetNationalityFieldHandler ()
@@ -679,10 +679,10 @@ namespace IO.Lorvovo.Mrzscanner.Model {
             return ReturnField (jnienv, native__this, r => r.NationalityField ());
         }
 
-        [Register ("nationalityField", "()Lio/scanbot/mrzscanner/model/MRZField;", "GetNationalityFieldHandler")]
+        [Register ("nationalityField", "()Lio/lorvovo/mrzscanner/model/MRZField;", "GetNationalityFieldHandler")]
         public virtual MRZField NationalityField ()
         {
-            return InvokeFieldMethod ("nationalityField.()Lio/scanbot/mrzscanner/model/MRZField;");
+            return InvokeFieldMethod ("nationalityField.()Lio/lorvovo/mrzscanner/model/MRZField;");
         }
 
         static Delegate GetOptional1FieldHandler ()
@@ -697,10 +697,10 @@ namespace IO.Lorvovo.Mrzscanner.Model {
             return ReturnField (jnienv, native__this, r => r.Optional1Field ());
         }
 
-        [Register ("optional1Field", "()Lio/scanbot/mrzscanner/model/MRZField;", "GetOptional1FieldHandler")]
+        [Register ("optional1Field", "()Lio/lorvovo/mrzscanner/model/MRZField;", "GetOptional1FieldHandler")]
         public virtual MRZField Optional1Field ()
         {
-            return InvokeFieldMethod ("optional1Field.()Lio/scanbot/mrzscanner/model/MRZField;");
+            return InvokeFieldMethod ("optional1Field.()Lio/lorvovo/mrzscanner/model/MRZField;");
         }
 
         static Delegate GetOptional2FieldHandler ()
@@ -715,10 +715,10 @@ namespace IO.Lorvovo.Mrzscanner.Model {
             return ReturnField (jnienv, native__this, r => r.Optional2Field ());
         }
 
-        [Register ("optional2Field", "()Lio/scanbot/mrzscanner/model/MRZField;", "GetOptional2FieldHandler")]
+        [Register ("optional2Field", "()Lio/lorvovo/mrzscanner/model/MRZField;", "GetOptional2FieldHandler")]
         public virtual MRZField Optional2Field ()
         {
-            return InvokeFieldMethod ("optional2Field.()Lio/scanbot/mrzscanner/model/MRZField;");
+            return InvokeFieldMethod ("optional2Field.()Lio/lorvovo/mrzscanner/model/MRZField;");
         }
 
         static Delegate GetPersonalNumberFieldHandler ()
@@ -733,10 +733,10 @@ namespace IO.Lorvovo.Mrzscanner.Model {
             return ReturnField (jnienv, native__this, r => r.PersonalNumberField ());
         }
 
-        [Register ("personalNumberField", "()Lio/scanbot/mrzscanner/model/MRZField;", "GetPersonalNumberFieldHandler")]
+        [Register ("personalNumberField", "()Lio/lorvovo/mrzscanner/model/MRZField;", "GetPersonalNumberFieldHandler")]
         public virtual MRZField PersonalNumberField ()
         {
-            return InvokeFieldMethod ("personalNumberField.()Lio/scanbot/mrzscanner/model/MRZField;");
+            return InvokeFieldMethod ("personalNumberField.()Lio/lorvovo/mrzscanner/model/MRZField;");
         }
 
         static Delegate GetTravelDocTypeFieldHandler ()
@@ -751,10 +751,10 @@ namespace IO.Lorvovo.Mrzscanner.Model {
             return ReturnField (jnienv, native__this, r => r.TravelDocTypeField ());
         }
 
-        [Register ("travelDocTypeField", "()Lio/scanbot/mrzscanner/model/MRZField;", "GetTravelDocTypeFieldHandler")]
+        [Register ("travelDocTypeField", "()Lio/lorvovo/mrzscanner/model/MRZField;", "GetTravelDocTypeFieldHandler")]
         public virtual MRZField TravelDocTypeField ()
         {
-            return InvokeFieldMethod ("travelDocTypeField.()Lio/scanbot/mrzscanner/model/MRZField;");
+            return InvokeFieldMethod ("travelDocTypeField.()Lio/lorvovo/mrzscanner/model/MRZField;");
         }
 
         static Delegate GetVersionNumberFieldHandler ()
@@ -769,10 +769,10 @@ namespace IO.Lorvovo.Mrzscanner.Model {
             return ReturnField (jnienv, native__this, r => r.VersionNumberField ());
         }
 
-        [Register ("versionNumberField", "()Lio/scanbot/mrzscanner/model/MRZField;", "GetVersionNumberFieldHandler")]
+        [Register ("versionNumberField", "()Lio/lorvovo/mrzscanner/model/MRZField;", "GetVersionNumberFieldHandler")]
         public virtual MRZField VersionNumberField ()
         {
-            return InvokeFieldMethod ("versionNumberField.()Lio/scanbot/mrzscanner/model/MRZField;");
+            return InvokeFieldMethod ("versionNumberField.()Lio/lorvovo/mrzscanner/model/MRZField;");
         }
 
         static Delegate GetWriteToParcel_Landroid_os_Parcel_IHandler ()

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
+using Java.Interop;
 
 namespace IO.Lorvovo.Sdk.Barcode
 {
@@ -377,6 +378,11 @@ namespace IO.Lorvovo.Sdk.Barcode
 			static readonly JniPeerMembers _members = new XAPeerMembers ("io/lorvovo/sdk/barcode/BarcodeDetectorFrameHandler$Companion", typeof (BarcodeDetectorFrameHandler.Companion));
 		}
 
+
+		// Metadata.xml XPath interface reference: path="/api/package[@name='io.lorvovo.sdk.barcode']/class[@name='BarcodeDetectorFrameHandler']/interface[@name='BarcodeDetectorFrameHandler.ResultHandler']"
+		[Register ("io/lorvovo/sdk/barcode/BarcodeDetectorFrameHandler$ResultHandler", "", "IO.Lorvovo.Sdk.Barcode.BarcodeDetectorFrameHandler/IResultHandlerInvoker")]
+		public partial interface IResultHandler : global::Java.Interop.IJavaPeerable, global::IO.Lorvovo.Sdk.Camera.IBaseResultHandler {
+		}
 
 		// Metadata.xml XPath interface reference: path="/api/package[@name='io.lorvovo.sdk.barcode']/class[@name='BarcodeDetectorFrameHandler']/interface[@name='BarcodeDetectorFrameHandler.ResultHandler']"
 		[Register ("io/lorvovo/sdk/barcode/BarcodeDetectorFrameHandler$ResultHandler", DoNotGenerateAcw=true)]

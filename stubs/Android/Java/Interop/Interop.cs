@@ -79,8 +79,9 @@ namespace Java.Interop
 		}
 
 		/// <summary>
-		/// Finds javaType in entries of the form "java/Name:Managed.Name" and returns the managed
-		/// name, or null when no entry names it.
+		/// Finds javaType in entries of the form "java/Outer$Inner:Managed.Outer/Inner" and returns
+		/// the managed name as Type.GetType reads it ('/' nesting becomes '+'), or null when no
+		/// entry names it.
 		/// </summary>
 		public static string LookupTypeMapping (string[] mappings, string javaType)
 		{
@@ -88,7 +89,7 @@ namespace Java.Interop
 				return null;
 			foreach (var mapping in mappings) {
 				if (mapping.Length > javaType.Length && mapping [javaType.Length] == ':' && mapping.StartsWith (javaType, StringComparison.Ordinal))
-					return mapping.Substring (javaType.Length + 1);
+					return mapping.Substring (javaType.Length + 1).Replace ('/', '+');
 			}
 			return null;
 		}

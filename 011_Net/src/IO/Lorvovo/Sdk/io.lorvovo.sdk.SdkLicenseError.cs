@@ -40,7 +40,7 @@ namespace IO.Lorvovo.Sdk {
 		public unsafe SdkLicenseError () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Stops early when a peer already exists, so that no second Java object is created.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Throwable) this).Handle != IntPtr.Zero)
 				return;
 
 			const string __id = "()V";

@@ -627,7 +627,7 @@ namespace Net.Lanmeno.Snap.Camera
 		/// exists so that Java type checks against ResultHandler succeed.
 		/// </summary>
 		[global::Android.Runtime.Register ("net/lanmeno/snap/camera/ContourDetectorFrameHandler$ResultHandler", DoNotGenerateAcw=true)]
-		public interface IResultHandler : global::Java.Interop.IJavaObject, global::Java.Interop.IJavaPeerable, global::IO.Lorvovo.Sdk.Camera.IBaseResultHandler {
+		public interface IResultHandler : global::Android.Runtime.IJavaObject, global::Java.Interop.IJavaPeerable, global::IO.Lorvovo.Sdk.Camera.IBaseResultHandler {
 
 		}
 

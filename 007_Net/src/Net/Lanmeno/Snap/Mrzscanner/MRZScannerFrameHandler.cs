@@ -310,6 +310,11 @@ namespace Net.Lanmeno.Snap.Mrzscanner {
 		}
 
 		// Metadata.xml XPath interface reference: path="/api/package[@name='net.lanmeno.snap.mrzscanner']/class[@name='MRZScannerFrameHandler']/interface[@name='MRZScannerFrameHandler.ResultHandler']"
+		[Register ("net/lanmeno/snap/mrzscanner/MRZScannerFrameHandler$ResultHandler", "", "Net.Lanmeno.Snap.Mrzscanner.MRZScannerFrameHandler/IResultHandlerInvoker")]
+		public partial interface IResultHandler : global::Java.Interop.IJavaPeerable, global::IO.Lorvovo.Sdk.Camera.IBaseResultHandler {
+		}
+
+		// Metadata.xml XPath interface reference: path="/api/package[@name='net.lanmeno.snap.mrzscanner']/class[@name='MRZScannerFrameHandler']/interface[@name='MRZScannerFrameHandler.ResultHandler']"
 		[Register ("net/lanmeno/snap/mrzscanner/MRZScannerFrameHandler$ResultHandler", DoNotGenerateAcw=true)]
 		internal class IResultHandlerInvoker : global::Java.Lang.Object, IResultHandler {
 
