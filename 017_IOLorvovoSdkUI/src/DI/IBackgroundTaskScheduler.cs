@@ -11,6 +11,12 @@ namespace IO.Lorvovo.Sdk.UI.DI
     {
     }
 
+    // Metadata.xml XPath interface reference: path="/api/package[@name='io.lorvovo.sdk.ui.di']/interface[@name='BackgroundTaskScheduler']"
+    [global::Android.Runtime.Register("io/lorvovo/sdk/ui/di/BackgroundTaskScheduler", "", "IO.Lorvovo.Sdk.UI.DI.IBackgroundTaskSchedulerInvoker")]
+    public interface IBackgroundTaskScheduler : global::Java.Lang.Annotation.IAnnotation
+    {
+    }
+
     /// <summary>
     /// Wraps any Java object implementing the annotation interface, so it can be used as
     /// IBackgroundTaskScheduler.

@@ -4,6 +4,41 @@ using Java.Interop;
 
 namespace IO.Lorvovo.Sdk.UI.View.Barcode
 {
+	// Metadata.xml XPath class reference: path="/api/package[@name='io.lorvovo.sdk.ui.view.barcode']/class[@name='InternalBarcodeScannerActivity']"
+	[global::Android.Runtime.Register ("io/lorvovo/sdk/ui/view/barcode/InternalBarcodeScannerActivity", DoNotGenerateAcw=true)]
+	public abstract class InternalBarcodeScannerActivity : global::IO.Lorvovo.Sdk.UI.View.Barcode.BaseBarcodeScannerActivity {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("io/lorvovo/sdk/ui/view/barcode/InternalBarcodeScannerActivity", typeof (InternalBarcodeScannerActivity));
+
+		internal static new IntPtr class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected InternalBarcodeScannerActivity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='io.lorvovo.sdk.ui.view.barcode']/class[@name='InternalBarcodeScannerActivity']/method[@name='requestCameraPermission' and count(parameter)=0]"
+		[global::Android.Runtime.Register ("requestCameraPermission", "()V", "GetRequestCameraPermissionHandler")]
+		public override unsafe void RequestCameraPermission ()
+		{
+			const string __id = "requestCameraPermission.()V";
+			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, null);
+		}
+	}
 
 	/// <summary>
 	/// Barcode Scanner Activity.

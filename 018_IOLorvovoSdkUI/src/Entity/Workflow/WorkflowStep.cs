@@ -3,6 +3,41 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace IO.Lorvovo.Sdk.UI.Entity.Workflow {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='io.lorvovo.sdk.ui.entity.workflow']/class[@name='WorkflowStep']"
+	[global::Android.Runtime.Register ("io/lorvovo/sdk/ui/entity/workflow/WorkflowStep", DoNotGenerateAcw=true)]
+	public abstract class WorkflowStep : global::Java.Lang.Object, global::Android.OS.IParcelable {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("io/lorvovo/sdk/ui/entity/workflow/WorkflowStep", typeof (WorkflowStep));
+
+		internal static IntPtr class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected WorkflowStep (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		[global::Android.Runtime.Register ("describeContents", "()I", "GetDescribeContentsHandler")]
+		public abstract int DescribeContents ();
+
+		[global::Android.Runtime.Register ("writeToParcel", "(Landroid/os/Parcel;I)V", "GetWriteToParcel_Landroid_os_Parcel_IHandler")]
+		public abstract void WriteToParcel (global::Android.OS.Parcel dest, [global::Android.Runtime.GeneratedEnum] global::Android.OS.ParcelableWriteFlags flags);
+	}
+
 	// Metadata.xml XPath class reference: path="/api/package[@name='io.lorvovo.sdk.ui.entity.workflow']/class[@name='WorkflowStep']"
 	[global::Android.Runtime.Register ("io/lorvovo/sdk/ui/entity/workflow/WorkflowStep", DoNotGenerateAcw=true)]
 	internal class WorkflowStepInvoker : IO.Lorvovo.Sdk.UI.Entity.Workflow.WorkflowStep {

@@ -1,0 +1,37 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace IO.Lorvovo.Sdk.Process {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='io.lorvovo.sdk.process']/class[@name='PageProcessor']"
+	[global::Android.Runtime.Register ("io/lorvovo/sdk/process/PageProcessor", DoNotGenerateAcw=true)]
+	public class PageProcessor : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("io/lorvovo/sdk/process/PageProcessor", typeof (PageProcessor));
+
+		internal static IntPtr class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		/// <summary>
+		/// No public constructor is bound, so instances only come from Java references handed back by the runtime.
+		/// </summary>
+		protected PageProcessor (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}
