@@ -36,6 +36,11 @@ namespace IO.Lorvovo.Sdk.UI.Entity.Workflow {
 
 		[global::Android.Runtime.Register ("writeToParcel", "(Landroid/os/Parcel;I)V", "GetWriteToParcel_Landroid_os_Parcel_IHandler")]
 		public abstract void WriteToParcel (global::Android.OS.Parcel dest, [global::Android.Runtime.GeneratedEnum] global::Android.OS.ParcelableWriteFlags flags);
+
+		// Metadata.xml XPath interface reference: path="/api/package[@name='io.lorvovo.sdk.ui.entity.workflow']/interface[@name='WorkflowStep.WorkflowStepValidationHandler']"
+		[global::Android.Runtime.Register ("io/lorvovo/sdk/ui/entity/workflow/WorkflowStep$WorkflowStepValidationHandler", "", "")]
+		public interface IWorkflowStepValidationHandler : global::Android.Runtime.IJavaObject, global::Java.Interop.IJavaPeerable {
+		}
 	}
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='io.lorvovo.sdk.ui.entity.workflow']/class[@name='WorkflowStep']"

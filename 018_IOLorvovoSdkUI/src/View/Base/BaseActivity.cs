@@ -30,5 +30,17 @@ namespace IO.Lorvovo.Sdk.UI.View.Base {
 		protected BaseActivity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='io.lorvovo.sdk.ui.di']/interface[@name='HasComponent']/method[@name='getComponent' and count(parameter)=0]"
+		public virtual unsafe global::Java.Lang.Object Component {
+			// The SDK's activities implement HasComponent; each hands out its own component, so the
+			// call is virtual.
+			[Register ("getComponent", "()Ljava/lang/Object;", "GetGetComponentHandler")]
+			get {
+				const string __id = "getComponent.()Ljava/lang/Object;";
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
+				return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			}
+		}
 	}
 }

@@ -8,7 +8,7 @@ namespace IO.Lorvovo.Sdk.UI.View.Edit
 	// Metadata.xml XPath interface reference: path="/api/package[@name='io.lorvovo.sdk.ui.view.edit']/interface[@name='IEditPolygonView.Listener']"
 	[global::Android.Runtime.Register ("io/lorvovo/sdk/ui/view/edit/IEditPolygonView$Listener", DoNotGenerateAcw=true)]
 	[global::Java.Interop.JavaTypeParameters (new global::System.Type [] {})]
-	public partial interface IEditPolygonViewListener : global::Java.Interop.IJavaObject {
+	public partial interface IEditPolygonViewListener : global::Android.Runtime.IJavaObject {
 
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='io.lorvovo.sdk.ui.view.edit']/interface[@name='IEditPolygonView.Listener']/method[@name='cancel' and count(parameter)=0]"

@@ -437,6 +437,11 @@ namespace IO.Lorvovo.Sdk.Multipleobjects {
 			}
 		}
 
+		// Metadata.xml XPath interface reference: path="/api/package[@name='io.lorvovo.sdk.multipleobjects']/class[@name='MultipleObjectsFrameHandler']/interface[@name='MultipleObjectsFrameHandler.ResultHandler']"
+		[Register ("io/lorvovo/sdk/multipleobjects/MultipleObjectsFrameHandler$ResultHandler", "", "IO.Lorvovo.Sdk.Multipleobjects.MultipleObjectsFrameHandler/IResultHandlerInvoker")]
+		public partial interface IResultHandler : global::Java.Interop.IJavaPeerable, global::IO.Lorvovo.Sdk.Camera.IBaseResultHandler {
+		}
+
 		// Metadata.xml XPath class reference: path="/api/package[@name='io.lorvovo.sdk.multipleobjects']/class[@name='MultipleObjectsFrameHandler.ResultHandler']"
 		[Register ("io/lorvovo/sdk/multipleobjects/MultipleObjectsFrameHandler$ResultHandler", DoNotGenerateAcw=true)]
 		internal class IResultHandlerInvoker : global::Java.Lang.Object, IResultHandler {

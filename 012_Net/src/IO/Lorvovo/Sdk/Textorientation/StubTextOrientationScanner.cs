@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 using IO.Lorvovo.Sap;
 
 namespace IO.Lorvovo.Sdk.Textorientation {

@@ -199,6 +199,11 @@ namespace Net.Lanmeno.Snap.Payformscanner {
 			GC.KeepAlive (handler);
 		}
 
+		// Metadata.xml XPath interface reference: path="/api/package[@name='net.lanmeno.snap.payformscanner']/class[@name='PayFormScannerFrameHandler']/interface[@name='PayFormScannerFrameHandler.ResultHandler']"
+		[Register ("net/lanmeno/snap/payformscanner/PayFormScannerFrameHandler$ResultHandler", "", "Net.Lanmeno.Snap.Payformscanner.PayFormScannerFrameHandler/IResultHandlerInvoker")]
+		public partial interface IResultHandler : global::Java.Interop.IJavaPeerable, global::IO.Lorvovo.Sdk.Camera.IBaseResultHandler {
+		}
+
 		[global::Android.Runtime.Register ("net/lanmeno/snap/payformscanner/PayFormScannerFrameHandler$ResultHandler", DoNotGenerateAcw=true)]
 		internal class IResultHandlerInvoker : global::Java.Lang.Object, IResultHandler, global::IO.Lorvovo.Sdk.Camera.IBaseResultHandler {
 			static readonly JniPeerMembers _members = new XAPeerMembers ("net/lanmeno/snap/payformscanner/PayFormScannerFrameHandler$ResultHandler", typeof (IResultHandlerInvoker));

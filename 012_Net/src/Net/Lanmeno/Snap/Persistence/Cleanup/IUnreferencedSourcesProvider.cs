@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Net.Lanmeno.Snap.Persistence.Cleanup {
 
