@@ -14,8 +14,20 @@ namespace DalnoZa.Bootstrap
         {
             var container = TinyIoCContainer.Current;
             container
+                .Register<ISettingsService, SettingsService>()
+                .AsSingleton();
+            container
+                .Register<IMessageService, MessageService>()
+                .AsSingleton();
+            container
                 .Register<IConfigurationProvider, ConfigurationProvider>()
                 .AsSingleton();
+            container
+                .Register<IAnalyticsService, AnalyticsService>()
+                .AsSingleton();
+            container
+                .Register<IDiagnosticInfoProvider, DiagnosticInfoProvider>()
+                .AsMultiInstance();
             container
                 .Register<ITopOfMinuteTimer, TopOfMinuteTimer>()
                 .AsSingleton();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Xamarin.Essentials;
+using Xamarin.Forms;
 
 namespace DalnoZa.Services
 {

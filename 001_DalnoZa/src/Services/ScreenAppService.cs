@@ -46,7 +46,7 @@ namespace DalnoZa.Services
         private void SetAndroidScreenResizeMode(WindowSoftInputModeAdjust mode)
         {
             if (!IsFormsInitialized()) return;
-            Xamarin.Forms.PlatformConfiguration.AndroidSpecific.Application.UseWindowSoftInputModeAdjust(Xamarin.Forms.Application.Current.On<PlatformConfiguration.Android>(), mode);
+            Xamarin.Forms.PlatformConfiguration.AndroidSpecific.Application.UseWindowSoftInputModeAdjust(Xamarin.Forms.Application.Current.On<Xamarin.Forms.PlatformConfiguration.Android>(), mode);
         }
 
         /// <summary>
