@@ -36,7 +36,7 @@ namespace IO.Lorvovo.Sdk.UI.View.Workflow.Camera {
 		public sealed class DetectedFrameData : global::Java.Lang.Object {
 			static readonly JniPeerMembers _members = new XAPeerMembers ("io/lorvovo/sdk/ui/view/workflow/camera/WorkflowFrameHandler$DetectedFrameData", typeof (DetectedFrameData));
 
-			internal static new IntPtr class_ref {
+			internal static IntPtr class_ref {
 				get {
 					return _members.JniPeerType.PeerReference.Handle;
 				}
