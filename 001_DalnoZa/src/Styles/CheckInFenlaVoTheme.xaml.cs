@@ -1,4 +1,3 @@
-using DalnoZa.Components;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace DalnoZa.Styles
 {
-    [XamlFilePath("Styles/LegacyTheme.xaml")]
     public partial class LegacyTheme : ResourceDictionary
     {
         /// <summary>
