@@ -1,0 +1,42 @@
+// Stand-in for Xamarin.Forms' Android backend (Xamarin.Forms.Platform.Android): Forms.Init. There
+// is no screen: Init installs headless platform services (PlatformServices.cs), so the real Forms
+// core runs the app's pages and view models on this runtime, its main-thread work on the looper
+// of the thread that called Init. Whoever plays the device pumps that looper (Looper.Loop); a test
+// calls Init on its own thread, and tests that do so share one collection, as Forms is global.
+using System;
+using Android.Content;
+using Android.OS;
+using Xamarin.Forms.Internals;
+using Xamarin.Forms.Platform.Android;
+
+namespace Xamarin.Forms
+{
+	public static class Forms
+	{
+		public static Context Context { get; private set; }
+
+		public static void Init (Context activity, Bundle bundle)
+		{
+			Context = activity ?? throw new ArgumentNullException (nameof (activity));
+			Looper.PrepareMainLooper ();
+
+			var metrics = activity.Resources.DisplayMetrics;
+			Device.PlatformServices = new AndroidPlatformServices ();
+			Device.Info = new AndroidDeviceInfo (metrics);
+			// As on Android: a display at least 600 dp wide in both directions is a tablet's.
+			var smallestWidthDp = Math.Min (metrics.WidthPixels, metrics.HeightPixels) / metrics.Density;
+			Device.SetIdiom (smallestWidthDp >= 600 ? TargetIdiom.Tablet : TargetIdiom.Phone);
+
+			Registrar.RegisterAll (new [] { typeof (ExportRendererAttribute) });
+		}
+	}
+
+	[AttributeUsage (AttributeTargets.Assembly, AllowMultiple = true)]
+	public sealed class ExportRendererAttribute : HandlerAttribute
+	{
+		public ExportRendererAttribute (Type handler, Type target)
+			: base (handler, target)
+		{
+		}
+	}
+}

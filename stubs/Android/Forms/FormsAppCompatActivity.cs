@@ -1,0 +1,40 @@
+// Stand-in for FormsAppCompatActivity of Xamarin.Forms' Android backend: the activity that shows a
+// Forms application. Headless: LoadApplication hands the application to a Platform, which shows its
+// pages by sending them Appearing and Disappearing; the activity's start and stop are the
+// application's start, sleep and resume.
+using System;
+using AndroidX.AppCompat.App;
+
+namespace Xamarin.Forms.Platform.Android
+{
+	public class FormsAppCompatActivity : AppCompatActivity
+	{
+		Application application;
+		bool started;
+
+		protected void LoadApplication (Application application)
+		{
+			this.application = application ?? throw new ArgumentNullException (nameof (application));
+			Application.Current = application;
+			new Platform (application);
+		}
+
+		protected internal override void OnStart ()
+		{
+			base.OnStart ();
+			if (application == null)
+				return;
+			if (started)
+				application.SendResume ();
+			else
+				application.SendStart ();
+			started = true;
+		}
+
+		protected internal override void OnStop ()
+		{
+			base.OnStop ();
+			application?.SendSleep ();
+		}
+	}
+}

@@ -1,0 +1,117 @@
+// Stand-in for the Platform of Xamarin.Forms' Android backend, headless: it shows the application's
+// main page and modal pages, and the pages that navigation and multi pages make current, by sending
+// Appearing to the page that comes into view and Disappearing to the one that leaves it, as the
+// renderers do on a device when their views are attached and detached. Nothing is drawn.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+
+namespace Xamarin.Forms.Platform.Android
+{
+	public partial class Platform : INavigation
+	{
+		readonly List<Page> modals = new List<Page> ();
+		readonly HashSet<Page> shown = new HashSet<Page> ();
+		readonly HashSet<Page> watched = new HashSet<Page> ();
+		Page root;
+
+		internal Platform (Application application)
+		{
+			application.NavigationProxy.Inner = this;
+			application.PageAppearing += (sender, page) => {
+				shown.Add (page);
+				Watch (page);
+			};
+			application.PageDisappearing += (sender, page) => shown.Remove (page);
+			application.PropertyChanged += (sender, e) => {
+				if (e.PropertyName == nameof (Application.MainPage))
+					SetPage (application.MainPage);
+			};
+			if (application.MainPage != null)
+				SetPage (application.MainPage);
+		}
+
+		Page Top => modals.Count > 0 ? modals [modals.Count - 1] : root;
+
+		void SetPage (Page page)
+		{
+			Top?.SendDisappearing ();
+			modals.Clear ();
+			root = page;
+			root?.SendAppearing ();
+		}
+
+		void Watch (Page page)
+		{
+			if (!watched.Add (page))
+				return;
+			if (page is NavigationPage navigation) {
+				navigation.Pushed += (sender, e) => ShowCurrent (navigation);
+				navigation.Popped += (sender, e) => ShowCurrent (navigation, e.Page);
+				navigation.PoppedToRoot += (sender, e) => ShowCurrent (navigation, ((PoppedToRootEventArgs) e).PoppedPages.ToArray ());
+			} else if (page is MultiPage<Page> multi) {
+				multi.CurrentPageChanged += (sender, e) => ShowCurrent (multi);
+			}
+		}
+
+		/// <summary>The container's current page comes into view and the others (and those it let go) leave it.</summary>
+		void ShowCurrent (Page container, params Page [] removed)
+		{
+			if (!shown.Contains (container))
+				return;
+			var current = ((IPageContainer<Page>) container).CurrentPage;
+			foreach (var page in container.LogicalChildren.OfType<Page> ().Concat (removed))
+				if (page != current) {
+					page.SendDisappearing ();
+					shown.Remove (page);
+				}
+			current?.SendAppearing ();
+		}
+
+		IReadOnlyList<Page> INavigation.ModalStack => modals;
+
+		IReadOnlyList<Page> INavigation.NavigationStack => Array.Empty<Page> ();
+
+		Task INavigation.PushModalAsync (Page modal) => ((INavigation) this).PushModalAsync (modal, true);
+
+		Task INavigation.PushModalAsync (Page modal, bool animated)
+		{
+			Top?.SendDisappearing ();
+			modals.Add (modal);
+			modal.SendAppearing ();
+			return Task.CompletedTask;
+		}
+
+		Task<Page> INavigation.PopModalAsync () => ((INavigation) this).PopModalAsync (true);
+
+		Task<Page> INavigation.PopModalAsync (bool animated)
+		{
+			if (modals.Count == 0)
+				throw new InvalidOperationException ("PopModalAsync failed because the modal stack is empty.");
+			var modal = modals [modals.Count - 1];
+			modals.RemoveAt (modals.Count - 1);
+			modal.SendDisappearing ();
+			Top?.SendAppearing ();
+			return Task.FromResult (modal);
+		}
+
+		static Exception Unsupported (string method) => new InvalidOperationException (method + " is not supported globally on Android, please use a NavigationPage.");
+
+		void INavigation.InsertPageBefore (Page page, Page before) => throw Unsupported (nameof (INavigation.InsertPageBefore));
+
+		void INavigation.RemovePage (Page page) => throw Unsupported (nameof (INavigation.RemovePage));
+
+		Task<Page> INavigation.PopAsync () => throw Unsupported (nameof (INavigation.PopAsync));
+
+		Task<Page> INavigation.PopAsync (bool animated) => throw Unsupported (nameof (INavigation.PopAsync));
+
+		Task INavigation.PopToRootAsync () => throw Unsupported (nameof (INavigation.PopToRootAsync));
+
+		Task INavigation.PopToRootAsync (bool animated) => throw Unsupported (nameof (INavigation.PopToRootAsync));
+
+		Task INavigation.PushAsync (Page page) => throw Unsupported (nameof (INavigation.PushAsync));
+
+		Task INavigation.PushAsync (Page page, bool animated) => throw Unsupported (nameof (INavigation.PushAsync));
+	}
+}
