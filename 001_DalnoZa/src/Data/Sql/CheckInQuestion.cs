@@ -18,5 +18,13 @@ namespace DalnoZa.Data.Sql
         public string FlaggedAnswer { get; set; }
 
         public IList<CheckInQuestionItem> CheckInQuestionItems { get; set; }
+
+        /// <summary>
+        /// A subset question is answered through its items rather than on its own.
+        /// </summary>
+        public bool IsSubset()
+        {
+            return AnswerType == AnswerType.Subset_All_YesNo || AnswerType == AnswerType.Subset_Mixed;
+        }
     }
 }
