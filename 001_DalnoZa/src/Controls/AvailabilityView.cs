@@ -704,6 +704,52 @@ namespace DalnoZa.Controls
             }
         }
 
+        /// <summary>
+        /// A shared offset scrolls every bar bound to it; it never goes right of the start, and
+        /// once a picture is recorded never past its end.
+        /// </summary>
+        private void OnScrollOffsetChanged()
+        {
+            var transX = Math.Min(ScrollOffset, 0);
+            if (_picture != null)
+            {
+                transX = Math.Max(transX, _maxScrollOffset);
+            }
+
+            if (_matrix.TransX == transX)
+            {
+                return;
+            }
+
+            _matrix.TransX = transX;
+            InvalidateSurface();
+        }
+
+        /// <summary>
+        /// While the bar is wider than the view, a small triangle in the text colour marks each
+        /// edge that has more of the bar beyond it.
+        /// </summary>
+        private void DrawScrollMarkersIfAppropriate(SKSizeI viewSize, SKCanvas canvas)
+        {
+            if (_maxScrollOffset >= 0)
+            {
+                return;
+            }
+
+            var size = (float)(4 * _density);
+            var middle = viewSize.Height / 2f;
+
+            if (_matrix.TransX < 0)
+            {
+                DrawTriangle(canvas, 0, middle, size, middle - size, size, middle + size, _textPaint);
+            }
+
+            if (_matrix.TransX > _maxScrollOffset)
+            {
+                DrawTriangle(canvas, viewSize.Width, middle, viewSize.Width - size, middle - size, viewSize.Width - size, middle + size, _textPaint);
+            }
+        }
+
         private void DrawTriangle(SKCanvas canvas, float x1, float y1, float x2, float y2, float x3, float y3, SKPaint paint)
         {
             var path = new SKPath();

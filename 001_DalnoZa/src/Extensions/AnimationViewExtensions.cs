@@ -13,7 +13,7 @@ namespace DalnoZa.Extensions
             return (int)view.GetValue(FrameProperty);
         }
 
-        public static void SetFrame(BindableObject view, int value)
+        public static void SetFrame(this BindableObject view, int value)
         {
             // A bindable property raises no change when the value is unchanged. Setting -1 first
             // forces a notification even when the same frame is requested again. Frame listeners

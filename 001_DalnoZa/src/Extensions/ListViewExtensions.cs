@@ -59,12 +59,12 @@ namespace DalnoZa.Extensions
             }
         }
 
-        public static SwipeViewCellScrollView GetOpenSwipeViewCellScrollView(BindableObject view)
+        public static SwipeViewCellScrollView GetOpenSwipeViewCellScrollView(this BindableObject view)
         {
             return (SwipeViewCellScrollView)view.GetValue(OpenSwipeViewCellScrollViewProperty);
         }
 
-        public static void SetOpenSwipeViewCellScrollView(BindableObject view, SwipeViewCellScrollView value)
+        public static void SetOpenSwipeViewCellScrollView(this BindableObject view, SwipeViewCellScrollView value)
         {
             view.SetValue(OpenSwipeViewCellScrollViewProperty, value);
         }
