@@ -1,6 +1,6 @@
 // Stand-in for Xamarin.Essentials' DeviceInfo and DeviceDisplay (the served package throws on this
 // runtime). Platform and idiom are the ones the Forms backend reports; manufacturer, model, name and
-// OS version are this machine's. The display is the headless screen of the stand-in device.
+// OS version are this machine's. The display is the one the Android stand-in's resources describe.
 using System;
 using System.IO;
 using Xamarin.Forms;
@@ -85,7 +85,16 @@ namespace Xamarin.Essentials
     {
         public static bool KeepScreenOn { get; set; }
 
-        public static DisplayInfo MainDisplayInfo { get; } = new DisplayInfo(1280, 800, 1, DisplayOrientation.Landscape, DisplayRotation.Rotation0);
+        public static DisplayInfo MainDisplayInfo
+        {
+            get
+            {
+                var metrics = Platform.AppContext.Resources.DisplayMetrics;
+                return new DisplayInfo(metrics.WidthPixels, metrics.HeightPixels, metrics.Density,
+                    metrics.HeightPixels >= metrics.WidthPixels ? DisplayOrientation.Portrait : DisplayOrientation.Landscape,
+                    DisplayRotation.Rotation0);
+            }
+        }
     }
 
     public readonly struct DisplayInfo
