@@ -1,5 +1,6 @@
 using DalnoZa.Services;
 using DalnoZa.Services.Navigation;
+using DalnoZa.Utilities;
 using TinyIoC;
 
 namespace DalnoZa.Bootstrap
@@ -33,6 +34,9 @@ namespace DalnoZa.Bootstrap
                 .AsSingleton();
             container
                 .Register<IPopupService, PopupService>()
+                .AsSingleton();
+            container
+                .Register<IDateTimeConverter, DateTimeConverter>()
                 .AsSingleton();
         }
     }
