@@ -25,7 +25,7 @@ namespace DalnoZa.Extensions
             return (Thickness)view.GetValue(InsetsProperty);
         }
 
-        public static void SetInsets(BindableObject view, Thickness value)
+        public static void SetInsets(this BindableObject view, Thickness value)
         {
             view.SetValue(InsetsProperty, value);
         }

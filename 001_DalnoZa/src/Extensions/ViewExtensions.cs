@@ -39,7 +39,7 @@ namespace DalnoZa.Extensions
 
         public static void SetTintColor(BindableObject view, Color value) => view.SetValue(TintColorProperty, value);
 
-        public static Thickness GetSafeAreaInsets(BindableObject view) => (Thickness)view.GetValue(SafeAreaInsetsProperty);
+        public static Thickness GetSafeAreaInsets(this BindableObject view) => (Thickness)view.GetValue(SafeAreaInsetsProperty);
 
         public static void SetSafeAreaInsets(BindableObject view, Thickness value) => view.SetValue(SafeAreaInsetsProperty, value);
 
@@ -141,6 +141,14 @@ namespace DalnoZa.Extensions
             }
 
             element.Focus();
+        }
+
+        /// <summary>
+        /// Animates TranslationY alone, keeping the current TranslationX.
+        /// </summary>
+        public static System.Threading.Tasks.Task<bool> TranslateYTo(this VisualElement view, double y, uint length = 250, Easing easing = null)
+        {
+            return view.TranslateTo(view.TranslationX, y, length, easing);
         }
     }
 }

@@ -1,5 +1,3 @@
-using DalnoZa.Components.ViewModels;
-
 namespace DalnoZa.Views.Shared
 {
     public class ProgressMessageViewModel : PopupViewModel

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using DalnoZa.Controls;
 using Lottie.Forms;
-using ScanbotSDK.Xamarin.Forms;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

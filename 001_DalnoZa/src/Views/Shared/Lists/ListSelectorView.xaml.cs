@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace DalnoZa.Views.Shared.Lists
 {
-	[XamlFilePath("Views/Shared/Lists/ListSelectorView.xaml")]
 	public partial class ListSelectorView : BaseView
 	{
 		public ListSelectorView()
@@ -18,7 +17,7 @@ namespace DalnoZa.Views.Shared.Lists
 			base.OnPropertyChanged(propertyName);
 			// Only a safe-area change triggers relayout. All other property changes go through the
 			// base unchanged.
-			if (propertyName == ViewExtensions.SafeAreaInsetsProperty.PropertyName)
+			if (propertyName == DalnoZa.Extensions.ViewExtensions.SafeAreaInsetsProperty.PropertyName)
 			{
 				this.OnSafeAreaInsetsChanged();
 			}

@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace DalnoZa.Views.Shared.Lists
 {
-	[XamlFilePath("Views/Shared/Lists/ListSpaceView.xaml")]
 	public partial class ListSpaceView : Grid
 	{
 		/// <summary>

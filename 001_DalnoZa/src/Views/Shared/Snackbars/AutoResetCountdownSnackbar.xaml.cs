@@ -32,7 +32,7 @@ namespace DalnoZa.Views.Shared.Snackbars
         public void Initialize(int countdownSecs, Action closed)
         {
             // Docks to the edge the banner slides from, matching GetOffscreenTranslateY.
-            VerticalOptions = SnackbarController.Animation == SnackbarAnimation.Top
+            VerticalOptions = SnackbarController.Animation == SnackbarAnimation.FromTop
                 ? LayoutOptions.Start : LayoutOptions.End;
 
             Padding = SnackbarController.Padding;
@@ -185,7 +185,7 @@ namespace DalnoZa.Views.Shared.Snackbars
         private double GetOffscreenTranslateY()
         {
             // use the current height, which may differ according to what's being displayed.
-            if (SnackbarController.Animation != SnackbarAnimation.Top)
+            if (SnackbarController.Animation != SnackbarAnimation.FromTop)
             {
                 return this.Height; // this pushes it offscreen downward
             }

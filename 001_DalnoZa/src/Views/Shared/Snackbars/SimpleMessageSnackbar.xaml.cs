@@ -41,7 +41,7 @@ namespace DalnoZa.Views.Shared.Snackbars
 
         public void Initialize(string message, Action closed)
         {
-            if (SnackbarController.Animation == SnackbarAnimationType.Vertical)
+            if (SnackbarController.Animation == SnackbarAnimation.FromTop)
                 VerticalOptions = LayoutOptions.Start;
             else
                 VerticalOptions = LayoutOptions.End;
@@ -163,7 +163,7 @@ namespace DalnoZa.Views.Shared.Snackbars
         {
             // Vertical mode docks the bar at the top, so it hides upward (negative height);
             // otherwise it is docked at the bottom and hides downward.
-            if (SnackbarController.Animation != SnackbarAnimationType.Vertical)
+            if (SnackbarController.Animation != SnackbarAnimation.FromTop)
                 return Height;
             else
                 return -Height;

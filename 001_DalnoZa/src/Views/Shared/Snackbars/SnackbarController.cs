@@ -281,12 +281,12 @@ namespace DalnoZa.Views.Shared.Snackbars
             var snackbarInProgress = GetShowingSnackbar();
             if (snackbarInProgress != null)
             {
-                await snackbarInProgress.Hide(keepInChildCollection: false);
+                await snackbarInProgress.Hide(false);
             }
 
             // The bar is added before Show so it is in the visual tree when its animation runs.
             _host.Children.Add(grid);
-            await snackbar.Show(animated: true);
+            await snackbar.Show(animate: true);
         }
     }
 }

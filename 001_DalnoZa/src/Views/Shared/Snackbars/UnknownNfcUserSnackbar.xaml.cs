@@ -40,7 +40,7 @@ namespace DalnoZa.Views.Shared.Snackbars
         /// </summary>
         public void Initialize(string nfcTagId, Action closed)
         {
-            VerticalOptions = SnackbarController.Animation == SnackbarAnimation.Top 
+            VerticalOptions = SnackbarController.Animation == SnackbarAnimation.FromTop 
                 ? LayoutOptions.Start 
                 : LayoutOptions.End;
             Padding = SnackbarController.Padding;
@@ -150,7 +150,7 @@ namespace DalnoZa.Views.Shared.Snackbars
 
         double GetOffscreenTranslateY()
         {
-            return SnackbarController.Animation == SnackbarAnimation.Top
+            return SnackbarController.Animation == SnackbarAnimation.FromTop
                 ? -Height
                 : Height;
         }
