@@ -1,4 +1,5 @@
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,6 +9,14 @@ namespace DalnoZa.Data.Sql
 {
     public static class EfCoreExtensions
     {
+        /// <summary>
+        /// The EF Core 2 name of ExecuteSqlRaw: {0}, {1}, ... in the SQL stand for the parameters.
+        /// </summary>
+        public static int ExecuteSqlCommand(this DatabaseFacade database, string sql, params object[] parameters)
+        {
+            return database.ExecuteSqlRaw(sql, parameters);
+        }
+
         /// <summary>
         /// Makes the table match the given models by key: rows without a model are removed, matched
         /// rows are updated, and new rows are added. A null list removes every row.

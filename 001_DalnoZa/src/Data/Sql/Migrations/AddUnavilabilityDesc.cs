@@ -1,10 +1,7 @@
-using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace DalnoZa.Data.Sql.Migrations
 {
-    [DbContext(typeof(DaldeVik))]
-    [Migration("20190808103111_AddUnavilabilityDesc")]
     public partial class AddUnavilabilityDesc : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)

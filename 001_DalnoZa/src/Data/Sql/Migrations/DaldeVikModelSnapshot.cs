@@ -2,24 +2,19 @@ using System;
 using DalnoZa.Data.Sql;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
-using Microsoft.EntityFrameworkCore.Migrations;
-using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 
 namespace DalnoZa.Data.Sql.Migrations
 {
-    partial class AddRestrictedForNfcUser
+    /// <summary>
+    /// The model as the last migration leaves it; the next migration is worked out against it.
+    /// </summary>
+    [DbContext(typeof(DaldeVik))]
+    public class DaldeVikModelSnapshot : ModelSnapshot
     {
-        /// <summary>
-        /// This model must match the tables produced after Up has run, because later migrations are
-        /// diffed against it; edit it only together with the migration.
-        /// </summary>
-        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        protected override void BuildModel(ModelBuilder modelBuilder)
         {
 #pragma warning disable 612, 618
-            // The version annotation records which tooling built this model and has no effect on
-            // the database schema.
-            modelBuilder
-                .HasAnnotation("ProductVersion", "2.2.4-servicing-10062");
+            modelBuilder.HasAnnotation("ProductVersion", "8.0.34");
 
             modelBuilder.Entity("DalnoZa.Data.Sql.Area", b =>
                 {
@@ -31,14 +26,10 @@ namespace DalnoZa.Data.Sql.Migrations
 
                     b.Property<string>("Name");
 
-                    // Areas keep their own restriction flag as a column, whereas desks and rooms
-                    // also gain a separate one-to-one table for badge-tap users.
                     b.Property<bool>("RestrictedForUser");
 
                     b.Property<string>("RoomFloorPlanUrl");
 
-                    // SiteId is nullable, so an area can exist without a site, and deleting a site
-                    // does not cascade to its areas.
                     b.Property<int?>("SiteId");
 
                     b.HasKey("Id");
@@ -48,17 +39,21 @@ namespace DalnoZa.Data.Sql.Migrations
                     b.ToTable("Areas");
                 });
 
-            // All booking kinds share this one table; each row's ServiceType decides which subtype
-            // it is loaded as.
             modelBuilder.Entity("DalnoZa.Data.Sql.Booking", b =>
                 {
                     b.Property<int>("Id");
+
+                    b.Property<bool>("AddTeamsMeeting");
 
                     b.Property<int?>("BookedOnBehalfOfUserId");
 
                     b.Property<int?>("BookedOnBehalfOfVisitorId");
 
                     b.Property<int?>("BookingTypeId");
+
+                    b.Property<bool>("CheckedIn");
+
+                    b.Property<bool>("CheckedOut");
 
                     b.Property<int?>("ColorId");
 
@@ -68,8 +63,8 @@ namespace DalnoZa.Data.Sql.Migrations
 
                     b.Property<int?>("DivisionId");
 
-                    // FromUtc and ToUtc are plain DateTime columns; they hold UTC values only
-                    // because the code that writes them does so, and Sqlite does not check it.
+                    b.Property<DateTime?>("FromSite");
+
                     b.Property<DateTime>("FromUtc");
 
                     b.Property<bool>("IsPrivate");
@@ -81,6 +76,10 @@ namespace DalnoZa.Data.Sql.Migrations
                     b.Property<int?>("RepeatParentId");
 
                     b.Property<int>("ServiceType");
+
+                    b.Property<string>("TeamsJoinURL");
+
+                    b.Property<DateTime?>("ToSite");
 
                     b.Property<DateTime>("ToUtc");
 
@@ -100,9 +99,18 @@ namespace DalnoZa.Data.Sql.Migrations
 
                     b.ToTable("Bookings");
 
-                    // ServiceType is both a stored column and the discriminator, so changing a
-                    // row's ServiceType changes which booking subtype it becomes.
                     b.HasDiscriminator<int>("ServiceType");
+
+                    b.UseTphMappingStrategy();
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.BookingNfcUser", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("BookingNfcUsers");
                 });
 
             modelBuilder.Entity("DalnoZa.Data.Sql.BookingType", b =>
@@ -124,6 +132,251 @@ namespace DalnoZa.Data.Sql.Migrations
                     b.ToTable("BookingTypes");
                 });
 
+            modelBuilder.Entity("DalnoZa.Data.Sql.CheckInAgreement", b =>
+                {
+                    b.Property<int>("AgreementId");
+
+                    b.Property<byte>("AgreementType");
+
+                    b.Property<string>("AgreeText");
+
+                    b.Property<bool>("AgreeToContinue");
+
+                    b.Property<int>("DisplayOrder");
+
+                    b.Property<string>("Title");
+
+                    b.Property<string>("URL");
+
+                    b.HasKey("AgreementId", "AgreementType");
+
+                    b.ToTable("CheckInAgreements");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.CheckInConfig", b =>
+                {
+                    b.Property<string>("Id");
+
+                    b.Property<string>("BackgroundColor");
+
+                    b.Property<string>("BackgroundImage");
+
+                    b.Property<string>("BadgeHTML");
+
+                    b.Property<int?>("BadgePreviewHeightPixels");
+
+                    b.Property<int?>("BadgePreviewWidthPixels");
+
+                    b.Property<bool>("CheckForUpdates");
+
+                    b.Property<bool>("CheckInAgreementEnabled");
+
+                    b.Property<int?>("CheckInAgreementGroupID");
+
+                    b.Property<string>("CheckInAssistanceCompletedText");
+
+                    b.Property<bool>("CheckInAssistanceRequired");
+
+                    b.Property<bool>("CheckInBadgeAutoNumberEnabled");
+
+                    b.Property<bool>("CheckInBadgePrintEnabled");
+
+                    b.Property<string>("CheckInCompletedText");
+
+                    b.Property<bool>("CheckInEnabled");
+
+                    b.Property<bool>("CheckInManualBadgeNoEnabled");
+
+                    b.Property<bool>("CheckInPhotoEnabled");
+
+                    b.Property<bool>("CheckInQrEnabled");
+
+                    b.Property<int?>("CheckInQuestionGroupID");
+
+                    b.Property<bool>("CheckInQuestionsEnabled");
+
+                    b.Property<bool>("CheckInReceptionCitizenshipEnabled");
+
+                    b.Property<bool>("CheckInReceptionNationalityEnabled");
+
+                    b.Property<bool>("CheckInSelfServiceCitizenshipEnabled");
+
+                    b.Property<bool>("CheckInSelfServiceCitizenshipMandatory");
+
+                    b.Property<bool>("CheckInSelfServiceEmailEnabled");
+
+                    b.Property<bool>("CheckInSelfServiceEmailMandatory");
+
+                    b.Property<bool>("CheckInSelfServiceEnabled");
+
+                    b.Property<bool>("CheckInSelfServiceHostSearchEnabled");
+
+                    b.Property<bool>("CheckInSelfServiceNationalityEnabled");
+
+                    b.Property<bool>("CheckInSelfServiceNationalityMandatory");
+
+                    b.Property<string>("CheckInSelfServiceText");
+
+                    b.Property<bool>("CheckInSignatureEnabled");
+
+                    b.Property<string>("CheckInSignatureText");
+
+                    b.Property<string>("CheckInText");
+
+                    b.Property<string>("CheckInTitle");
+
+                    b.Property<bool>("CheckInVehicleRegEnabled");
+
+                    b.Property<bool>("CheckOutAgreementEnabled");
+
+                    b.Property<int?>("CheckOutAgreementGroupID");
+
+                    b.Property<bool>("CheckOutBadgeReturnEnabled");
+
+                    b.Property<string>("CheckOutBadgeReturnInstructions");
+
+                    b.Property<string>("CheckOutBadgeReturnText");
+
+                    b.Property<string>("CheckOutBadgeReturnTitle");
+
+                    b.Property<string>("CheckOutCompletedText");
+
+                    b.Property<bool>("CheckOutEnabled");
+
+                    b.Property<bool>("CheckOutSignatureEnabled");
+
+                    b.Property<string>("CheckOutSignatureText");
+
+                    b.Property<string>("CheckOutText");
+
+                    b.Property<string>("CheckOutTitle");
+
+                    b.Property<string>("ETag");
+
+                    b.Property<string>("HomeWelcomeText");
+
+                    b.Property<string>("Logo");
+
+                    b.Property<string>("Name");
+
+                    b.Property<string>("ReportToReceptionText");
+
+                    b.Property<string>("TextColor");
+
+                    b.Property<string>("ThemeName");
+
+                    b.Property<int>("TimeoutSeconds");
+
+                    b.Property<bool>("UseNewDesign");
+
+                    b.Property<string>("VisitorLocationsCustomText");
+
+                    b.Property<bool>("VisitorLocationsEnabled");
+
+                    b.Property<bool>("VisitorLocationsMandatory");
+
+                    b.Property<bool>("VisitorTypesEnabled");
+
+                    b.Property<string>("WaitAtReceptionText");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("CheckInConfigs");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.CheckInNationality", b =>
+                {
+                    b.Property<int>("NationalityId");
+
+                    b.Property<int>("DisplayOrder");
+
+                    b.Property<string>("Nationality");
+
+                    b.HasKey("NationalityId");
+
+                    b.ToTable("CheckInNationalities");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.CheckInQuestion", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int>("AnswerType");
+
+                    b.Property<bool>("DisplayQuestion");
+
+                    b.Property<string>("FlaggedAnswer");
+
+                    b.Property<bool>("Mandatory");
+
+                    b.Property<string>("Number");
+
+                    b.Property<int>("Order");
+
+                    b.Property<string>("Question");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("CheckInQuestions");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.CheckInQuestionItem", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int>("AnswerType");
+
+                    b.Property<int>("CheckInQuestionId");
+
+                    b.Property<string>("FlaggedAnswer");
+
+                    b.Property<bool>("Mandatory");
+
+                    b.Property<bool>("MandatoryIfPrevItemAnswerMatches");
+
+                    b.Property<string>("MandatoryIfPrevItemAnswerMatches_Value");
+
+                    b.Property<string>("Number");
+
+                    b.Property<bool>("OnlyEnabledIfPrevItemAnswerMatches");
+
+                    b.Property<string>("OnlyEnabledIfPrevItemAnswerMatches_Value");
+
+                    b.Property<int>("Order");
+
+                    b.Property<string>("PlaceholderText");
+
+                    b.Property<string>("Question");
+
+                    b.HasKey("Id");
+
+                    b.HasIndex("CheckInQuestionId");
+
+                    b.ToTable("CheckInQuestionItems");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.CheckInVisitorLocation", b =>
+                {
+                    b.Property<int>("VisitorLocationId");
+
+                    b.Property<string>("VisitorLocationName");
+
+                    b.HasKey("VisitorLocationId");
+
+                    b.ToTable("CheckInVisitorLocations");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.CheckInVisitorType", b =>
+                {
+                    b.Property<int>("TypeId");
+
+                    b.Property<string>("Name");
+
+                    b.HasKey("TypeId");
+
+                    b.ToTable("CheckInVisitorTypes");
+                });
+
             modelBuilder.Entity("DalnoZa.Data.Sql.Color", b =>
                 {
                     b.Property<int>("Id");
@@ -137,6 +390,19 @@ namespace DalnoZa.Data.Sql.Migrations
                     b.HasKey("Id");
 
                     b.ToTable("Colors");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Company", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<string>("LogoName");
+
+                    b.Property<string>("Name");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("Companies");
                 });
 
             modelBuilder.Entity("DalnoZa.Data.Sql.Currency", b =>
@@ -154,15 +420,54 @@ namespace DalnoZa.Data.Sql.Migrations
                     b.ToTable("Currencies");
                 });
 
+            modelBuilder.Entity("DalnoZa.Data.Sql.DayAllocation", b =>
+                {
+                    b.Property<string>("ID");
+
+                    b.Property<int>("AllocationID");
+
+                    b.Property<int>("AllocationTypeID");
+
+                    b.Property<int>("EntityID");
+
+                    b.Property<bool>("Friday");
+
+                    b.Property<bool>("Monday");
+
+                    b.Property<bool>("Saturday");
+
+                    b.Property<int>("ServiceID");
+
+                    b.Property<int>("SiteID");
+
+                    b.Property<bool>("Sunday");
+
+                    b.Property<bool>("Thursday");
+
+                    b.Property<bool>("Tuesday");
+
+                    b.Property<bool>("Wednesday");
+
+                    b.HasKey("ID");
+
+                    b.HasIndex("SiteID");
+
+                    b.ToTable("DayAllocations");
+                });
+
             modelBuilder.Entity("DalnoZa.Data.Sql.Desk", b =>
                 {
                     b.Property<int>("Id");
 
                     b.Property<int?>("AreaId");
 
+                    b.Property<int?>("AutoCurtailMins");
+
                     b.Property<string>("Description");
 
                     b.Property<int>("DisplayOrder");
+
+                    b.Property<int?>("EarlyCheckInMins");
 
                     b.Property<int>("FloorplanPosSize");
 
@@ -178,10 +483,12 @@ namespace DalnoZa.Data.Sql.Migrations
 
                     b.Property<string>("ImageUrl");
 
+                    b.Property<bool>("IsPermanent");
+
                     b.Property<string>("Name");
 
-                    // The desk keeps its own RestrictedForUser column next to the DeskNfcUsers
-                    // table, so the two flags are separate values and can disagree.
+                    b.Property<string>("PopupMessage");
+
                     b.Property<bool>("RestrictedForUser");
 
                     b.HasKey("Id");
@@ -191,8 +498,6 @@ namespace DalnoZa.Data.Sql.Migrations
                     b.ToTable("Desks");
                 });
 
-            // DeskNfcUser has no key of its own; its Id is the desk's Id, shown by the one-to-one
-            // mapping further down.
             modelBuilder.Entity("DalnoZa.Data.Sql.DeskNfcUser", b =>
                 {
                     b.Property<int>("Id");
@@ -212,7 +517,7 @@ namespace DalnoZa.Data.Sql.Migrations
 
                     b.Property<string>("Detail");
 
-                    b.Property<int?>("ResourceTypeId");
+                    b.Property<int>("ResourceTypeId");
 
                     b.HasKey("Id");
 
@@ -221,6 +526,19 @@ namespace DalnoZa.Data.Sql.Migrations
                     b.HasIndex("ResourceTypeId");
 
                     b.ToTable("DeskResources");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.DeviceUpdate", b =>
+                {
+                    b.Property<int>("Build");
+
+                    b.Property<string>("Description");
+
+                    b.Property<string>("Url");
+
+                    b.HasKey("Build");
+
+                    b.ToTable("DeviceUpdates");
                 });
 
             modelBuilder.Entity("DalnoZa.Data.Sql.Division", b =>
@@ -236,9 +554,6 @@ namespace DalnoZa.Data.Sql.Migrations
 
             modelBuilder.Entity("DalnoZa.Data.Sql.ETag", b =>
                 {
-                    // ETags are keyed by entity name, so each name can hold only one stored value,
-                    // and saving a second value for the same name needs an update rather than an
-                    // insert.
                     b.Property<string>("Entity");
 
                     b.Property<string>("Value");
@@ -248,17 +563,16 @@ namespace DalnoZa.Data.Sql.Migrations
                     b.ToTable("ETags");
                 });
 
-            modelBuilder.Entity("DalnoZa.Data.Sql.Floor", b =>
+            modelBuilder.Entity("DalnoZa.Data.Sql.FloorConfig", b =>
                 {
-                    // Floor is keyed by a string, unlike most tables here, which use int keys.
                     b.Property<string>("Id");
 
                     b.Property<int>("AutoResetSecs");
 
                     b.Property<bool>("CanChangeArea");
 
-                    // DefaultAreaId is a required int with no relationship configured, so nothing
-                    // in the database checks that the area exists.
+                    b.Property<bool>("CheckForUpdates");
+
                     b.Property<int>("DefaultAreaId");
 
                     b.Property<int>("DeskFloorplanPosSize");
@@ -270,6 +584,8 @@ namespace DalnoZa.Data.Sql.Migrations
                     b.Property<string>("ETag");
 
                     b.Property<string>("LogoFileName");
+
+                    b.Property<string>("Name");
 
                     b.Property<bool>("NfcEnabled");
 
@@ -285,20 +601,24 @@ namespace DalnoZa.Data.Sql.Migrations
 
                     b.Property<bool>("ShowDesks");
 
+                    b.Property<bool>("ShowOccupancy");
+
                     b.Property<bool>("ShowRooms");
+
+                    b.Property<bool>("UseAssignedPinColourScheme");
 
                     b.HasKey("Id");
 
-                    b.ToTable("Floors");
+                    b.ToTable("FloorConfigs");
                 });
 
             modelBuilder.Entity("DalnoZa.Data.Sql.Myself", b =>
                 {
-                    // Myself shares its key with Users through the relationship below, so the row
-                    // must use an existing user's Id.
                     b.Property<int>("Id");
 
                     b.Property<string>("Company");
+
+                    b.Property<int>("CompanyId");
 
                     b.Property<string>("DefaultCostCode");
 
@@ -308,6 +628,8 @@ namespace DalnoZa.Data.Sql.Migrations
 
                     b.Property<string>("Department");
 
+                    b.Property<int>("DepartmentId");
+
                     b.Property<string>("Division");
 
                     b.Property<string>("ETag");
@@ -316,13 +638,13 @@ namespace DalnoZa.Data.Sql.Migrations
 
                     b.Property<bool>("IsDeviceAdmin");
 
+                    b.Property<bool>("IsGlobalDeviceAdmin");
+
                     b.HasKey("Id");
 
                     b.ToTable("Myself");
                 });
 
-            // NfcUser has a string key and no relationship to DeskNfcUsers or RoomNfcUsers, which
-            // link to desks and rooms only.
             modelBuilder.Entity("DalnoZa.Data.Sql.NfcUser", b =>
                 {
                     b.Property<string>("Id");
@@ -331,8 +653,6 @@ namespace DalnoZa.Data.Sql.Migrations
 
                     b.Property<string>("LastName");
 
-                    // ValidatedAtUtc is non-nullable, so every stored badge user must have a
-                    // validation time.
                     b.Property<DateTime>("ValidatedAtUtc");
 
                     b.HasKey("Id");
@@ -365,6 +685,8 @@ namespace DalnoZa.Data.Sql.Migrations
 
                     b.Property<int>("DisplayOrder");
 
+                    b.Property<int?>("EarlyCheckInMins");
+
                     b.Property<bool>("HasDisabledAccess");
 
                     b.Property<bool>("HasElectricCharging");
@@ -372,6 +694,8 @@ namespace DalnoZa.Data.Sql.Migrations
                     b.Property<string>("Name");
 
                     b.Property<int?>("ParkingAreaId");
+
+                    b.Property<string>("PopupMessage");
 
                     b.Property<bool>("RestrictedForUser");
 
@@ -397,6 +721,21 @@ namespace DalnoZa.Data.Sql.Migrations
                     b.ToTable("Portals");
                 });
 
+            modelBuilder.Entity("DalnoZa.Data.Sql.Printer", b =>
+                {
+                    b.Property<string>("Uuid");
+
+                    b.Property<string>("Location");
+
+                    b.Property<string>("Model");
+
+                    b.Property<string>("PrintUrl");
+
+                    b.HasKey("Uuid");
+
+                    b.ToTable("Printers");
+                });
+
             modelBuilder.Entity("DalnoZa.Data.Sql.ResourceType", b =>
                 {
                     b.Property<int>("Id");
@@ -405,11 +744,7 @@ namespace DalnoZa.Data.Sql.Migrations
 
                     b.Property<string>("Name");
 
-                    b.Property<int?>("SiteId");
-
                     b.HasKey("Id");
-
-                    b.HasIndex("SiteId");
 
                     b.ToTable("ResourceTypes");
                 });
@@ -420,11 +755,15 @@ namespace DalnoZa.Data.Sql.Migrations
 
                     b.Property<int?>("AreaId");
 
+                    b.Property<int?>("AutoCurtailMins");
+
                     b.Property<int>("Capacity");
 
                     b.Property<string>("Description");
 
                     b.Property<int>("DisplayOrder");
+
+                    b.Property<int?>("EarlyCheckInMins");
 
                     b.Property<int>("FloorplanPosSize");
 
@@ -442,6 +781,8 @@ namespace DalnoZa.Data.Sql.Migrations
 
                     b.Property<string>("Name");
 
+                    b.Property<string>("PopupMessage");
+
                     b.Property<bool>("RestrictedForUser");
 
                     b.HasKey("Id");
@@ -451,8 +792,6 @@ namespace DalnoZa.Data.Sql.Migrations
                     b.ToTable("Rooms");
                 });
 
-            // RoomNfcUser has no key of its own; its Id is the room's Id, as mapped in the
-            // one-to-one relationship below.
             modelBuilder.Entity("DalnoZa.Data.Sql.RoomNfcUser", b =>
                 {
                     b.Property<int>("Id");
@@ -470,7 +809,7 @@ namespace DalnoZa.Data.Sql.Migrations
 
                     b.Property<string>("Detail");
 
-                    b.Property<int?>("ResourceTypeId");
+                    b.Property<int>("ResourceTypeId");
 
                     b.Property<int>("RoomId");
 
@@ -483,17 +822,66 @@ namespace DalnoZa.Data.Sql.Migrations
                     b.ToTable("RoomResources");
                 });
 
+            modelBuilder.Entity("DalnoZa.Data.Sql.ScreenConfig", b =>
+                {
+                    b.Property<string>("Id");
+
+                    b.Property<int?>("AmberMinsBeforeMeetingFinish");
+
+                    b.Property<int?>("AmberMinsBeforeMeetingStart");
+
+                    b.Property<bool>("AmberNotCheckedInEnabled");
+
+                    b.Property<int?>("AutoCheckOutNoShowMins");
+
+                    b.Property<bool>("CheckForUpdates");
+
+                    b.Property<string>("CustomColour_IsUnavailable_Hex");
+
+                    b.Property<bool>("DisplayBookingTitle");
+
+                    b.Property<bool>("DisplayTodaysBookings");
+
+                    b.Property<string>("ETag");
+
+                    b.Property<int?>("EarlyCheckInMins");
+
+                    b.Property<bool>("FaultReportingEnabled");
+
+                    b.Property<bool>("IsSynced");
+
+                    b.Property<int>("LedActiviationType");
+
+                    b.Property<string>("LogoFileName");
+
+                    b.Property<string>("Name");
+
+                    b.Property<bool>("NfcEnabled");
+
+                    b.Property<int>("PollingRateSecs");
+
+                    b.Property<int?>("ScreenExtendDelaySeconds");
+
+                    b.Property<int>("Service");
+
+                    b.Property<bool>("UseCustomLogo");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("ScreenConfigs");
+                });
+
             modelBuilder.Entity("DalnoZa.Data.Sql.ServiceInfo", b =>
                 {
-                    // SiteId together with ServiceType forms the key, so a site holds at most one
-                    // settings row for each service type.
                     b.Property<int>("SiteId");
 
                     b.Property<int>("ServiceType");
 
-                    // The notice-period fields are nullable, so a missing value is stored as null
-                    // rather than as zero.
+                    b.Property<int?>("CustomMaxNoticePeriodDays");
+
                     b.Property<int?>("CustomMaxNoticePeriodMonths");
+
+                    b.Property<int?>("CustomMaxNoticePeriodWeeks");
 
                     b.Property<bool>("Friday");
 
@@ -507,8 +895,6 @@ namespace DalnoZa.Data.Sql.Migrations
 
                     b.Property<int?>("MinNoticeDays");
 
-                    // MinNoticeTime is nullable, while each weekday's start and end time is
-                    // required even when that day's flag is false.
                     b.Property<TimeSpan?>("MinNoticeTime");
 
                     b.Property<bool>("Monday");
@@ -522,6 +908,10 @@ namespace DalnoZa.Data.Sql.Migrations
                     b.Property<TimeSpan>("SaturdayEnd");
 
                     b.Property<TimeSpan>("SaturdayStart");
+
+                    b.Property<int>("SlotMins")
+                        .ValueGeneratedOnAdd()
+                        .HasDefaultValue(15);
 
                     b.Property<bool>("Sunday");
 
@@ -579,13 +969,13 @@ namespace DalnoZa.Data.Sql.Migrations
 
             modelBuilder.Entity("DalnoZa.Data.Sql.SiteDetail", b =>
                 {
-                    // SiteDetail's Id is also its foreign key to Sites, giving each site at most
-                    // one detail row.
                     b.Property<int>("Id");
 
                     b.Property<int?>("CurrencyId");
 
                     b.Property<string>("ETag");
+
+                    b.Property<DateTime?>("LastUpdateTime");
 
                     b.Property<bool>("SettingBookingTypeDisplay");
 
@@ -641,7 +1031,39 @@ namespace DalnoZa.Data.Sql.Migrations
 
                     b.Property<bool>("SettingShowElectricCharging");
 
+                    b.Property<bool>("SettingShowQrCode");
+
+                    b.Property<bool>("SettingVehicleMakeDisable");
+
+                    b.Property<bool>("SettingVehicleModelDisable");
+
+                    b.Property<bool>("SettingVehicleRegDisable");
+
                     b.Property<bool>("SettingVehicleRegMandatory");
+
+                    b.Property<bool>("Setting_AssignedPinColourScheme");
+
+                    b.Property<bool>("Setting_AutoCreateTeamsMeetings");
+
+                    b.Property<bool>("Setting_CreateTeamsMeetings");
+
+                    b.Property<bool>("Setting_DeskAssignmentEnabled");
+
+                    b.Property<bool>("Setting_DeskRestrictToFullDays");
+
+                    b.Property<bool>("Setting_DeskRestrictToHalfDays");
+
+                    b.Property<int>("Setting_DeskSuggestedBookingLength");
+
+                    b.Property<int>("Setting_HalfDaySplit");
+
+                    b.Property<bool>("Setting_MobileQRCheckInOnly");
+
+                    b.Property<int>("Setting_RoomSuggestedBookingLength");
+
+                    b.Property<bool>("Setting_ServiceNowEnabled");
+
+                    b.Property<string>("TeamsUserIsPartOf");
 
                     b.Property<int?>("TimeZoneId");
 
@@ -669,22 +1091,6 @@ namespace DalnoZa.Data.Sql.Migrations
                     b.ToTable("SiteGroups");
                 });
 
-            // Only sync history has store-generated keys; every other int key here must be
-            // supplied by the code that inserts the row.
-            modelBuilder.Entity("DalnoZa.Data.Sql.SyncHistory", b =>
-                {
-                    b.Property<int>("Id")
-                        .ValueGeneratedOnAdd();
-
-                    b.Property<DateTime>("At");
-
-                    b.Property<string>("SyncResult");
-
-                    b.HasKey("Id");
-
-                    b.ToTable("SyncHistories");
-                });
-
             modelBuilder.Entity("DalnoZa.Data.Sql.TimeZone", b =>
                 {
                     b.Property<int>("Id");
@@ -700,13 +1106,15 @@ namespace DalnoZa.Data.Sql.Migrations
                 {
                     b.Property<int>("Id");
 
-                    // EntityId has no relationship configured; whether it names a desk, room or
-                    // parking space is decided by ServiceType, and the database does not check it.
+                    b.Property<int>("AssignmentID");
+
+                    b.Property<string>("Description");
+
                     b.Property<int>("EntityId");
 
-                    // The _DateOnly columns are ordinary DateTime values, so any time part is
-                    // stored and is not trimmed by the schema.
                     b.Property<DateTime>("From_DateOnly");
+
+                    b.Property<bool>("Is_Covid");
 
                     b.Property<int>("ServiceType");
 
@@ -719,6 +1127,23 @@ namespace DalnoZa.Data.Sql.Migrations
                     b.HasIndex("SiteId");
 
                     b.ToTable("UnavailabilityItems");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.UnavailabilityNfcUser", b =>
+                {
+                    b.Property<int>("Id");
+
+                    b.Property<int>("EntityId");
+
+                    b.Property<DateTime>("From_DateOnly");
+
+                    b.Property<int>("ServiceType");
+
+                    b.Property<DateTime>("To_DateOnly");
+
+                    b.HasKey("Id");
+
+                    b.ToTable("UnavailabilityItemsNfcUsers");
                 });
 
             modelBuilder.Entity("DalnoZa.Data.Sql.User", b =>
@@ -771,8 +1196,6 @@ namespace DalnoZa.Data.Sql.Migrations
 
                     b.HasIndex("DeskId");
 
-                    // Desk bookings are stored with ServiceType 2; changing this value would stop
-                    // existing desk-booking rows from loading as DeskBooking.
                     b.HasDiscriminator().HasValue(2);
                 });
 
@@ -790,8 +1213,6 @@ namespace DalnoZa.Data.Sql.Migrations
 
                     b.HasIndex("ParkingSpaceId");
 
-                    // Parking bookings use discriminator value 6, and the stored rows depend on
-                    // it.
                     b.HasDiscriminator().HasValue(6);
                 });
 
@@ -807,7 +1228,6 @@ namespace DalnoZa.Data.Sql.Migrations
 
                     b.HasIndex("RoomId");
 
-                    // Room bookings use discriminator value 1, and the stored rows depend on it.
                     b.HasDiscriminator().HasValue(1);
                 });
 
@@ -815,7 +1235,10 @@ namespace DalnoZa.Data.Sql.Migrations
                 {
                     b.HasOne("DalnoZa.Data.Sql.Site", "Site")
                         .WithMany("Areas")
-                        .HasForeignKey("SiteId");
+                        .HasForeignKey("SiteId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.Navigation("Site");
                 });
 
             modelBuilder.Entity("DalnoZa.Data.Sql.Booking", b =>
@@ -830,11 +1253,13 @@ namespace DalnoZa.Data.Sql.Migrations
 
                     b.HasOne("DalnoZa.Data.Sql.BookingType", "BookingType")
                         .WithMany()
-                        .HasForeignKey("BookingTypeId");
+                        .HasForeignKey("BookingTypeId")
+                        .OnDelete(DeleteBehavior.SetNull);
 
                     b.HasOne("DalnoZa.Data.Sql.Color", "Color")
                         .WithMany()
-                        .HasForeignKey("ColorId");
+                        .HasForeignKey("ColorId")
+                        .OnDelete(DeleteBehavior.SetNull);
 
                     b.HasOne("DalnoZa.Data.Sql.User", "CreatedByUser")
                         .WithMany()
@@ -842,31 +1267,73 @@ namespace DalnoZa.Data.Sql.Migrations
 
                     b.HasOne("DalnoZa.Data.Sql.Division", "Division")
                         .WithMany()
-                        .HasForeignKey("DivisionId");
+                        .HasForeignKey("DivisionId")
+                        .OnDelete(DeleteBehavior.SetNull);
+
+                    b.Navigation("BookedOnBehalfOfUser");
+
+                    b.Navigation("BookedOnBehalfOfVisitor");
+
+                    b.Navigation("BookingType");
+
+                    b.Navigation("Color");
+
+                    b.Navigation("CreatedByUser");
+
+                    b.Navigation("Division");
                 });
 
             modelBuilder.Entity("DalnoZa.Data.Sql.BookingType", b =>
                 {
                     b.HasOne("DalnoZa.Data.Sql.Site", "Site")
                         .WithMany()
-                        .HasForeignKey("SiteId");
+                        .HasForeignKey("SiteId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.Navigation("Site");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.CheckInQuestionItem", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.CheckInQuestion", "CheckInQuestion")
+                        .WithMany("CheckInQuestionItems")
+                        .HasForeignKey("CheckInQuestionId")
+                        .OnDelete(DeleteBehavior.Cascade)
+                        .IsRequired();
+
+                    b.Navigation("CheckInQuestion");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.DayAllocation", b =>
+                {
+                    b.HasOne("DalnoZa.Data.Sql.Site", "Site")
+                        .WithMany("DayAllocations")
+                        .HasForeignKey("SiteID")
+                        .OnDelete(DeleteBehavior.Cascade)
+                        .IsRequired();
+
+                    b.Navigation("Site");
                 });
 
             modelBuilder.Entity("DalnoZa.Data.Sql.Desk", b =>
                 {
                     b.HasOne("DalnoZa.Data.Sql.Area", "Area")
                         .WithMany("Desks")
-                        .HasForeignKey("AreaId");
+                        .HasForeignKey("AreaId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.Navigation("Area");
                 });
 
-            // WithOne together with a foreign key on Id makes this a shared-key one-to-one
-            // relationship, matching the table created by the migration.
             modelBuilder.Entity("DalnoZa.Data.Sql.DeskNfcUser", b =>
                 {
                     b.HasOne("DalnoZa.Data.Sql.Desk", "Desk")
                         .WithOne("NfcUser")
                         .HasForeignKey("DalnoZa.Data.Sql.DeskNfcUser", "Id")
-                        .OnDelete(DeleteBehavior.Cascade);
+                        .OnDelete(DeleteBehavior.Cascade)
+                        .IsRequired();
+
+                    b.Navigation("Desk");
                 });
 
             modelBuilder.Entity("DalnoZa.Data.Sql.DeskResource", b =>
@@ -874,48 +1341,59 @@ namespace DalnoZa.Data.Sql.Migrations
                     b.HasOne("DalnoZa.Data.Sql.Desk", "Desk")
                         .WithMany("DeskResources")
                         .HasForeignKey("DeskId")
-                        .OnDelete(DeleteBehavior.Cascade);
+                        .OnDelete(DeleteBehavior.Cascade)
+                        .IsRequired();
 
                     b.HasOne("DalnoZa.Data.Sql.ResourceType", "ResourceType")
                         .WithMany()
-                        .HasForeignKey("ResourceTypeId");
+                        .HasForeignKey("ResourceTypeId")
+                        .OnDelete(DeleteBehavior.Cascade)
+                        .IsRequired();
+
+                    b.Navigation("Desk");
+
+                    b.Navigation("ResourceType");
                 });
 
-            // Deleting the user deletes the matching Myself row through the cascade.
             modelBuilder.Entity("DalnoZa.Data.Sql.Myself", b =>
                 {
                     b.HasOne("DalnoZa.Data.Sql.User", "User")
                         .WithMany()
                         .HasForeignKey("Id")
-                        .OnDelete(DeleteBehavior.Cascade);
+                        .OnDelete(DeleteBehavior.Cascade)
+                        .IsRequired();
+
+                    b.Navigation("User");
                 });
 
             modelBuilder.Entity("DalnoZa.Data.Sql.ParkingArea", b =>
                 {
                     b.HasOne("DalnoZa.Data.Sql.Site", "Site")
                         .WithMany("ParkingAreas")
-                        .HasForeignKey("SiteId");
+                        .HasForeignKey("SiteId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.Navigation("Site");
                 });
 
             modelBuilder.Entity("DalnoZa.Data.Sql.ParkingSpace", b =>
                 {
                     b.HasOne("DalnoZa.Data.Sql.ParkingArea", "ParkingArea")
                         .WithMany("ParkingSpaces")
-                        .HasForeignKey("ParkingAreaId");
-                });
+                        .HasForeignKey("ParkingAreaId")
+                        .OnDelete(DeleteBehavior.Cascade);
 
-            modelBuilder.Entity("DalnoZa.Data.Sql.ResourceType", b =>
-                {
-                    b.HasOne("DalnoZa.Data.Sql.Site", "Site")
-                        .WithMany("ResourceTypes")
-                        .HasForeignKey("SiteId");
+                    b.Navigation("ParkingArea");
                 });
 
             modelBuilder.Entity("DalnoZa.Data.Sql.Room", b =>
                 {
                     b.HasOne("DalnoZa.Data.Sql.Area", "Area")
                         .WithMany("Rooms")
-                        .HasForeignKey("AreaId");
+                        .HasForeignKey("AreaId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.Navigation("Area");
                 });
 
             modelBuilder.Entity("DalnoZa.Data.Sql.RoomNfcUser", b =>
@@ -923,19 +1401,29 @@ namespace DalnoZa.Data.Sql.Migrations
                     b.HasOne("DalnoZa.Data.Sql.Room", "Room")
                         .WithOne("NfcUser")
                         .HasForeignKey("DalnoZa.Data.Sql.RoomNfcUser", "Id")
-                        .OnDelete(DeleteBehavior.Cascade);
+                        .OnDelete(DeleteBehavior.Cascade)
+                        .IsRequired();
+
+                    b.Navigation("Room");
                 });
 
             modelBuilder.Entity("DalnoZa.Data.Sql.RoomResource", b =>
                 {
                     b.HasOne("DalnoZa.Data.Sql.ResourceType", "ResourceType")
                         .WithMany()
-                        .HasForeignKey("ResourceTypeId");
+                        .HasForeignKey("ResourceTypeId")
+                        .OnDelete(DeleteBehavior.Cascade)
+                        .IsRequired();
 
                     b.HasOne("DalnoZa.Data.Sql.Room", "Room")
                         .WithMany("RoomResources")
                         .HasForeignKey("RoomId")
-                        .OnDelete(DeleteBehavior.Cascade);
+                        .OnDelete(DeleteBehavior.Cascade)
+                        .IsRequired();
+
+                    b.Navigation("ResourceType");
+
+                    b.Navigation("Room");
                 });
 
             modelBuilder.Entity("DalnoZa.Data.Sql.ServiceInfo", b =>
@@ -943,14 +1431,20 @@ namespace DalnoZa.Data.Sql.Migrations
                     b.HasOne("DalnoZa.Data.Sql.Site", "Site")
                         .WithMany("ServiceInfos")
                         .HasForeignKey("SiteId")
-                        .OnDelete(DeleteBehavior.Cascade);
+                        .OnDelete(DeleteBehavior.Cascade)
+                        .IsRequired();
+
+                    b.Navigation("Site");
                 });
 
             modelBuilder.Entity("DalnoZa.Data.Sql.Site", b =>
                 {
                     b.HasOne("DalnoZa.Data.Sql.SiteGroup", "SiteGroup")
                         .WithMany("Sites")
-                        .HasForeignKey("SiteGroupId");
+                        .HasForeignKey("SiteGroupId")
+                        .OnDelete(DeleteBehavior.Cascade);
+
+                    b.Navigation("SiteGroup");
                 });
 
             modelBuilder.Entity("DalnoZa.Data.Sql.SiteDetail", b =>
@@ -959,25 +1453,32 @@ namespace DalnoZa.Data.Sql.Migrations
                         .WithMany()
                         .HasForeignKey("CurrencyId");
 
-                    // Deleting a site cascades to its detail row through the shared Id.
                     b.HasOne("DalnoZa.Data.Sql.Site", "Site")
                         .WithOne("SiteDetail")
                         .HasForeignKey("DalnoZa.Data.Sql.SiteDetail", "Id")
-                        .OnDelete(DeleteBehavior.Cascade);
+                        .OnDelete(DeleteBehavior.Cascade)
+                        .IsRequired();
 
                     b.HasOne("DalnoZa.Data.Sql.TimeZone", "TimeZone")
                         .WithMany()
                         .HasForeignKey("TimeZoneId");
+
+                    b.Navigation("Currency");
+
+                    b.Navigation("Site");
+
+                    b.Navigation("TimeZone");
                 });
 
             modelBuilder.Entity("DalnoZa.Data.Sql.SiteGroup", b =>
                 {
-                    // Site groups are deleted with their portal; the sites in a group are not,
-                    // since SiteGroupId is nullable and has no cascade.
                     b.HasOne("DalnoZa.Data.Sql.Portal", "Portal")
                         .WithMany("SiteGroups")
                         .HasForeignKey("PortalId")
-                        .OnDelete(DeleteBehavior.Cascade);
+                        .OnDelete(DeleteBehavior.Cascade)
+                        .IsRequired();
+
+                    b.Navigation("Portal");
                 });
 
             modelBuilder.Entity("DalnoZa.Data.Sql.Unavailability", b =>
@@ -985,30 +1486,96 @@ namespace DalnoZa.Data.Sql.Migrations
                     b.HasOne("DalnoZa.Data.Sql.Site", "Site")
                         .WithMany("UnavailabilityItems")
                         .HasForeignKey("SiteId")
-                        .OnDelete(DeleteBehavior.Cascade);
+                        .OnDelete(DeleteBehavior.Cascade)
+                        .IsRequired();
+
+                    b.Navigation("Site");
                 });
 
-            // DeskId is nullable with no cascade, so a desk booking does not block deletion of its
-            // desk; the related row is left in place, and the database does not remove it.
             modelBuilder.Entity("DalnoZa.Data.Sql.DeskBooking", b =>
                 {
                     b.HasOne("DalnoZa.Data.Sql.Desk", "Desk")
                         .WithMany()
-                        .HasForeignKey("DeskId");
+                        .HasForeignKey("DeskId")
+                        .OnDelete(DeleteBehavior.SetNull);
+
+                    b.Navigation("Desk");
                 });
 
             modelBuilder.Entity("DalnoZa.Data.Sql.ParkingSpaceBooking", b =>
                 {
                     b.HasOne("DalnoZa.Data.Sql.ParkingSpace", "ParkingSpace")
                         .WithMany()
-                        .HasForeignKey("ParkingSpaceId");
+                        .HasForeignKey("ParkingSpaceId")
+                        .OnDelete(DeleteBehavior.SetNull);
+
+                    b.Navigation("ParkingSpace");
                 });
 
             modelBuilder.Entity("DalnoZa.Data.Sql.RoomBooking", b =>
                 {
                     b.HasOne("DalnoZa.Data.Sql.Room", "Room")
                         .WithMany()
-                        .HasForeignKey("RoomId");
+                        .HasForeignKey("RoomId")
+                        .OnDelete(DeleteBehavior.SetNull);
+
+                    b.Navigation("Room");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Area", b =>
+                {
+                    b.Navigation("Desks");
+
+                    b.Navigation("Rooms");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.CheckInQuestion", b =>
+                {
+                    b.Navigation("CheckInQuestionItems");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Desk", b =>
+                {
+                    b.Navigation("DeskResources");
+
+                    b.Navigation("NfcUser");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.ParkingArea", b =>
+                {
+                    b.Navigation("ParkingSpaces");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Portal", b =>
+                {
+                    b.Navigation("SiteGroups");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Room", b =>
+                {
+                    b.Navigation("NfcUser");
+
+                    b.Navigation("RoomResources");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.Site", b =>
+                {
+                    b.Navigation("Areas");
+
+                    b.Navigation("DayAllocations");
+
+                    b.Navigation("ParkingAreas");
+
+                    b.Navigation("ServiceInfos");
+
+                    b.Navigation("SiteDetail");
+
+                    b.Navigation("UnavailabilityItems");
+                });
+
+            modelBuilder.Entity("DalnoZa.Data.Sql.SiteGroup", b =>
+                {
+                    b.Navigation("Sites");
                 });
 #pragma warning restore 612, 618
         }
