@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using DalnoZa.UIHelpers;
 using Xamarin.Forms;
 
 namespace DalnoZa.Views.CheckIn2 {
