@@ -13,6 +13,26 @@ namespace ApiServer
 
 		private record PasswordRequest(string Password);
 
+		/// <summary>PortalResult's values: UserDoesNotExist, NoPortalsAssociated, NoUsernameProvided.</summary>
+		private const int UserDoesNotExist = 1, NoPortalsAssociated = 2, NoUsernameProvided = 3;
+
+		/// <summary>The portals the named user belongs to (one here), or why there are none.</summary>
+		private object PortalList(Call call)
+		{
+			var username = call.Read<ProviderRequest>().Username;
+			if (string.IsNullOrWhiteSpace(username))
+				return new { PortalResult = NoUsernameProvided };
+
+			var user = _store.UserNamed(username);
+			var portal = _store.Portals.FirstOrDefault(p => p.Id == user?.PortalId);
+			if (user == null)
+				return new { PortalResult = UserDoesNotExist };
+			if (portal == null)
+				return new { PortalResult = NoPortalsAssociated };
+
+			return new { PortalList = new[] { new { portal.Id, portal.Name, IsDefault = true } } };
+		}
+
 		/// <summary>
 		/// The sign-in provider of the named portal, else of the user's portal; an unknown user is
 		/// offered password sign-in, which then fails.

@@ -195,6 +195,22 @@ namespace ApiServer
 			};
 		}
 
+		/// <summary>The rooms or desks of an area that someone is checked in to now.</summary>
+		private object Occupancy(Call call)
+		{
+			var areaId = call.Int("areaid");
+			var serviceType = call.Int("serviceid");
+			var now = DateTime.UtcNow;
+			return new
+			{
+				Occupancies = _store.Bookings
+					.Where(b => b.ServiceType == serviceType && b.CheckedIn && !b.CheckedOut && b.FromUtc <= now && b.ToUtc > now)
+					.Where(b => _store.Entity(b.ServiceType, b.EntityId)?.AreaId == areaId)
+					.Select(b => new { b.EntityId })
+					.Distinct(),
+			};
+		}
+
 		/// <summary>The screen's room with its area, resources, unavailability and opening hours, and the seed's settings.</summary>
 		private object ScreenConfig(Call call)
 		{
@@ -216,6 +232,34 @@ namespace ApiServer
 				.Select(u => new { u.Id, u.Description, FromLocal_DateOnly = u.From_DateOnly, ToLocal_DateOnly = u.To_DateOnly }), Json);
 			config["Companies"] = _store.Companies.DeepClone();
 			return config;
+		}
+
+		/// <summary>Today's bookings of the screen's room.</summary>
+		private object ScreenBookings(Call call)
+		{
+			var device = DeviceOf(call, "Screen");
+			if (device == null)
+				return Status(404);
+
+			var today = DateTime.UtcNow.Date;
+			return new
+			{
+				Bookings = _store.Bookings
+					.Where(b => b.ServiceType == Kind.Room && b.EntityId == device.EntityId && b.Overlaps(today, today.AddDays(1)))
+					.OrderBy(b => b.FromUtc)
+					.Select(b => new
+					{
+						b.Id,
+						b.FromUtc,
+						b.ToUtc,
+						b.Title,
+						BookedById = b.CreatedByUserId,
+						BookedByDisplay = _store.NameOf(b.CreatedByUserId),
+						b.CheckedIn,
+						b.CreatedAtUtc,
+					}),
+				SetupCleardownItems = Array.Empty<object>(),
+			};
 		}
 
 		/// <summary>A booking of the screen's own room, else null.</summary>

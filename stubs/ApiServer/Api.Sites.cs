@@ -57,6 +57,46 @@ namespace ApiServer
 			};
 		}
 
+		private object Myself(Call call)
+		{
+			var user = call.User;
+			return new
+			{
+				UserId = user.Id,
+				user.FirstName,
+				user.LastName,
+				user.Email,
+				user.Company,
+				user.CompanyId,
+				user.Department,
+				user.DepartmentId,
+				user.Division,
+				user.DefaultCostCode,
+				user.DefaultProjectCode,
+				user.DefaultSiteId,
+				user.IsDeviceAdmin,
+				user.IsGlobalDeviceAdmin,
+			};
+		}
+
+		/// <summary>The signed-in user's portal with its site groups and sites, and the portal's lookup lists.</summary>
+		private object PortalDetails(Call call)
+		{
+			var portal = _store.Portals.First(p => p.Id == call.User.PortalId);
+			return new
+			{
+				Portal = new { portal.Id, portal.Name, portal.Style },
+				SiteGroups = _store.SiteGroups.Where(g => g.PortalId == portal.Id),
+				Sites = _store.SitesOf(portal.Id).Select(s => new { s.Id, s.Name, s.SiteGroupId, s.Service_Room, s.Service_Desk, s.Service_Parking }),
+				_store.Divisions,
+				_store.Colors,
+				_store.TimeZones,
+				_store.Currencies,
+				_store.ResourceTypes,
+				_store.BookingTypes,
+			};
+		}
+
 		private object UserById(Call call)
 		{
 			var user = _store.Users.FirstOrDefault(u => u.Id == call.Int("userid"));

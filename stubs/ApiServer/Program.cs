@@ -99,6 +99,10 @@ namespace ApiServer
 			Route(app, "POST", "auth/provider.ashx", Provider, null);
 			Route(app, "POST", "auth/login.ashx", Login, null);
 			Route(app, "POST", "auth/change.ashx", ChangePassword, ChangeResource);
+			Route(app, "POST", "auth/portals.ashx", PortalList, null);
+
+			Route(app, "GET", "dalnoza2/myself.ashx", Myself);
+			Route(app, "GET", "dalnoza2/portal.ashx", PortalDetails);
 
 			Route(app, "GET", "dalnoza2/bookings.ashx", Bookings);
 			Route(app, "POST", "dalnoza2/bookingsave.ashx", SaveBooking);
@@ -124,7 +128,9 @@ namespace ApiServer
 
 			Route(app, "GET", "dalnoza2/cbfloor/config.ashx", FloorConfig);
 			Route(app, "POST", "dalnoza2/cbfloor/search.ashx", FloorSearch);
+			Route(app, "GET", "dalnoza2/cbfloor/occupancy.ashx", Occupancy);
 			Route(app, "GET", "dalnoza2/cbscreen/config.ashx", ScreenConfig);
+			Route(app, "GET", "dalnoza2/cbscreen/bookings.ashx", ScreenBookings);
 			Route(app, "POST", "dalnoza2/cbscreen/checkin.ashx", ScreenCheckIn);
 			Route(app, "POST", "dalnoza2/cbscreen/checkout.ashx", ScreenCheckOut);
 			Route(app, "POST", "dalnoza2/cbscreen/extend.ashx", ScreenExtend);

@@ -221,6 +221,7 @@ namespace ApiServer
 		public bool IsPrivate { get; set; }
 		public string Source { get; set; }
 		public int CreatedByUserId { get; set; }
+		public DateTime CreatedAtUtc { get; set; } = DateTime.UtcNow;
 		public bool CheckedIn { get; set; }
 		public bool CheckedOut { get; set; }
 		public string Title { get; set; }
