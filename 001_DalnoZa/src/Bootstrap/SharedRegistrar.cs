@@ -1,5 +1,6 @@
 using DalnoZa.Services;
 using DalnoZa.Services.Navigation;
+using DalnoZa.Utilities;
 using TinyIoC;
 
 namespace DalnoZa.Bootstrap
@@ -14,13 +15,28 @@ namespace DalnoZa.Bootstrap
         {
             var container = TinyIoCContainer.Current;
             container
+                .Register<ISettingsService, SettingsService>()
+                .AsSingleton();
+            container
+                .Register<IMessageService, MessageService>()
+                .AsSingleton();
+            container
                 .Register<IConfigurationProvider, ConfigurationProvider>()
                 .AsSingleton();
+            container
+                .Register<IAnalyticsService, AnalyticsService>()
+                .AsSingleton();
+            container
+                .Register<IDiagnosticInfoProvider, DiagnosticInfoProvider>()
+                .AsMultiInstance();
             container
                 .Register<ITopOfMinuteTimer, TopOfMinuteTimer>()
                 .AsSingleton();
             container
                 .Register<IPopupService, PopupService>()
+                .AsSingleton();
+            container
+                .Register<IDateTimeConverter, DateTimeConverter>()
                 .AsSingleton();
         }
     }

@@ -20,12 +20,12 @@ namespace DalnoZa.Extensions
         public static readonly BindableProperty OpenSwipeViewCellScrollViewProperty =
             BindableProperty.CreateAttached("OpenSwipeViewCellScrollView", typeof(SwipeViewCellScrollView), typeof(ListViewExtensions), null);
 
-        public static Thickness GetInsets(BindableObject view)
+        public static Thickness GetInsets(this BindableObject view)
         {
             return (Thickness)view.GetValue(InsetsProperty);
         }
 
-        public static void SetInsets(BindableObject view, Thickness value)
+        public static void SetInsets(this BindableObject view, Thickness value)
         {
             view.SetValue(InsetsProperty, value);
         }
@@ -59,12 +59,12 @@ namespace DalnoZa.Extensions
             }
         }
 
-        public static SwipeViewCellScrollView GetOpenSwipeViewCellScrollView(BindableObject view)
+        public static SwipeViewCellScrollView GetOpenSwipeViewCellScrollView(this BindableObject view)
         {
             return (SwipeViewCellScrollView)view.GetValue(OpenSwipeViewCellScrollViewProperty);
         }
 
-        public static void SetOpenSwipeViewCellScrollView(BindableObject view, SwipeViewCellScrollView value)
+        public static void SetOpenSwipeViewCellScrollView(this BindableObject view, SwipeViewCellScrollView value)
         {
             view.SetValue(OpenSwipeViewCellScrollViewProperty, value);
         }

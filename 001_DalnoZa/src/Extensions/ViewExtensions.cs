@@ -31,15 +31,15 @@ namespace DalnoZa.Extensions
         public static readonly BindableProperty FocusElementOnTapProperty =
             BindableProperty.CreateAttached("FocusElementOnTap", typeof(VisualElement), typeof(ViewExtensions), null, BindingMode.OneWay, null, OnFocusElementOnTapChanged);
 
-        public static bool? GetIsReadyAnimated(BindableObject view) => (bool?)view.GetValue(IsReadyAnimatedProperty);
+        public static bool? GetIsReadyAnimated(this BindableObject view) => (bool?)view.GetValue(IsReadyAnimatedProperty);
 
         public static void SetIsReadyAnimated(BindableObject view, bool? value) => view.SetValue(IsReadyAnimatedProperty, value);
 
-        public static Color GetTintColor(BindableObject view) => (Color)view.GetValue(TintColorProperty);
+        public static Color GetTintColor(this BindableObject view) => (Color)view.GetValue(TintColorProperty);
 
         public static void SetTintColor(BindableObject view, Color value) => view.SetValue(TintColorProperty, value);
 
-        public static Thickness GetSafeAreaInsets(BindableObject view) => (Thickness)view.GetValue(SafeAreaInsetsProperty);
+        public static Thickness GetSafeAreaInsets(this BindableObject view) => (Thickness)view.GetValue(SafeAreaInsetsProperty);
 
         public static void SetSafeAreaInsets(BindableObject view, Thickness value) => view.SetValue(SafeAreaInsetsProperty, value);
 
@@ -141,6 +141,14 @@ namespace DalnoZa.Extensions
             }
 
             element.Focus();
+        }
+
+        /// <summary>
+        /// Animates TranslationY alone, keeping the current TranslationX.
+        /// </summary>
+        public static System.Threading.Tasks.Task<bool> TranslateYTo(this VisualElement view, double y, uint length = 250, Easing easing = null)
+        {
+            return view.TranslateTo(view.TranslationX, y, length, easing);
         }
     }
 }
