@@ -8,14 +8,53 @@ using Xamarin.Forms.Xaml;
 
 namespace DalnoZa.Views.User
 {
+   /// <summary>
+   /// Lets the user pick a desk or room to book, either from a list or from a floorplan with pins.
+   /// </summary>
    [XamlFilePath("Views/User/BookDeskSelectorView.xaml")]
    public partial class BookDeskSelectorView : BaseView
    {
       private IDisposable _availabilityChangedSubscription;
 
+      /// <summary>
+      /// Bindings resolve against a BookDeskSelectorViewModel set as the binding context.
+      /// </summary>
       public BookDeskSelectorView()
       {
+         // Named elements like FloorplanView stay null until this call.
          InitializeComponent();
+      }
+
+      void __InitComponentRuntime()
+      {
+         // Names are registered only when the XAML loads, so every lookup below must come after
+         // this call.
+         this.LoadFromXaml(typeof(BookDeskSelectorView));
+
+         // Each string must match an x:Name in the XAML; a name not found leaves its field
+         // null.
+         AreaFilterLayout = this.FindByName<global::DalnoZa.Controls.BindableFlexLayout>("AreaFilterLayout");
+         FilterLayout = this.FindByName<global::DalnoZa.Controls.BindableFlexLayout>("FilterLayout");
+         ListView = this.FindByName<global::Xamarin.Forms.ListView>("ListView");
+         FloorplanAreaLayout = this.FindByName<global::DalnoZa.Controls.BindableFlexLayout>("FloorplanAreaLayout");
+         FloorplanLayout = this.FindByName<global::DalnoZa.Controls.BindableFlexLayout>("FloorplanLayout");
+         LoadingFloorplanLabel = this.FindByName<global::Xamarin.Forms.Label>("LoadingFloorplanLabel");
+         FloorplanUnavailableLabel = this.FindByName<global::Xamarin.Forms.Label>("FloorplanUnavailableLabel");
+         FloorplanView = this.FindByName<global::DalnoZa.Controls.FloorplanView>("FloorplanView");
+      }
+
+      /// <summary>
+      /// Builds the row template for the list of bookable spaces.
+      /// </summary>
+      private static DataTemplate CreateItemTemplate()
+      {
+         // The factory runs for every cell created, so rows never share one item view instance.
+         return new DataTemplate(() =>
+         {
+            var cell = new ViewCell();
+            cell.View = new BookDeskSelectorItemView();
+            return cell;
+         });
       }
 
       protected override void OnPropertyChanged([CallerMemberName] string propertyName = null)

@@ -10,8 +10,11 @@ namespace DalnoZa.Views.User
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class BookParkingView : BaseView
     {
+        bool IsViewingBookingModel = false;
+
         public BookParkingView()
         {
+            // Named controls such as StartTimeSpinner stay null until this runs.
             InitializeComponent();
         }
 
