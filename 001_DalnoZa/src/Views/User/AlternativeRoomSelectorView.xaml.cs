@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace DalnoZa.Views.User
 {
-    [XamlFilePath("Views/User/AlternativeRoomSelectorView.xaml")]
     public partial class AlternativeRoomSelectorView : BaseView
     {
         public AlternativeRoomSelectorView()

@@ -1,4 +1,3 @@
-using DalnoZa.CustomControls.DataFields;
 using DalnoZa.Views.Shared;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

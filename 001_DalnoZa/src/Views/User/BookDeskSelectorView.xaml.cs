@@ -11,7 +11,6 @@ namespace DalnoZa.Views.User
    /// <summary>
    /// Lets the user pick a desk or room to book, either from a list or from a floorplan with pins.
    /// </summary>
-   [XamlFilePath("Views/User/BookDeskSelectorView.xaml")]
    public partial class BookDeskSelectorView : BaseView
    {
       private IDisposable _availabilityChangedSubscription;

@@ -1,4 +1,3 @@
-using DalnoZa.Models;
 using System.ComponentModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -2,7 +2,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace DalnoZa.Views.User {
-    [XamlFilePath("Views/User/HomeAssignedItemView.xaml")]
     public partial class HomeAssignedItemView : Grid {
         /// <summary>
         /// Builds the card from its XAML; all content comes from bindings.

@@ -1,9 +1,4 @@
-using DalnoZa.HelperClasses;
-using DalnoZa.Models;
-using DalnoZa.Models.DataModels;
 using DalnoZa.Services;
-using DalnoZa.ViewModels;
-using MagicGradients;
 using Microsoft.EntityFrameworkCore;
 using Xamarin.Forms;
 using Point = Xamarin.Forms.Point;

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using DalnoZa.User_Interface;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

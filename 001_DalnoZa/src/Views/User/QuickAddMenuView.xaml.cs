@@ -8,7 +8,6 @@ using Xamarin.Forms.Xaml;
 
 namespace DalnoZa.Views.User
 {
-    [XamlFilePath("Views/User/QuickAddMenuView.xaml")]
     public partial class QuickAddMenuView : PopupView
     {
         public QuickAddMenuView()
