@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using DalnoZa.Services;
 using DalnoZa.Services.Navigation;
@@ -125,6 +127,80 @@ namespace DalnoZa.Views
         protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
         {
             PropertyChanged?.Invoke(this, eventArgs);
+        }
+
+        protected void RaisePropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            OnPropertyChanged(propertyName);
+        }
+
+        /// <summary>
+        /// Raises one change notice for each name, in the order given.
+        /// </summary>
+        protected void RaisePropertyChanged(params string[] propertyNames)
+        {
+            foreach (var propertyName in propertyNames)
+            {
+                OnPropertyChanged(propertyName);
+            }
+        }
+
+        /// <summary>
+        /// Raises the change notice of the property the expression reads, e.g. () => Name.
+        /// </summary>
+        protected void RaisePropertyChanged<T>(Expression<Func<T>> property)
+        {
+            OnPropertyChanged(GetPropertyName(property.Body));
+        }
+
+        protected void NotifyPropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            OnPropertyChanged(propertyName);
+        }
+
+        /// <summary>
+        /// Stores the value and raises its change notice; an equal value changes nothing and
+        /// returns false.
+        /// </summary>
+        protected bool SetProperty<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value))
+            {
+                return false;
+            }
+
+            field = value;
+            OnPropertyChanged(propertyName);
+            return true;
+        }
+
+        /// <summary>
+        /// Stores the value and, when it changed, raises the change notice of each property the
+        /// expressions read, in order, so derived properties can be named with the one set.
+        /// </summary>
+        protected bool SetProperty<T>(ref T field, T value, params Expression<Func<object>>[] properties)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value))
+            {
+                return false;
+            }
+
+            field = value;
+            foreach (var property in properties)
+            {
+                OnPropertyChanged(GetPropertyName(property.Body));
+            }
+            return true;
+        }
+
+        private static string GetPropertyName(Expression body)
+        {
+            // A value-typed property read as object arrives wrapped in a conversion.
+            if (body is UnaryExpression unary)
+            {
+                body = unary.Operand;
+            }
+            return ((MemberExpression)body).Member.Name;
         }
     }
 }
