@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using DalnoZa.Annotations;
 using DalnoZa.Data.Sql;
 using DalnoZa.Resources;
 using DalnoZa.Services;

@@ -5,8 +5,14 @@ namespace DalnoZa.Views.User
     public class BookingsBaseViewModel : INotifyPropertyChanged
     {
         /// <summary>
-        /// Nothing here raises this; setters woven by Fody in derived classes do.
+        /// Raised through OnPropertyChanged, by setters woven by Fody in derived classes or written
+        /// out in them.
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
+        {
+            PropertyChanged?.Invoke(this, eventArgs);
+        }
     }
 }

@@ -1,9 +1,9 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Input;
 using DalnoZa.Data.Sql;
-using DalnoZa.Helpers;
-using DalnoZa.ViewModels;
 using Xamarin.Forms;
+using Color = Xamarin.Forms.Color;
 
 namespace DalnoZa.Views.User
 {
@@ -324,5 +324,41 @@ namespace DalnoZa.Views.User
 		private string _cancelBookingText;
 		private ICommand _cancelBookingCommand;
 		private bool _isCancelBusy;
+
+		/// <summary>
+		/// One cached set of event args per property, so a change notice allocates nothing.
+		/// </summary>
+		private static class PropertyName
+		{
+			public static readonly PropertyChangedEventArgs Id = new PropertyChangedEventArgs(nameof(Id));
+			public static readonly PropertyChangedEventArgs ServiceType = new PropertyChangedEventArgs(nameof(ServiceType));
+			public static readonly PropertyChangedEventArgs FromLocal = new PropertyChangedEventArgs(nameof(FromLocal));
+			public static readonly PropertyChangedEventArgs Day = new PropertyChangedEventArgs(nameof(Day));
+			public static readonly PropertyChangedEventArgs DateNumber = new PropertyChangedEventArgs(nameof(DateNumber));
+			public static readonly PropertyChangedEventArgs ShowDayAndDateNumber = new PropertyChangedEventArgs(nameof(ShowDayAndDateNumber));
+			public static readonly PropertyChangedEventArgs LocalTime = new PropertyChangedEventArgs(nameof(LocalTime));
+			public static readonly PropertyChangedEventArgs SiteTimezoneOffset = new PropertyChangedEventArgs(nameof(SiteTimezoneOffset));
+			public static readonly PropertyChangedEventArgs ShowSiteTime = new PropertyChangedEventArgs(nameof(ShowSiteTime));
+			public static readonly PropertyChangedEventArgs SiteTime = new PropertyChangedEventArgs(nameof(SiteTime));
+			public static readonly PropertyChangedEventArgs ShowImage = new PropertyChangedEventArgs(nameof(ShowImage));
+			public static readonly PropertyChangedEventArgs ImageUri = new PropertyChangedEventArgs(nameof(ImageUri));
+			public static readonly PropertyChangedEventArgs Icon = new PropertyChangedEventArgs(nameof(Icon));
+			public static readonly PropertyChangedEventArgs AreaAndSite = new PropertyChangedEventArgs(nameof(AreaAndSite));
+			public static readonly PropertyChangedEventArgs Site = new PropertyChangedEventArgs(nameof(Site));
+			public static readonly PropertyChangedEventArgs Area = new PropertyChangedEventArgs(nameof(Area));
+			public static readonly PropertyChangedEventArgs Name = new PropertyChangedEventArgs(nameof(Name));
+			public static readonly PropertyChangedEventArgs ShowDetail = new PropertyChangedEventArgs(nameof(ShowDetail));
+			public static readonly PropertyChangedEventArgs Detail = new PropertyChangedEventArgs(nameof(Detail));
+			public static readonly PropertyChangedEventArgs HasIcons = new PropertyChangedEventArgs(nameof(HasIcons));
+			public static readonly PropertyChangedEventArgs ShowPrivateIcon = new PropertyChangedEventArgs(nameof(ShowPrivateIcon));
+			public static readonly PropertyChangedEventArgs ShowRepeatIcon = new PropertyChangedEventArgs(nameof(ShowRepeatIcon));
+			public static readonly PropertyChangedEventArgs ShowCategoryColor = new PropertyChangedEventArgs(nameof(ShowCategoryColor));
+			public static readonly PropertyChangedEventArgs CategoryColor = new PropertyChangedEventArgs(nameof(CategoryColor));
+			public static readonly PropertyChangedEventArgs ShowBookedOnBehalfOf = new PropertyChangedEventArgs(nameof(ShowBookedOnBehalfOf));
+			public static readonly PropertyChangedEventArgs BookedOnBehalfOf = new PropertyChangedEventArgs(nameof(BookedOnBehalfOf));
+			public static readonly PropertyChangedEventArgs CancelBookingText = new PropertyChangedEventArgs(nameof(CancelBookingText));
+			public static readonly PropertyChangedEventArgs CancelBookingCommand = new PropertyChangedEventArgs(nameof(CancelBookingCommand));
+			public static readonly PropertyChangedEventArgs IsCancelBusy = new PropertyChangedEventArgs(nameof(IsCancelBusy));
+		}
 	}
 }

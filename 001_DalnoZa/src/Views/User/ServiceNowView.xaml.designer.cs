@@ -9,6 +9,11 @@ namespace DalnoZa.Views.User
 {
     public partial class ServiceNowView : BaseView
     {
+        private Grid MainLayout;
+        private Editor txtIssue;
+        private Entry txtTelephone;
+        private DotActivityIndicator IsSaveBusyIndicator;
+
         private void InitializeComponent()
         {
             MainLayout = new Grid();
