@@ -1,5 +1,7 @@
 #pragma warning disable 1591
 
+[assembly: global::Android.Runtime.ResourceDesignerAttribute("DalnoZa.Android.Resource", IsApplication=true)]
+
 namespace DalnoZa.Android
 {
 	/// <summary>

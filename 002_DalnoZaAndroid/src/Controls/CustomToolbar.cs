@@ -13,7 +13,6 @@ using Xamarin.Forms.Platform.Android.AppCompat;
 using AndroidPlatform = Xamarin.Forms.Platform.Android;
 using DalnoZa.Android.Renderers;
 using DalnoZa.Extensions;
-using AndroidX.AppCompat.Content;
 using Android.Graphics.Drawables;
 using AndroidX.Core.Content;
 using DalnoZa.Resources;

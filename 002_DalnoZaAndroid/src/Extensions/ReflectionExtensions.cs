@@ -103,7 +103,7 @@ namespace DalnoZa.Android.Extensions
 
         private static MethodInfo Get_ViewRenderer_MeasureExactly()
         {
-            var method = typeof(ViewRenderer<Xamarin.Forms.View, global::Android.Views.View>)
+            var method = typeof(Xamarin.Forms.Platform.Android.ViewRenderer<Xamarin.Forms.View, global::Android.Views.View>)
                 .GetMethod("MeasureExactly", BindingFlags.Static | BindingFlags.NonPublic);
             return method;
         }

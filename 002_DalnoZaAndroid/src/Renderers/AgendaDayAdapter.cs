@@ -138,6 +138,14 @@ namespace DalnoZa.Android.Renderers
 			}
 		}
 
+		private void BindAgendaDayHourItemViewHolder(RecyclerView.ViewHolder holder, int hourIndex)
+		{
+			var viewHolder = (AgendaDayHourItemViewHolder)holder;
+			var hour = GetHourAt(hourIndex);
+
+			viewHolder.Update(BaseDate.Add(hour).ToString(_hourFormatString), hourIndex == _hours.Count - 1);
+		}
+
 		private void BindAgendaDayBookingItemViewHolder(RecyclerView.ViewHolder holder, int bookingIndex)
 		{
 			var viewHolder = (AgendaDayBookingItemViewHolder)holder;

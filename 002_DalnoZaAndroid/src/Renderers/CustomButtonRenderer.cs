@@ -7,6 +7,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android.FastRenderers;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Button), typeof(DalnoZa.Android.Renderers.CustomButtonRenderer))]
 namespace DalnoZa.Android.Renderers
 {
     /// <summary>

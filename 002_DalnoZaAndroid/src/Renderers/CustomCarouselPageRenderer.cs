@@ -6,6 +6,7 @@ using DalnoZa.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android.AppCompat;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.CarouselPage), typeof(DalnoZa.Android.Renderers.CustomCarouselPageRenderer))]
 namespace DalnoZa.Android.Renderers
 {
 	public class CustomCarouselPageRenderer : CarouselPageRenderer

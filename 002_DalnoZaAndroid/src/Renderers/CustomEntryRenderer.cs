@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using Android.Content;
 using Android.OS;
-using Android.Text;
 using Android.Views;
 using DalnoZa.Android.Renderers;
 using DalnoZa.Controls;

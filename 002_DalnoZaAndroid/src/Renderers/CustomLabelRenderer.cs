@@ -5,6 +5,7 @@ using DalnoZa.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android.FastRenderers;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Label), typeof(DalnoZa.Android.Renderers.CustomLabelRenderer))]
 namespace DalnoZa.Android.Renderers
 {
 	public class CustomLabelRenderer : LabelRenderer

@@ -11,6 +11,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms.Platform.Android.AppCompat;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.NavigationPage), typeof(DalnoZa.Android.Renderers.CustomNavigationPageRenderer))]
 namespace DalnoZa.Android.Renderers
 {
     /// <summary>

@@ -5,9 +5,9 @@ using Android.Content;
 using Android.Graphics.Drawables;
 using Android.Views;
 using Android.Graphics;
-using Android.Views.InputMethods;
 using AndroidX.Core.Content;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(DalnoZa.Controls.CustomPicker), typeof(DalnoZa.Android.Renderers.CustomPickerRenderer))]
 namespace DalnoZa.Android.Renderers
 {
     /// <summary>

@@ -6,6 +6,7 @@ using Xamarin.Forms;
 using SwtichCompoundButtonCheckedChangeEventArgs = Android.Widget.CompoundButton.CheckedChangeEventArgs;
 using DalnoZa.Controls;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Switch), typeof(DalnoZa.Android.Renderers.CustomSwitchRenderer))]
 namespace DalnoZa.Android.Renderers
 {
     /// <summary>

@@ -10,6 +10,7 @@ using Xamarin.Forms.Internals;
 using Xamarin.Forms.Platform.Android;
 using View = Android.Views.View;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(DalnoZa.Controls.DrawableView), typeof(DalnoZa.Android.Renderers.DrawableFastRenderer))]
 namespace DalnoZa.Android.Renderers
 {
     /// <summary>

@@ -19,6 +19,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using ElementChangedEventArgs = Xamarin.Forms.Platform.Android.ElementChangedEventArgs<DalnoZa.Controls.HorizontalDatePicker>;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(DalnoZa.Controls.HorizontalDatePicker), typeof(DalnoZa.Android.Renderers.HorizontalDatePickerRenderer))]
 namespace DalnoZa.Android.Renderers
 {
     /// <summary>

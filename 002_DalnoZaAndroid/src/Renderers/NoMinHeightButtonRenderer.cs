@@ -1,6 +1,7 @@
 using Android.Content;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Xamarin.Forms.Button), typeof(DalnoZa.Android.Renderers.NoMinHeightButtonRenderer), new[] { typeof(DalnoZa.Controls.NoMinHeightVisual) })]
 namespace DalnoZa.Android.Renderers
 {
     /// <summary>

@@ -4,6 +4,7 @@ using Android.Views;
 using DalnoZa.Android.Extensions;
 using Element = Xamarin.Forms.Element;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(DalnoZa.Views.OverFullScreenModalView), typeof(DalnoZa.Android.Renderers.OverFullScreenModalViewRenderer))]
 namespace DalnoZa.Android.Renderers
 {
     /// <summary>

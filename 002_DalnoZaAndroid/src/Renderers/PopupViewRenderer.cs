@@ -6,7 +6,9 @@ using DalnoZa.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using View = Android.Views.View;
+using Rect = Android.Graphics.Rect;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(DalnoZa.Views.PopupView), typeof(DalnoZa.Android.Renderers.PopupViewRenderer))]
 namespace DalnoZa.Android.Renderers
 {
     /// <summary>

@@ -17,6 +17,7 @@ using Platform = Xamarin.Forms.Platform.Android.Platform;
 using ListView = Xamarin.Forms.ListView;
 using View = Android.Views.View;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(DalnoZa.Controls.SwipeViewCellScrollView), typeof(DalnoZa.Android.Renderers.SwipeViewCellScrollViewRenderer))]
 namespace DalnoZa.Android.Renderers
 {
 	/// <summary>

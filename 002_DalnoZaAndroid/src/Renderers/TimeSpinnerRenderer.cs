@@ -16,6 +16,7 @@ using Android.Views;
 using Android.Graphics;
 using DalnoZa.Android.Controls;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(DalnoZa.Controls.TimeSpinner), typeof(DalnoZa.Android.Renderers.TimeSpinnerRenderer))]
 namespace DalnoZa.Android.Renderers
 {
 	/// <summary>

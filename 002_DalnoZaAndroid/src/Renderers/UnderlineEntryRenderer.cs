@@ -3,7 +3,6 @@ using Android.Content;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Graphics.Drawables.Shapes;
-using Android.Text;
 using Android.Views;
 using Android.Widget;
 using Xamarin.Forms;

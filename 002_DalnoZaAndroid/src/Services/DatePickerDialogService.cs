@@ -186,6 +186,11 @@ namespace DalnoZa.Android.Services
                 _monthsCount = maximumDate.Year * 12 + maximumDate.Month - (minimumDate.Year * 12 + minimumDate.Month) + 1;
             }
 
+            public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
+            {
+                ((MonthViewHolder)holder).Update(_minimumDate, SelectedDate, _firstMonth.AddMonths(position), _maximumDate);
+            }
+
             public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
             {
                 var view = new MonthView(parent.Context, _disabledDays, OnSelectedDateChanged);

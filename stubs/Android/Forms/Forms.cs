@@ -38,5 +38,10 @@ namespace Xamarin.Forms
 			: base (handler, target)
 		{
 		}
+
+		public ExportRendererAttribute (Type handler, Type target, Type [] supportedVisuals)
+			: base (handler, target, supportedVisuals)
+		{
+		}
 	}
 }

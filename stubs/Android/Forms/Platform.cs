@@ -6,6 +6,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Android.Content;
+using Xamarin.Forms.Internals;
 
 namespace Xamarin.Forms.Platform.Android
 {
@@ -15,6 +17,21 @@ namespace Xamarin.Forms.Platform.Android
 		readonly HashSet<Page> shown = new HashSet<Page> ();
 		readonly HashSet<Page> watched = new HashSet<Page> ();
 		Page root;
+
+		static readonly BindableProperty RendererProperty = BindableProperty.CreateAttached ("Renderer", typeof (IVisualElementRenderer), typeof (Platform), null);
+
+		public static IVisualElementRenderer GetRenderer (VisualElement bindable) => (IVisualElementRenderer) bindable.GetValue (RendererProperty);
+
+		public static void SetRenderer (VisualElement bindable, IVisualElementRenderer value) => bindable.SetValue (RendererProperty, value);
+
+		/// <summary>A new renderer for the element, of the type registered for it (ExportRenderer), with the element set.</summary>
+		public static IVisualElementRenderer CreateRendererWithContext (VisualElement element, Context context)
+		{
+			var renderer = Registrar.Registered.GetHandlerForObject<IVisualElementRenderer> (element, context)
+				?? (element is Page ? new PageRenderer (context) : (IVisualElementRenderer) new DefaultRenderer (context));
+			renderer.SetElement (element);
+			return renderer;
+		}
 
 		internal Platform (Application application)
 		{

@@ -1,8 +1,9 @@
 // Stand-in for android.hardware.Camera of Mono.Android, with its nested Size and Parameters: the
-// types that bound camera members take and return. Plain stand-in with no Java VM behind it, and no
-// camera.
+// types that bound camera members take and return. Plain stand-in with no Java VM behind it: the
+// headless device has no camera.
 using System;
 using Android.Runtime;
+using Android.Views;
 
 namespace Android.Hardware
 {
@@ -30,6 +31,73 @@ namespace Android.Hardware
 				: base (javaReference, transfer)
 			{
 			}
+		}
+	}
+
+	public enum CameraFacing
+	{
+		Back = 0,
+		Front = 1,
+	}
+
+	public partial class Camera
+	{
+		Camera ()
+		{
+		}
+
+		public static int NumberOfCameras => 0;
+
+		public static void GetCameraInfo (int cameraId, CameraInfo cameraInfo) => throw new Java.Lang.Exception ("Unknown camera ID");
+
+		public static Camera Open (int cameraId) => throw new Java.Lang.Exception ("Fail to connect to camera service");
+
+		public void EnableShutterSound (bool enabled)
+		{
+		}
+
+		public void SetDisplayOrientation (int degrees)
+		{
+		}
+
+		public void SetPreviewDisplay (ISurfaceHolder holder)
+		{
+		}
+
+		public void StartPreview ()
+		{
+		}
+
+		public void StopPreview ()
+		{
+		}
+
+		public void Release ()
+		{
+		}
+
+		public void TakePicture (IShutterCallback shutter, IPictureCallback raw, IPictureCallback jpeg)
+		{
+		}
+
+		[Register ("android/hardware/Camera$CameraInfo", DoNotGenerateAcw = true)]
+		public partial class CameraInfo : Java.Lang.Object
+		{
+			public CameraFacing Facing { get; set; }
+
+			public int Orientation { get; set; }
+		}
+
+		[Register ("android/hardware/Camera$PictureCallback", DoNotGenerateAcw = true)]
+		public interface IPictureCallback : IJavaObject
+		{
+			void OnPictureTaken (byte [] data, Camera camera);
+		}
+
+		[Register ("android/hardware/Camera$ShutterCallback", DoNotGenerateAcw = true)]
+		public interface IShutterCallback : IJavaObject
+		{
+			void OnShutter ();
 		}
 	}
 }

@@ -39,6 +39,7 @@ namespace Android.Runtime
 	public static class JNIEnv
 	{
 		public static IntPtr FindClass (string classname) => IntPtr.Zero;
+		public static IntPtr FindClass (Type type) => IntPtr.Zero;
 		public static IntPtr GetObjectClass (IntPtr jobject) => IntPtr.Zero;
 		public static bool IsInstanceOf (IntPtr obj, IntPtr clazz) => false;
 		public static string GetClassNameFromInstance (IntPtr jobject) => null;

@@ -82,4 +82,17 @@ namespace Android.Runtime
 		{
 		}
 	}
+
+	/// <summary>Names an assembly's Resource class; IsApplication marks the app's own.</summary>
+	[AttributeUsage (AttributeTargets.Assembly)]
+	public sealed class ResourceDesignerAttribute : Attribute
+	{
+		public ResourceDesignerAttribute (string fullName)
+		{
+			FullName = fullName;
+		}
+
+		public string FullName { get; }
+		public bool IsApplication { get; set; }
+	}
 }

@@ -8,5 +8,6 @@ namespace Android.Util
 	[Register ("android/util/AttributeSet", DoNotGenerateAcw = true)]
 	public partial interface IAttributeSet : IJavaObject
 	{
+		string GetAttributeValue (string namespaceURI, string name);
 	}
 }

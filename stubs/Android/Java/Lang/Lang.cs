@@ -87,6 +87,32 @@ namespace Java.Lang
 		{
 		}
 	}
+
+	[Register ("java/lang/System", DoNotGenerateAcw = true)]
+	public sealed class JavaSystem : Object
+	{
+		JavaSystem ()
+		{
+		}
+
+		public static long CurrentTimeMillis () => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds ();
+	}
+
+	/// <summary>A boxed Java int, as an int stored where a Java object is taken (a view's Tag).</summary>
+	[Register ("java/lang/Integer", DoNotGenerateAcw = true)]
+	public sealed class Integer : Object
+	{
+		readonly int value;
+
+		public Integer (int value)
+		{
+			this.value = value;
+		}
+
+		public int IntValue () => value;
+
+		public override string ToString () => value.ToString ();
+	}
 }
 
 namespace Java.Lang.Annotation

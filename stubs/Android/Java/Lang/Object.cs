@@ -63,6 +63,10 @@ namespace Java.Lang
 		{
 			handle = IntPtr.Zero;
 		}
+
+		public static implicit operator Object (int value) => new Integer (value);
+
+		public static explicit operator int (Object value) => ((Integer) value).IntValue ();
 	}
 
 	[Register ("java/lang/Throwable", DoNotGenerateAcw = true)]
