@@ -1,3 +1,6 @@
+using DalnoZa.Data.Http;
+using DalnoZa.Data.Sql;
+using DalnoZa.Data.Sync;
 using DalnoZa.Services;
 using DalnoZa.Services.Navigation;
 using DalnoZa.Utilities;
@@ -37,6 +40,60 @@ namespace DalnoZa.Bootstrap
                 .AsSingleton();
             container
                 .Register<IDateTimeConverter, DateTimeConverter>()
+                .AsSingleton();
+            container
+                .Register<IHttpClientProvider, HttpClientProvider>()
+                .AsSingleton();
+            container
+                .Register<INetworkActivityIndicator, NetworkActivityIndicator>()
+                .AsSingleton();
+            container
+                .Register<IBackgroundableTask, BackgroundableTask>()
+                .AsSingleton();
+            container
+                .Register<IStopwatchFactory, StopwatchFactory>()
+                .AsSingleton();
+            container
+                .Register<IAvailabilityCache, AvailabilityInMemoryCache>()
+                .AsSingleton();
+            container
+                .Register<IDaldeVikFactory, DaldeVikFactory>()
+                .AsSingleton();
+            container
+                .Register<ISyncManager, SyncManager>()
+                .AsSingleton();
+            container
+                .Register<IFloorApiPollingService, FloorApiPollingService>()
+                .AsSingleton();
+            container
+                .Register<IScreenApiPollingService, ScreenApiPollingService>()
+                .AsSingleton();
+            container
+                .Register<IRefreshAccessTokenCommand, RefreshAccessTokenCommand>()
+                .AsMultiInstance();
+            container
+                .Register<ILogoutCommand, LogoutCommand>()
+                .AsMultiInstance();
+            container
+                .Register<IGetLoginProviderCommand, GetLoginProviderCommand>()
+                .AsMultiInstance();
+            container
+                .Register<IGetPortalListCommand, GetPortalListCommand>()
+                .AsMultiInstance();
+            container
+                .Register<IAuthorizeOblatraCommand, AuthorizeOblatraCommand>()
+                .AsMultiInstance();
+            container
+                .Register<IChangePasswordCommand, ChangePasswordCommand>()
+                .AsMultiInstance();
+            container
+                .Register<IAuthorizeActiveDirectoryCommand, AuthorizeActiveDirectoryCommand>()
+                .AsMultiInstance();
+            container
+                .Register<IAuthorizeOpenIdCommand, AuthorizeOpenIdCommand>()
+                .AsMultiInstance();
+            container
+                .Register<IAuthorizeGraphCommand, AuthorizeGraphCommand>()
                 .AsSingleton();
         }
     }

@@ -5,6 +5,7 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using DalnoZa.Services;
 using DalnoZa.Utilities;
+using IdentityModel.Client;
 
 namespace DalnoZa.Data.Http
 {

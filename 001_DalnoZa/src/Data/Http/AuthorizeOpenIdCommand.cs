@@ -101,7 +101,7 @@ namespace DalnoZa.Data.Http
 				// construction still apply to the call below.
 				options.LoadProfile = config.LoadProfile;
 
-				LoginResult loginResult;
+				IdentityModel.OidcClient.LoginResult loginResult;
 				if (config.ClientSecret != null)
 				{
 					options.Policy.Discovery.ValidateEndpoints = false;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Threading;
 using System.Threading.Tasks;
+using DalnoZa.Data.Sql;
 using DalnoZa.Services;
 
 namespace DalnoZa.Data.Http

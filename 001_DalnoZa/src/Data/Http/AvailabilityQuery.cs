@@ -1,5 +1,6 @@
 using System;
 using System.Net.Http;
+using DalnoZa.Data.Sql;
 using DalnoZa.Utilities;
 
 namespace DalnoZa.Data.Http

@@ -1,4 +1,5 @@
 using DalnoZa.Utilities;
+using IdentityModel.Client;
 using Newtonsoft.Json;
 using System;
 using System.Net;

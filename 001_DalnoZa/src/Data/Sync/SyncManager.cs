@@ -3,7 +3,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using DalnoZa.Data.Http;
 using DalnoZa.Services;
-using DalnoZa.Services.Messages;
 using DalnoZa.Utilities;
 
 namespace DalnoZa.Data.Sync

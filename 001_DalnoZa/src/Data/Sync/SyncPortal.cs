@@ -4,7 +4,6 @@ using System.Threading;
 using DalnoZa.Data.Http;
 using DalnoZa.Data.Sql;
 using DalnoZa.Services;
-using DalnoZa.Services.Messages;
 using Xamarin.Essentials;
 
 namespace DalnoZa.Data.Sync

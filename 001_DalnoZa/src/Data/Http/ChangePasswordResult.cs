@@ -1,0 +1,9 @@
+namespace DalnoZa.Data.Http
+{
+    public enum ChangePasswordResult
+    {
+        Success,
+        Failure,
+        PasswordNotValid,
+    }
+}
