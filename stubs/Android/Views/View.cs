@@ -407,6 +407,8 @@ namespace Android.Views
 				case null:
 				case "wrap_content":
 					return WrapContent;
+				case var theme when theme.StartsWith ("?", StringComparison.Ordinal):
+					return WrapContent;
 				case "match_parent":
 				case "fill_parent":
 					return MatchParent;
