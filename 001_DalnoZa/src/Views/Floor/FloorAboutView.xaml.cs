@@ -9,6 +9,10 @@ namespace DalnoZa.Views.Floor
         public FloorAboutView()
         {
             InitializeComponent();
+
+            // Also set in the XAML root; keeps the modal over full screen so the centered card
+            // sizes from this view's width and height.
+            ModalStyle = Views.ModalStyle.OverFullScreen;
             // Created after InitializeComponent because MainLayout is only assigned once the XAML
             // has loaded; the controller is bound to that layout.
             _snackBarController = new SnackbarController(MainLayout);

@@ -1,4 +1,3 @@
-using DalnoZa.Data.Contracts.Wayfinding;
 using DalnoZa.Data.Sql;
 using PropertyChanged;
 using System;

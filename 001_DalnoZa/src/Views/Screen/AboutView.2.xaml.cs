@@ -7,6 +7,9 @@ namespace DalnoZa.Views.Screen
 {
     public partial class AboutView : BaseView
     {
+        private AboutView AboutViewInstance;
+        private Grid DialogLayout;
+
         #region Constructors
 
         public AboutView ()

@@ -1,28 +1,11 @@
 using DalnoZa.Services;
-using DalnoZa.Views.Component;
 using Microsoft.EntityFrameworkCore;
 using System;
 using System.Linq;
 using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
 
 namespace DalnoZa.Views.Screen
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
-    public partial class AboutView : BaseView
-    {
-        public AboutView()
-        {
-#if DEBUG
-            Controls.Add(new LabelUserNameControl());
-#endif
-
-            // android fixes
-            AboutViewInstance.OnPropertyChanged();
-            DialogLayout.OnPropertyChanged();
-        }
-    }
-
     public class AboutViewModel : BaseViewModel
     {
         public System.Windows.Input.ICommand CloseCommand { get; private set; }

@@ -1,6 +1,4 @@
 using DalnoZa.Controls;
-using DalnoZa.Models.Entities;
-using DalnoZa.Services.Interfaces;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

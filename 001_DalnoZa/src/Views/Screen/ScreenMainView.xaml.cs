@@ -1,6 +1,4 @@
 using DalnoZa.Controls;
-using DalnoZa.Models.Responses;
-using DalnoZa.Models.Responses.OutlookService.Service;
 using DalnoZa.Services;
 using FFImageLoading.Forms;
 using SkiaSharp;
