@@ -1,5 +1,6 @@
 using System.Linq;
 using DalnoZa.Data.Sql;
+using DalnoZa.Tests.Core;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Metadata;
@@ -8,14 +9,9 @@ using Xunit;
 
 namespace DalnoZa.Tests.Data
 {
-    [Collection("AppData")]
-    public class DatabaseTests
+    [Collection("Forms")]
+    public class DatabaseTests : IClassFixture<CoreFixture>
     {
-        public DatabaseTests()
-        {
-            AppDataFolder.Use();
-        }
-
         [Fact]
         public void NewDatabaseIsMigratedToTheCurrentModel()
         {

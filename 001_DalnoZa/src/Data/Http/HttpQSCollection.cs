@@ -20,7 +20,7 @@ namespace DalnoZa.Data.Http
         /// </summary>
         public void Add(string name, object value)
         {
-            Add(name, Convert.ToString(value, CultureInfo.InvariantCulture));
+            base.Add(name, Convert.ToString(value, CultureInfo.InvariantCulture));
         }
 
         /// <summary>
