@@ -26,7 +26,18 @@ namespace Android.App
 
 		public Window Window { get; } = new Window ();
 
+		/// <summary>The intent the activity was started with.</summary>
+		public Intent Intent { get; set; }
+
 		public void StartActivityForResult (Intent intent, int requestCode) => StartActivity (intent);
+
+		public void SetResult (Result resultCode) => SetResult (resultCode, null);
+
+		public void SetResult (Result resultCode, Intent data)
+		{
+		}
+
+		public virtual void Finish () => Log.Info ("ActivityManager", "FINISH " + GetType ().FullName);
 
 		protected internal virtual void OnCreate (Bundle savedInstanceState)
 		{
@@ -73,6 +84,7 @@ namespace Android.App
 	public sealed partial class ActivityAttribute : Attribute
 	{
 		public string Label { get; set; }
+		public LaunchMode LaunchMode { get; set; }
 		public bool MainLauncher { get; set; }
 	}
 

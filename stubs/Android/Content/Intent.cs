@@ -14,6 +14,10 @@ namespace Android.Content
 
 		readonly Dictionary<string, object> extras = new Dictionary<string, object> ();
 
+		public Intent ()
+		{
+		}
+
 		public Intent (string action, Android.Net.Uri uri)
 		{
 			Action = action;
@@ -95,6 +99,13 @@ namespace Android.Content
 
 namespace Android.Content.PM
 {
+	public enum LaunchMode
+	{
+		Multiple = 0,
+		SingleTop = 1,
+		SingleTask = 2,
+	}
+
 	public enum Permission
 	{
 		Denied = -1,

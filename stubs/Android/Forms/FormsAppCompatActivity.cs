@@ -12,6 +12,9 @@ namespace Xamarin.Forms.Platform.Android
 		Application application;
 		bool started;
 
+		/// <summary>The layout of the toolbar that navigation pages show (the headless device draws none).</summary>
+		public static int ToolbarResource { get; set; }
+
 		protected void LoadApplication (Application application)
 		{
 			this.application = application ?? throw new ArgumentNullException (nameof (application));

@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Threading.Tasks;
 using Android.Content;
 using Android.OS;
@@ -15,7 +16,7 @@ namespace DalnoZa.Android.Data.Http
 
         private static TaskCompletionSource<BrowserResult> _taskCompletionSource;
 
-        public Task<BrowserResult> InvokeAsync(BrowserOptions options)
+        public Task<BrowserResult> InvokeAsync(BrowserOptions options, CancellationToken cancellationToken = default)
         {
             var page = Application.Current.MainPage;
             if (page == null)
