@@ -92,5 +92,20 @@ namespace DalnoZa.Tests.Data
 
             Assert.Equal(SyncManagerSyncResult.Aborted, await Sync());
         }
+
+        [Fact]
+        public async Task RefusedTokenThatCannotBeRenewedSignsOut()
+        {
+            _settings.Set("auth.provider", "cb");
+            await _settings.SetSecure("auth.token", "no-longer-valid");
+            await _settings.SetSecure("auth.oblatra.password", null);
+
+            var query = ServiceLocator.Current.Resolve<MyselfQuery>();
+            await query.Execute();
+
+            Assert.Equal(System.Net.HttpStatusCode.Unauthorized, query.ResponseStatusCode);
+            Assert.False(_settings.GetBool("isloggedin"));
+            Assert.Null(await _settings.GetSecure("auth.token"));
+        }
     }
 }
