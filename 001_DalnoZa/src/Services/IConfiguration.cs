@@ -5,6 +5,7 @@ namespace DalnoZa.Services
     /// </summary>
     public interface IConfiguration
     {
+        string Indicator { get; }
         string ApiBaseUri { get; }
         string AuthBaseUri { get; }
         string AppClientId { get; }

@@ -163,7 +163,7 @@ namespace DalnoZa.Views.Onboarding
 				var loginResult = await _authorizeCommand.Login(_username, Password);
 				AnalyticsService.TrackEvent ("Login", ("Provider", _controller.Provider), ("Result", loginResult.LoginResult.ToString()));
 
-				if (loginResult.LoginResult != AuthorizeOblatraResult.Success) {
+				if (loginResult.LoginResult != LoginResult.Success) {
 					await _alertService.DisplayAlert (Resources.Strings.Dialog_ErrorTitle, Resources.Strings.Dialog_ErrorMessage_Connection, Resources.Strings.Dialog_OkButton);
 					return;
 				}

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using DalnoZa.Annotations;
 using DalnoZa.Data.Http;
 using DalnoZa.Resources;
 using DalnoZa.Services;

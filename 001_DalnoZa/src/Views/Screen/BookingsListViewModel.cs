@@ -1,6 +1,7 @@
 using DalnoZa.Data.Http;
 using DalnoZa.Data.Sql;
 using DalnoZa.Resources;
+using Microsoft.EntityFrameworkCore;
 using PropertyChanged;
 using System;
 using System.Globalization;
@@ -23,7 +24,7 @@ namespace DalnoZa.Views.Screen
 					return;
 
 				_closeCommand = value;
-				Raise(nameof(CloseCommand));
+				OnPropertyChanged(nameof(CloseCommand));
 			}
 		}
 
@@ -40,9 +41,9 @@ namespace DalnoZa.Views.Screen
 
 				// Both visibility flags derive from Bookings, and while it is null neither the
 				// list nor the no-bookings message shows.
-				Raise(nameof(ShowNoBookingsMessage));
-				Raise(nameof(ShowBookings));
-				Raise(nameof(Bookings));
+				OnPropertyChanged(nameof(ShowNoBookingsMessage));
+				OnPropertyChanged(nameof(ShowBookings));
+				OnPropertyChanged(nameof(Bookings));
 			}
 		}
 
@@ -59,7 +60,7 @@ namespace DalnoZa.Views.Screen
 					return;
 
 				_isBusy = value;
-				Raise(nameof(IsBusy));
+				OnPropertyChanged(nameof(IsBusy));
 			}
 		}
 
