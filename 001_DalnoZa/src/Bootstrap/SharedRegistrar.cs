@@ -69,6 +69,9 @@ namespace DalnoZa.Bootstrap
                 .Register<IScreenApiPollingService, ScreenApiPollingService>()
                 .AsSingleton();
             container
+                .Register<IFloorAutoResetService, FloorAutoResetService>()
+                .AsSingleton();
+            container
                 .Register<IRefreshAccessTokenCommand, RefreshAccessTokenCommand>()
                 .AsMultiInstance();
             container

@@ -68,7 +68,7 @@ namespace DalnoZa.Services
             (string tagId, string userName) = await SignOutCurrentNfcUser().ConfigureAwait(false);
             // A null tag id means nobody was signed in, so no snackbar or change message is sent.
             if (tagId == null) return;
-            if(!sourceAutoReset) _messageService.Send("ShowSnackbar", new ShowSnackbarPayload(ShowSnackbarPayload.MsgIndex.NfcLogOut, userName));
+            if(!sourceAutoReset) _messageService.Send("ShowSnackbar", new ShowSnackbarPayload(ShowSnackbarPayload.NfcSignedOut, userName));
             if (!sourceAutoReset) _messageService.Send("NfcUserChanged");
         }
 
@@ -90,7 +90,7 @@ namespace DalnoZa.Services
                     if (!IsNfcEnabled())
                     {
                         _analyticsService.TrackEvent("NfcEvent", ("NfcDisabled", true.ToString()));
-                        _messageService.Send("ShowSnackbar", new ShowSnackbarPayload(ShowSnackbarPayload.MsgIndex.NfcDisabled));
+                        _messageService.Send("ShowSnackbar", new ShowSnackbarPayload(ShowSnackbarPayload.NfcDisabled));
                         return;
                     }
 
@@ -101,7 +101,7 @@ namespace DalnoZa.Services
 
                     if (string.Equals(currentNfcId, nfcTagId, StringComparison.Ordinal))
                     {
-                        _messageService.Send("ShowSnackbar", new ShowSnackbarPayload(ShowSnackbarPayload.MsgIndex.NfcLogOut, currentUserName));
+                        _messageService.Send("ShowSnackbar", new ShowSnackbarPayload(ShowSnackbarPayload.NfcSignedOut, currentUserName));
                         return;
                     }
 
@@ -125,7 +125,7 @@ namespace DalnoZa.Services
         /// </summary>
         private async Task<bool> SignInNfcUser(string nfcTagId)
         {
-            _messageService.Send("ShowSnackbar", new ShowSnackbarPayload(ShowSnackbarPayload.MsgIndex.NfcValidating));
+            _messageService.Send("ShowSnackbar", new ShowSnackbarPayload(ShowSnackbarPayload.NfcSigningIn));
             
             var nfcQuery = ServiceLocator.Current.Resolve<NfcValidateCommand>();
             nfcQuery.Request = new NfcValidateCommand.RequestModel() {NfcTagId = nfcTagId};
@@ -135,14 +135,14 @@ namespace DalnoZa.Services
 
             if (queryResult == null || nfcQuery.ResponseStatusCode != HttpStatusCode.OK)
             {
-                _messageService.Send("ShowSnackbar", new ShowSnackbarPayload(ShowSnackbarPayload.MsgIndex.NfcValidationError));
+                _messageService.Send("ShowSnackbar", new ShowSnackbarPayload(ShowSnackbarPayload.NfcSignInError));
                 _analyticsService.TrackEvent("NfcEvent", ("NfcValidationError", true.ToString()));
                 return false;
             }
 
             if (!queryResult.NfcTagIdIsKnown)
             {
-                _messageService.Send("ShowSnackbar", new ShowSnackbarPayload(ShowSnackbarPayload.MsgIndex.NfcUnknownTagId, nfcTagId));
+                _messageService.Send("ShowSnackbar", new ShowSnackbarPayload(ShowSnackbarPayload.NfcUnknownTagId, nfcTagId));
                 _analyticsService.TrackEvent("NfcEvent", ("NfcUnknownTagId", true.ToString()));
                 return false;
             }
@@ -152,7 +152,7 @@ namespace DalnoZa.Services
             // error.
             if (string.IsNullOrEmpty(queryResult.Token))
             {
-                _messageService.Send("ShowSnackbar", new ShowSnackbarPayload(ShowSnackbarPayload.MsgIndex.NfcRejected, nfcUserName));
+                _messageService.Send("ShowSnackbar", new ShowSnackbarPayload(ShowSnackbarPayload.NfcSignInRejected, nfcUserName));
                 _analyticsService.TrackEvent("NfcEvent", ("NfcSignInRejected", true.ToString()));
                 return false;
             }
@@ -162,7 +162,7 @@ namespace DalnoZa.Services
             //successful nfc login, but do not yet change the active user. call data from server first.   
             if (!await GetNfcUserState(nfcTagId, queryResult.Token).ConfigureAwait(false))
             {
-                _messageService.Send("ShowSnackbar", new ShowSnackbarPayload(ShowSnackbarPayload.MsgIndex.NfcRejected, nfcUserName));
+                _messageService.Send("ShowSnackbar", new ShowSnackbarPayload(ShowSnackbarPayload.NfcSignInRejected, nfcUserName));
                 _analyticsService.TrackEvent("NfcEvent", ("NfcSignInRejected", true.ToString()));
                 //data calls failed 
                 return false;   
@@ -172,7 +172,7 @@ namespace DalnoZa.Services
             await _settingsService.SetSecure("auth.token.nfcuser", queryResult.Token).ConfigureAwait(false); 
 
             _messageService.Send("AutoResetPulse");
-            _messageService.Send("ShowSnackbar", new ShowSnackbarPayload(ShowSnackbarPayload.MsgIndex.NfcSignedIn, nfcUserName));
+            _messageService.Send("ShowSnackbar", new ShowSnackbarPayload(ShowSnackbarPayload.NfcSignedIn, nfcUserName));
             return true;
         }
 
@@ -367,7 +367,7 @@ namespace DalnoZa.Services
 
                 if (!registerSuccess)
                 {
-                    _messageService.Send("ShowSnackbar", new ShowSnackbarPayload(ShowSnackbarPayload.MsgIndex.NfcRegisterError));
+                    _messageService.Send("ShowSnackbar", new ShowSnackbarPayload(ShowSnackbarPayload.NfcRegisterRejected));
                     _analyticsService.TrackEvent("NfcEvent", ("NfcRegister", false.ToString()));
                     return;
                 }

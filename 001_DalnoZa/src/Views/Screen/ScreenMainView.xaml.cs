@@ -1,5 +1,6 @@
 using DalnoZa.Controls;
 using DalnoZa.Services;
+using DalnoZa.Views.Shared.Snackbars;
 using FFImageLoading.Forms;
 using SkiaSharp;
 using SkiaSharp.Views.Forms;
@@ -12,6 +13,8 @@ namespace DalnoZa.Views.Screen
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ScreenMainView : BaseView
     {
+        private readonly SnackbarController _snackBarController;
+
         public ScreenMainView()
         {
             // InitializeComponent must run first: it creates the named controls that SetBindings
@@ -23,6 +26,19 @@ namespace DalnoZa.Views.Screen
             // the new view model. Replacing BindingContext later rebinds all of them without
             // calling SetBindings again.
             BindingContext = new ScreenMainViewModel();
+            _snackBarController = new SnackbarController(MainLayout);
+        }
+
+        protected override void OnViewAppearing()
+        {
+            base.OnViewAppearing();
+            _snackBarController.OnViewAppearing();
+        }
+
+        protected override void OnViewDisappearing()
+        {
+            base.OnViewDisappearing();
+            _snackBarController.OnViewDisappearing();
         }
 
         /// <summary>

@@ -1,0 +1,9 @@
+namespace DalnoZa.Services
+{
+    public interface IFloorAutoResetService
+    {
+        void Start();
+        void Stop();
+        void Pulse();
+    }
+}
