@@ -86,6 +86,37 @@ namespace DalnoZa.Tests.Data
         }
 
         [Fact]
+        public async Task SecondSaveOfATakenSlotIsRefused()
+        {
+            var start = DateTime.UtcNow.Date.AddDays(2).AddHours(9);
+            async Task<BookingSaveCommand.ResponseModel> Save(int fromHour)
+            {
+                var save = ServiceLocator.Current.Resolve<BookingSaveCommand>();
+                save.Request = new BookingSaveCommand.RequestModel
+                {
+                    SiteId = 1,
+                    FromUtc = start.AddHours(fromHour),
+                    ToUtc = start.AddHours(fromHour + 2),
+                    Source = BookingSaveCommand.RequestModel.Source_DalnoZa,
+                    DeskBooking = new BookingSaveCommand.DeskBookingModel { DeskId = 113 },
+                };
+                await save.Execute();
+                return save.Response;
+            }
+
+            var first = await Save(0);
+            Assert.True(first.Success);
+            var second = await Save(1);
+            Assert.False(second.Success);
+            Assert.Null(second.BookingId);
+            Assert.False(string.IsNullOrEmpty(second.ErrorSummary));
+
+            var cancel = ServiceLocator.Current.Resolve<BookingCancelCommand>();
+            cancel.Request = new BookingCancelCommand.RequestModel { BookingId = first.BookingId.Value };
+            await cancel.Execute();
+        }
+
+        [Fact]
         public async Task SyncWithoutSignInIsAborted()
         {
             _settings.SetBool("isloggedin", false);
