@@ -25,6 +25,8 @@ namespace ApiServer
 
 		private record FaultRequest(string Description, int[] ResourceIds);
 
+		private record NfcRequest(string NfcTagId, string Token);
+
 		/// <summary>
 		/// The device's provisioning code, renewed when it has expired; once the device is
 		/// provisioned, also the account it signs in with. A device not signed in asks it too.
@@ -113,6 +115,12 @@ namespace ApiServer
 			};
 		}
 
+		/// <summary>The portals whose devices the signed-in user may manage: every one for a global device administrator.</summary>
+		private object ManagedPortals(Call call) => new
+		{
+			Portals = _store.Portals.Where(p => call.User.IsGlobalDeviceAdmin || (call.User.IsDeviceAdmin && p.Id == call.User.PortalId)).Select(p => new { p.Id, p.Name }),
+		};
+
 		/// <summary>The updates for the app and platform that are newer than the running build.</summary>
 		private object DeviceUpdates(Call call)
 		{
@@ -141,6 +149,39 @@ namespace ApiServer
 		{
 			var device = DeviceOf(call, "Floor");
 			return device == null ? Status(404) : ConfigOf(device, device.Config);
+		}
+
+		/// <summary>
+		/// Whom a tag belongs to and, when that user may book at the display's portal, a token
+		/// issued to the user for booking from the display.
+		/// </summary>
+		private object NfcValidate(Call call)
+		{
+			var device = DeviceOf(call, "Floor");
+			if (device == null)
+				return Status(404);
+
+			var user = _store.NfcTags.TryGetValue(call.Read<NfcRequest>().NfcTagId ?? string.Empty, out var u) ? u : null;
+			string token = null;
+			if (user != null && user.Enabled && user.PortalId == device.PortalId)
+			{
+				token = Convert.ToHexString(RandomNumberGenerator.GetBytes(24));
+				_store.Tokens[token] = (user, AppResource);
+			}
+			return new { NfcTagIdIsKnown = user != null, NfcUserFirstName = user?.FirstName, NfcUserSurname = user?.LastName, Token = token };
+		}
+
+		/// <summary>Links the tag to the user whom the sent token was issued to (400 when it names nobody).</summary>
+		private object NfcRegister(Call call)
+		{
+			var request = call.Read<NfcRequest>();
+			if (DeviceOf(call, "Floor") == null)
+				return Status(404);
+			if (string.IsNullOrEmpty(request.NfcTagId) || request.Token == null || !_store.Tokens.TryGetValue(request.Token, out var session))
+				return Status(400);
+
+			_store.NfcTags[request.NfcTagId] = session.User;
+			return Ok;
 		}
 
 		/// <summary>

@@ -124,10 +124,14 @@ namespace ApiServer
 			Route(app, "POST", "dalnoza2/deviceprovision.ashx", Provision);
 			Route(app, "POST", "dalnoza2/devicedeprovision.ashx", Deprovision);
 			Route(app, "GET", "dalnoza2/devices.ashx", Devices);
+			Route(app, "GET", "dalnoza2/portals.ashx", ManagedPortals);
+			Route(app, "GET", "dalnoza2/routing.ashx", call => new { Api = $"{call.Request.Scheme}://{call.Request.Host}/" });
 			Route(app, "GET", "dalnoza2/deviceupdates.ashx", DeviceUpdates);
 
 			Route(app, "GET", "dalnoza2/cbfloor/config.ashx", FloorConfig);
 			Route(app, "POST", "dalnoza2/cbfloor/search.ashx", FloorSearch);
+			Route(app, "POST", "dalnoza2/cbfloor/nfcvalidate.ashx", NfcValidate);
+			Route(app, "POST", "dalnoza2/cbfloor/nfcregister.ashx", NfcRegister);
 			Route(app, "GET", "dalnoza2/cbfloor/occupancy.ashx", Occupancy);
 			Route(app, "GET", "dalnoza2/cbscreen/config.ashx", ScreenConfig);
 			Route(app, "GET", "dalnoza2/cbscreen/bookings.ashx", ScreenBookings);

@@ -270,6 +270,8 @@ namespace ApiServer
 		public List<Booking> Bookings { get; } = new List<Booking>();
 		/// <summary>Access tokens: the user each was issued to and the resource it is for.</summary>
 		public Dictionary<string, (User User, string Resource)> Tokens { get; } = new Dictionary<string, (User, string)>();
+		/// <summary>NFC tags and the users they are linked to.</summary>
+		public Dictionary<string, User> NfcTags { get; } = new Dictionary<string, User>();
 		/// <summary>Provisioning codes by the app's device id.</summary>
 		public Dictionary<string, (string Code, DateTime ExpiresAtUtc)> DeviceCodes { get; } = new Dictionary<string, (string, DateTime)>();
 		/// <summary>What the app reports and nothing reads back: screen faults, service-desk requests, calls for reception.</summary>
