@@ -38,7 +38,7 @@ namespace IO.Lorvovo.Sdk.UI.Utils.Events
         }
 
         [Register(".ctor", "()V", "")]
-        public Signal()
+        public unsafe Signal()
             : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // If a handle was already attached while constructing, this skips creating a second
@@ -56,7 +56,7 @@ namespace IO.Lorvovo.Sdk.UI.Utils.Events
         }
 
         [Register("signal", "()Lio/lorvovo/sdk/ui/utils/events/Signal;", "")]
-        public static global::IO.Lorvovo.Sdk.UI.Utils.Events.Signal InvokeSignal()
+        public static unsafe global::IO.Lorvovo.Sdk.UI.Utils.Events.Signal InvokeSignal()
         {
             return Java.Lang.Object.GetObject<global::IO.Lorvovo.Sdk.UI.Utils.Events.Signal>(_members.StaticMethods.InvokeObjectMethod("signal.()Lio/lorvovo/sdk/ui/utils/events/Signal;", null).Handle, JniHandleOwnership.TransferLocalRef);
         }

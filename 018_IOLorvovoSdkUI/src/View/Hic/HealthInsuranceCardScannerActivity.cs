@@ -67,7 +67,7 @@ namespace IO.Lorvovo.Sdk.UI.View.Hic
             // The handle must be set before FinishCreateInstance runs, so the Java constructor
             // sees this managed peer already registered.
             JniObjectReference jniObjectReference = _members.InstanceMethods.StartCreateInstance("()V", ((object) this).GetType(), (JniArgumentValue*) null);
-            ((global::Java.Lang.Object) this).SetHandle(jniObjectReference.Handle, JniHandleOwnership.TransferLocalRef);
+            SetHandle(jniObjectReference.Handle, JniHandleOwnership.TransferLocalRef);
             _members.InstanceMethods.FinishCreateInstance("()V", (IJavaPeerable) this, (JniArgumentValue*) null);
         }
 

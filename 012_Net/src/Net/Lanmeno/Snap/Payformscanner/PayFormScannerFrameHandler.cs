@@ -251,7 +251,7 @@ namespace Net.Lanmeno.Snap.Payformscanner {
 
 			public IResultHandlerInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 			{
-				IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
+				IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
 				this.class_ref = JNIEnv.NewGlobalRef (local_ref);
 				JNIEnv.DeleteLocalRef (local_ref);
 			}
@@ -281,7 +281,7 @@ namespace Net.Lanmeno.Snap.Payformscanner {
 					id_handle_Lio_lorvovo_sdk_camera_FrameHandlerResult_ = JNIEnv.GetMethodID (class_ref, "handle", "(Lio/lorvovo/sdk/camera/FrameHandlerResult;)Z");
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (result == null ? IntPtr.Zero : ((global::Java.Lang.Object) result).Handle);
-				bool __ret = JNIEnv.CallBooleanMethod (Handle, id_handle_Lio_lorvovo_sdk_camera_FrameHandlerResult_, __args);
+				bool __ret = JNIEnv.CallBooleanMethod (((global::Java.Lang.Object) this).Handle, id_handle_Lio_lorvovo_sdk_camera_FrameHandlerResult_, __args);
 				return __ret;
 			}
 

@@ -38,7 +38,7 @@ namespace Net.Lanmeno.Snap.Util {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='net.lanmeno.snap.util']/class[@name='YUVUtil']/constructor[@name='YUVUtil' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public YUVUtil ()
+		public unsafe YUVUtil ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero handle means the object is already being built from the Java side through

@@ -8,7 +8,7 @@ namespace Net.Lanmeno.Snap.Persistence.Cleanup {
 
 	// Metadata.xml XPath interface reference: path="/api/package[@name='net.lanmeno.snap.persistence.cleanup']/interface[@name='UnreferencedSourcesProvider']"
 	[Register ("net/lanmeno/snap/persistence/cleanup/UnreferencedSourcesProvider", "", "Net.Lanmeno.Snap.Persistence.Cleanup.IUnreferencedSourcesProviderInvoker")]
-	public partial interface IUnreferencedSourcesProvider : global::Java.Interop.IJavaPeerable {
+	public partial interface IUnreferencedSourcesProvider : global::Android.Runtime.IJavaObject, global::Java.Interop.IJavaPeerable {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='net.lanmeno.snap.persistence.cleanup']/interface[@name='UnreferencedSourcesProvider']/method[@name='getUnreferencedDocuments' and count(parameter)=0]"
 		[Register ("getUnreferencedDocuments", "()Ljava/util/Collection;", "GetGetUnreferencedDocumentsHandler:Net.Lanmeno.Snap.Persistence.Cleanup.IUnreferencedSourcesProviderInvoker, Lorvovo.SDK.Bundle")]

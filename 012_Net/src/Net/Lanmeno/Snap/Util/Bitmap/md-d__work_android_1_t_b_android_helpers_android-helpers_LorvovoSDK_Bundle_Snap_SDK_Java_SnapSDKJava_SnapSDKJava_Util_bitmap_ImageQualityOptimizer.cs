@@ -37,7 +37,7 @@ namespace Net.Lanmeno.Snap.Util.Bitmap {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='net.lanmeno.snap.util.bitmap']/class[@name='ImageQualityOptimizer']/constructor[@name='ImageQualityOptimizer' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public ImageQualityOptimizer ()
+		public unsafe ImageQualityOptimizer ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)

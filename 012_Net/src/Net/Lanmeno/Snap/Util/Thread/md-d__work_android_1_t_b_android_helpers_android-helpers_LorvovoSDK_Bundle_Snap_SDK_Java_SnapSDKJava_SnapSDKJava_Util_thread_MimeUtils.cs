@@ -34,7 +34,7 @@ namespace Net.Lanmeno.Snap.Util.Thread {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='net.lanmeno.snap.util.thread']/class[@name='MimeUtils']/constructor[@name='MimeUtils' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public MimeUtils ()
+		public unsafe MimeUtils ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
