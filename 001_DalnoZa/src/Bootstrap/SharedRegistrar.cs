@@ -39,6 +39,9 @@ namespace DalnoZa.Bootstrap
                 .Register<IPopupService, PopupService>()
                 .AsSingleton();
             container
+                .Register<ICheckInAutoResetService, CheckInAutoResetService>()
+                .AsSingleton();
+            container
                 .Register<IDateTimeConverter, DateTimeConverter>()
                 .AsSingleton();
             container

@@ -126,16 +126,16 @@ namespace DalnoZa.Services
                     // These labels have no "checkin" prefix. Matching is exact after lowercasing,
                     // so no prefix is added or stripped.
                     case "velreriacedarrapidsia6300theme":
-                        Application.Current.Resources = new VelreRiaCedarRapidsIA6300Theme();
+                        Application.Current.Resources = new CheckInBelsaLor6300Theme();
                         break;
                     case "velreriacedarrapidsia6350theme":
-                        Application.Current.Resources = new VelreRiaCedarRapidsIA6350Theme();
+                        Application.Current.Resources = new CheckInBelsaLor6350Theme();
                         break;
                     case "velreriacedarrapidsia6910theme":
                         Application.Current.Resources = new VelreRiaCedarRapidsIA6910Theme();
                         break;
                     case "velreriacedarrapidsia6400theme":
-                        Application.Current.Resources = new VelreRiaCedarRapidsIA6400Theme();
+                        Application.Current.Resources = new CheckInBelsaLor6400Theme();
                         break;
                     case "velreriahiawathaia750theme":
                         Application.Current.Resources = new VelreRiaHiawathaIA750Theme();
@@ -153,7 +153,7 @@ namespace DalnoZa.Services
                         Application.Current.Resources = new VelreRiaJohnsCreekTheme();
                         break;
                     case "velreriastpetetheme":
-                        Application.Current.Resources = new VelreRiaStPeteTheme();
+                        Application.Current.Resources = new CheckInNorbeBexTheme();
                         break;
                     case "velreriaplanotheme":
                         Application.Current.Resources = new VelreRiaPlanoTheme();
@@ -168,7 +168,7 @@ namespace DalnoZa.Services
                         Application.Current.Resources = new VelreRiaSanFranciscoTheme();
                         break;
                     case "velreriatorontotheme":
-                        Application.Current.Resources = new VelreRiaTorontoTheme();
+                        Application.Current.Resources = new CheckInMimeVikTheme();
                         break;
                     case "checkinnexustheme":
                         Application.Current.Resources = new CheckInNexusTheme();

@@ -138,7 +138,7 @@ namespace DalnoZa.Services
                 if (_lastPulseUtc.Value.Add(_warningInterval) < nowUtc)
                 {
                     _sentCountdownMessage = true;
-                    var payload = new ShowSnackbarPayload((int)SnackbarType.Warning, _warningIntervalSecs);
+                    var payload = new ShowSnackbarPayload(ShowSnackbarPayload.AutoResetCountdown, _warningIntervalSecs);
                     _messageService.Send("ShowSnackbar", payload);
                     return;
                 }
