@@ -49,7 +49,7 @@ namespace DalnoZa.Android.Controls
 
                 if (Parent is Xamarin.Forms.Platform.Android.AppCompat.NavigationPageRenderer navigationPageRenderer && navigationPageRenderer.Element?.CurrentPage is Page currentPage)
                 {
-                    var iconName = currentPage.GetTitleIconName();
+                    var iconName = NavigationPageExtensions.GetTitleIconName(currentPage);
                     if (!string.IsNullOrEmpty(iconName))
                     {
                         child.ContentDescription = iconName;

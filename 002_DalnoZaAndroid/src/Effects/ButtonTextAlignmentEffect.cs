@@ -6,6 +6,8 @@ using Xamarin.Forms.Platform.Android;
 using Button = Android.Widget.Button;
 using TextAlignment = Xamarin.Forms.TextAlignment;
 
+[assembly: Xamarin.Forms.ResolutionGroupName("DalnoZa")]
+[assembly: Xamarin.Forms.ExportEffect(typeof(DalnoZa.Android.Effects.ButtonTextAlignmentEffect), "ButtonTextAlignmentEffect")]
 namespace DalnoZa.Android.Effects
 {
     /// <summary>

@@ -5,6 +5,7 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportEffect(typeof(DalnoZa.Android.Effects.EntryNoBorderStyleEffect), "EntryNoBorderStyleEffect")]
 namespace DalnoZa.Android.Effects
 {
     /// <summary>

@@ -2,6 +2,7 @@ using DalnoZa.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportEffect(typeof(DalnoZa.Android.Effects.IsReadyAnimatedEffect), "IsReadyAnimatedEffect")]
 namespace DalnoZa.Android.Effects
 {
     /// <summary>

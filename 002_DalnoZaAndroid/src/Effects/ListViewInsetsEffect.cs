@@ -5,6 +5,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using ListView = Android.Widget.ListView;
 
+[assembly: Xamarin.Forms.ExportEffect(typeof(DalnoZa.Android.Effects.ListViewInsetsEffect), "ListViewInsetsEffect")]
 namespace DalnoZa.Android.Effects
 {
     /// <summary>

@@ -9,6 +9,7 @@ using Xamarin.Forms.Platform.Android;
 using Button = Android.Widget.Button;
 
 
+[assembly: Xamarin.Forms.ExportEffect(typeof(DalnoZa.Android.Effects.TintColorEffect), "TintColorEffect")]
 namespace DalnoZa.Android.Effects
 {
     /// <summary>

@@ -9,6 +9,7 @@ using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms.Platform.Android.AppCompat;
 using ContextThemeWrapper = AndroidX.AppCompat.View.ContextThemeWrapper;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(DalnoZa.Controls.AgendaDayView), typeof(DalnoZa.Android.Renderers.AgendaDayViewRenderer))]
 namespace DalnoZa.Android.Renderers
 {
 	/// <summary>

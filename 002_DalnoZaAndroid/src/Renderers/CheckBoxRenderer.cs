@@ -11,6 +11,7 @@ using DalnoZa.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using AView = Android.Views.View;
+using LottieValueCallback = Com.Airbnb.Lottie.Value.LottieValueCallback;
 
 [assembly: ExportRenderer(typeof(CheckBox2), typeof(DalnoZa.Android.Renderers.CheckBoxRenderer))]
 namespace DalnoZa.Android.Renderers

@@ -18,6 +18,7 @@ using ColorExtensions = Xamarin.Forms.Platform.Android.ColorExtensions;
 using ElementChangedEventArgs = Xamarin.Forms.Platform.Android.ElementChangedEventArgs<Lottie.Forms.AnimationView>;
 using ImageScaleType = Android.Widget.ImageView.ScaleType;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(Lottie.Forms.AnimationView), typeof(DalnoZa.Android.Renderers.CustomAnimationViewRenderer))]
 namespace DalnoZa.Android.Renderers
 {
 	/// <summary>

@@ -10,6 +10,7 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Views;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(FFImageLoading.Forms.CachedImage), typeof(DalnoZa.Android.Renderers.CustomCachedImageRenderer))]
 namespace DalnoZa.Android.Renderers
 {
     #pragma warning disable 618

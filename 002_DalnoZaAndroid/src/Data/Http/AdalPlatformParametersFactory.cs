@@ -20,11 +20,10 @@ namespace DalnoZa.Android.Data.Http
                 throw new Exception("Unable to get current activity");
             }
 
-            // Always prompts for sign-in, even when a cached token could be used.
-            return new PlatformParameters(context)
-            {
-                PromptBehavior = PromptBehavior.Always
-            };
+            // Always prompts for sign-in, even when a cached token could be used. ADAL's served
+            // (netstandard) build takes the prompt behaviour and a web UI in its constructor; it
+            // has no Android sign-in UI to give the activity to.
+            return new PlatformParameters(PromptBehavior.Always, null);
         }
     }
 }

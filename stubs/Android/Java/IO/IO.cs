@@ -18,4 +18,25 @@ namespace Java.IO
 		{
 		}
 	}
+
+	/// <summary>A file written through Java: with no Java VM behind it, the bytes reach nothing.</summary>
+	[Register ("java/io/FileOutputStream", DoNotGenerateAcw = true)]
+	public partial class FileOutputStream : Java.Lang.Object
+	{
+		public FileOutputStream (string name, bool append)
+		{
+		}
+
+		public void Write (byte [] b)
+		{
+		}
+
+		public void Flush ()
+		{
+		}
+
+		public void Close ()
+		{
+		}
+	}
 }
