@@ -7,6 +7,7 @@ using DalnoZa.Views.Shared.Snackbars;
 using Microsoft.EntityFrameworkCore;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Color = Xamarin.Forms.Color;
 
 namespace DalnoZa.Services
 {

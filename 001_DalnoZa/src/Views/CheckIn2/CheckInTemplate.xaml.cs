@@ -1,13 +1,8 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using FFImageLoading;
-using DalnoZa.Util;
 using Xamarin.Essentials;
-using DalnoZa.Cache;
-using DalnoZa.Core;
 using DalnoZa.Extensions;
-using DalnoZa.Models.Serializable.Configuration;
-using DalnoZa.Core.Enums;
 namespace DalnoZa.Views.CheckIn2
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]

@@ -8,6 +8,15 @@ namespace DalnoZa.Views.CheckIn2
     [XamlFilePath("Views/CheckIn2/PrinterDiscoveryView.xaml")]
     public partial class PrinterDiscoveryView : DalnoZa.Views.BaseView
     {
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
+        private global::Xamarin.Forms.Grid MainLayout;
+
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
+        private global::Xamarin.Forms.Label AvailablePrintersLabel;
+
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
+        private global::DalnoZa.Controls.DotActivityIndicator IsSearchingBusyIndicator;
+
         
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
         private void InitializeComponent() {

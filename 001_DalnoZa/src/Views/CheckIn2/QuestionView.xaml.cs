@@ -5,6 +5,7 @@ using Xamarin.Forms.Xaml;
 using DalnoZa.Data.Sql;
 using DalnoZa.Extensions;
 using DalnoZa.Controls;
+using Color = Xamarin.Forms.Color;
 
 namespace DalnoZa.Views.CheckIn2
 {
@@ -166,7 +167,7 @@ namespace DalnoZa.Views.CheckIn2
             if (answerType == AnswerType.YesNo)
             {
                 Image imgYes = new Image { HeightRequest = 60, WidthRequest = 60 };
-                imgYes.SetTintColor(Color.White);
+                Extensions.ViewExtensions.SetTintColor(imgYes, Color.White);
                 imgYes.HorizontalOptions = LayoutOptions.Center;
                 var yesGesture = new TapGestureRecognizer();
                 // Yes/No taps redraw the whole grid so the on/off images reflect the new answer.
@@ -174,7 +175,7 @@ namespace DalnoZa.Views.CheckIn2
                 imgYes.GestureRecognizers.Add(yesGesture);
 
                 Image imgNo = new Image { HeightRequest = 60, WidthRequest = 60 };
-                imgNo.SetTintColor(Color.White);
+                Extensions.ViewExtensions.SetTintColor(imgNo, Color.White);
                 imgNo.HorizontalOptions = LayoutOptions.Center;
                 var noGesture = new TapGestureRecognizer();
                 noGesture.Tapped += (s, e) => UpdateQuestionAnswer(questionItemID, "No", true);

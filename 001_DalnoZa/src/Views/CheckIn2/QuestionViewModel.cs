@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using DalnoZa.CheckIn.Eda.EdaDi;
 using DalnoZa.Data.Sql;
-using DalnoZa.MvvmHelpers;
 
 namespace DalnoZa.Views.CheckIn2
 {

@@ -16,9 +16,9 @@ namespace DalnoZa.Views.CheckIn2
         private bool _showCreatingMessage;
         private bool _showErrorMessage;
         private ICommand _backCommand;
-        public bool ShowCreatingMessage { get { return _showCreatingMessage; } private set { if (_showCreatingMessage == value) { return; } _showCreatingMessage = value; bhb(amt.ShowCreatingMessage); } }
-        public bool ShowErrorMessage { get { return _showErrorMessage; } private set { if (_showErrorMessage == value) { return; } _showErrorMessage = value; bhb(amt.ShowErrorMessage); } }
-        public ICommand BackCommand { get { return _backCommand; } private set { if (Equals(_backCommand, value)) { return; } _backCommand = value; bhb(amt.BackCommand); } }
+        public bool ShowCreatingMessage { get { return _showCreatingMessage; } private set { if (_showCreatingMessage == value) { return; } _showCreatingMessage = value; OnPropertyChanged(nameof(ShowCreatingMessage)); } }
+        public bool ShowErrorMessage { get { return _showErrorMessage; } private set { if (_showErrorMessage == value) { return; } _showErrorMessage = value; OnPropertyChanged(nameof(ShowErrorMessage)); } }
+        public ICommand BackCommand { get { return _backCommand; } private set { if (Equals(_backCommand, value)) { return; } _backCommand = value; OnPropertyChanged(nameof(BackCommand)); } }
 
         private bool _hasCalledBookingCreate;
 

@@ -1,20 +1,10 @@
 using Xamarin.Forms;
 using DalnoZa.Controls;
-using DalnoZa.Managers;
-using DalnoZa.Messages;
 using DalnoZa.Resources;
-using DalnoZa.Models;
 using ZXing.Net.Mobile.Forms;
-using DalnoZa.Commands;
 using DalnoZa.Views.Shared;
-using DalnoZa.API;
-using DalnoZa.CheckIn;
 using ZXing;
-using static DalnoZa.CheckIn.CheckInParameterManager;
-using DalnoZa.CheckIn.Events;
 using Xamarin.Essentials;
-using DalnoZa.Views.Shared.ResultView;
-using DalnoZa.CheckIn.Pass;
 
 namespace DalnoZa.Views.CheckIn2
 {

@@ -1,4 +1,3 @@
-using DalnoZa.CheckInHelpers;
 
 using Xamarin.Forms;
 namespace DalnoZa.Views.CheckIn2

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Threading.Tasks;
 using DalnoZa.Interactions;
 using DalnoZa.CheckIn2.ViewModels;
-using DalnoZa.Views.Base;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -11,6 +10,7 @@ using DalnoZa.Views.Shared.Snackbars;
 
 namespace DalnoZa.Views.CheckIn2
 {
+    [PropertyChanged.DoNotNotify]
     public partial class SettingsView : BaseView
     {
         private IDisposable OnPropertyChangedSubscription;

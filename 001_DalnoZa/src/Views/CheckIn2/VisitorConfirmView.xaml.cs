@@ -1,9 +1,3 @@
-using DalnoZa.Resx;
-using DalnoZa.Services;
-using DalnoZa.Views.UIElements;
-using CheckInValidation.Validation;
-using FluentValidation;
-using System.Runtime.CompilerServices;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

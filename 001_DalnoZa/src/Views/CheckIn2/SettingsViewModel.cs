@@ -10,19 +10,11 @@ using DalnoZa.Services.Navigation;
 using Microsoft.EntityFrameworkCore;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using DalnoZa.CheckIn2.ViewModels;
 
 namespace DalnoZa.Views.CheckIn2
 {
-	[XamlFilePath("Views/CheckIn2/SettingsView.xaml")]
-	public partial class SettingsView : BaseView
-	{
-		public SettingsView()
-		{
-			InitializeComponent();
-		}
-	}
-
-	public class SettingsViewModel : BaseViewModel
+	public class SettingsViewModel : BaseViewModel, IWithSecret
 	{
 		private const string SecretKey = "secret";
 
