@@ -446,10 +446,10 @@ namespace DalnoZa.Views.User
         {
             // Added or removed exception rows change the list height, so the list and scroll view
             // are remeasured.
-            ExceptionList.InvalidateMeasure();
-            ExceptionList.UpdateLayout();
-            ScrollView.InvalidateMeasure();
-            ScrollView.UpdateLayout();
+            ((IVisualElementController)ExceptionList).InvalidateMeasure(InvalidationTrigger.MeasureChanged);
+            ExceptionList.ForceLayout();
+            ((IVisualElementController)ScrollView).InvalidateMeasure(InvalidationTrigger.MeasureChanged);
+            ScrollView.ForceLayout();
         }
 
         #endregion
@@ -564,10 +564,7 @@ namespace DalnoZa.Views.User
                 {
                     foreach (object parent in parentValues)
                     {
-                        // Providers whose resources were never created are skipped, so checking a
-                        // resource dictionary does not create one.
-                        if (parent is IResourcesProvider provider && provider.IsResourcesCreated
-                            && provider.Resources.TryGetValue(key, out object value))
+                        if (parent is VisualElement element && element.Resources.TryGetValue(key, out object value))
                             return value;
                     }
                 }

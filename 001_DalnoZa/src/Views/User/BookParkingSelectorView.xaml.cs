@@ -17,7 +17,7 @@ namespace DalnoZa.Views.User
         {
             base.OnPropertyChanged(propertyName);
 
-            if (propertyName == ViewExtensions.SafeAreaInsetsProperty.PropertyName)
+            if (propertyName == DalnoZa.Extensions.ViewExtensions.SafeAreaInsetsProperty.PropertyName)
             {
                 OnSafeAreaInsetsChanged();
             }

@@ -39,7 +39,7 @@ namespace DalnoZa.Views.User
             base.OnPropertyChanged(propertyName);
 
             // The margin is recomputed only when the safe area insets property changes.
-            if (propertyName == ViewExtensions.SafeAreaInsetsProperty.PropertyName)
+            if (propertyName == DalnoZa.Extensions.ViewExtensions.SafeAreaInsetsProperty.PropertyName)
             {
                 OnSafeAreaInsetsChanged();
             }

@@ -12,7 +12,7 @@ namespace DalnoZa.Views.User
 
             // Only safe-area changes matter here; reacting to every property change would reset
             // the margin needlessly.
-            if (propertyName == ViewExtensions.SafeAreaInsetsProperty.PropertyName)
+            if (propertyName == DalnoZa.Extensions.ViewExtensions.SafeAreaInsetsProperty.PropertyName)
                 OnSafeAreaInsetsChanged();
         }
 

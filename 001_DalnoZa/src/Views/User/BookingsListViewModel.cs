@@ -13,7 +13,6 @@ namespace DalnoZa.Views.User
   using DalnoZa.Utilities;
   using DalnoZa.Views.Shared.Chips;
   using Microsoft.EntityFrameworkCore;
-  using Shared.Background;
   using Xamarin.Forms;
 
   public class BookingsListViewModel : BaseViewModel
@@ -566,7 +565,7 @@ namespace DalnoZa.Views.User
           {
             BookingId = booking.Id,
           };
-          await this.Navigator.Show<BookRoomViewModel>(obj: editRoomBookingObj);
+          await this.Navigator.Show<BookRoomViewModel>(editRoomBookingObj);
           break;
 
         case ServiceType.Desk:
@@ -574,14 +573,14 @@ namespace DalnoZa.Views.User
           {
             BookingId = booking.Id,
           };
-          await this.Navigator.Show<BookDeskViewModel>(obj: editDeskBookingObj);
+          await this.Navigator.Show<BookDeskViewModel>(editDeskBookingObj);
           break;
         case ServiceType.ParkingSpace:
           BookParkingViewModel.EditBooking editParkingBookingObj = new BookParkingViewModel.EditBooking
           {
             BookingId = booking.Id,
           };
-          await this.Navigator.Show<BookParkingViewModel>(obj: editParkingBookingObj);
+          await this.Navigator.Show<BookParkingViewModel>(editParkingBookingObj);
           break;
       }
     }
@@ -602,7 +601,7 @@ namespace DalnoZa.Views.User
           CurrentFilter = this._filter,
           OnFilterChanged = f => this._filter = f
         };
-        await this.Navigator.Show<BookingsListFilterViewModel>(obj: filterObj);
+        await this.Navigator.Show<BookingsListFilterViewModel>(filterObj);
       }
       finally
       {

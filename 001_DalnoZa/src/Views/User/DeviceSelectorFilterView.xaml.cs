@@ -20,7 +20,7 @@ namespace DalnoZa.Views.User
         protected override void OnPropertyChanged([CallerMemberName] string propertyName = null)
         {
             base.OnPropertyChanged(propertyName);
-            if (propertyName == ViewExtensions.SafeAreaInsetsProperty.PropertyName)
+            if (propertyName == DalnoZa.Extensions.ViewExtensions.SafeAreaInsetsProperty.PropertyName)
                 OnSafeAreaInsetsChanged();
         }
 

@@ -56,7 +56,7 @@ namespace DalnoZa.Views.User
 
             // Binds this property to ShowQrCodeButton on the BindingContext, so the view model
             // decides whether the scan button appears.
-            SetBinding(ShowQrCodeButtonProperty, nameof(ShowQrCodeButton));
+            this.SetBinding(ShowQrCodeButtonProperty, nameof(ShowQrCodeButton));
 
             _width = Width;
             _height = Height;
@@ -70,7 +70,7 @@ namespace DalnoZa.Views.User
         {
             base.OnPropertyChanged(propertyName);
 
-            if (propertyName == ViewExtensions.SafeAreaInsetsProperty.PropertyName)
+            if (propertyName == DalnoZa.Extensions.ViewExtensions.SafeAreaInsetsProperty.PropertyName)
             {
                 OnSafeAreaInsetsChanged();
                 return;
@@ -81,6 +81,14 @@ namespace DalnoZa.Views.User
                 OnShowQrCodeButtonChanged();
                 return;
             }
+        }
+
+        private void OnSafeAreaInsetsChanged()
+        {
+            var safeAreaInsets = this.GetSafeAreaInsets();
+            var margin = (Thickness)Xamarin.Forms.Application.Current.Resources["DefaultActionButtonMargin"];
+            // The floating button keeps its default margin plus the insets of the edges it sits on.
+            Resources["ActionButtonMargin"] = new Thickness(margin.Left, margin.Top, margin.Right + safeAreaInsets.Right, margin.Bottom + safeAreaInsets.Bottom);
         }
 
         private void OnShowQrCodeButtonChanged()

@@ -16,7 +16,7 @@ namespace DalnoZa.Views.User
         {
             base.OnPropertyChanged(propertyName);
 
-            if (propertyName == ViewExtensions.SafeAreaInsetsProperty.PropertyName)
+            if (propertyName == DalnoZa.Extensions.ViewExtensions.SafeAreaInsetsProperty.PropertyName)
             {
                 OnSafeAreaInsetsChanged();
             }
@@ -24,7 +24,7 @@ namespace DalnoZa.Views.User
 
         private void OnSafeAreaInsetsChanged()
         {
-            var safeAreaInsets = ViewExtensions.GetSafeAreaInsets(this);
+            var safeAreaInsets = DalnoZa.Extensions.ViewExtensions.GetSafeAreaInsets(this);
             // Starts from the resource each time, so repeated inset changes never add up.
             var padding = (Thickness)Resources["PagePaddingDefault"];
             // Only the left and top insets are added. A top inset of 44 gives a top padding of 64,

@@ -29,6 +29,14 @@ namespace DalnoZa.Views.User
             }
         }
 
+        private void OnSafeAreaInsetsChanged()
+        {
+            var safeAreaInsets = Extensions.ViewExtensions.GetSafeAreaInsets(this);
+            var margin = (Thickness)Application.Current.Resources["DefaultActionButtonMargin"];
+            // The floating button keeps its default margin plus the insets of the edges it sits on.
+            Resources["ActionButtonMargin"] = new Thickness(margin.Left, margin.Top, margin.Right + safeAreaInsets.Right, margin.Bottom + safeAreaInsets.Bottom);
+        }
+
         public override void BeforeAppearingAnimation()
         {
             // Starting values must match what AppearingAnimation animates from: fully transparent,

@@ -1,4 +1,5 @@
 using DalnoZa.Data.Http;
+using DalnoZa.Data.Sql;
 using DalnoZa.Views.Shared;
 using System;
 using System.Collections.Generic;
@@ -169,7 +170,7 @@ namespace DalnoZa.Views.User
         context.SaveChanges();
 
         // listen for sync complete event
-        MessageService.SubscribeOnSynchronizationContext(this, nameof(MessageType.SyncComplete), () =>
+        MessageService.SubscribeOnSynchronizationContext(this, nameof(MessageTokens.SyncComplete), () =>
         {
           SyncComplete();
         });
@@ -186,7 +187,7 @@ namespace DalnoZa.Views.User
     private async Task SyncComplete()
     {
       // after sync has completed, close this dialog box
-      MessageService.Unsubscribe(this, nameof(MessageType.SyncComplete));
+      MessageService.Unsubscribe(this, nameof(MessageTokens.SyncComplete));
 
       await _popupService.Close();
       await Navigator.Close(); // close this view
