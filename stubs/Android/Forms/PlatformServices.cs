@@ -43,7 +43,17 @@ namespace Xamarin.Forms.Platform.Android
 
 		public Ticker CreateTicker () => new LooperTicker ();
 
-		public Assembly [] GetAssemblies () => AppDomain.CurrentDomain.GetAssemblies ();
+		/// <summary>The app's assemblies, all loaded as on a device: the loaded ones and those they name.</summary>
+		public Assembly [] GetAssemblies ()
+		{
+			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies ())
+				foreach (var name in assembly.GetReferencedAssemblies ())
+					try {
+						Assembly.Load (name);
+					} catch (IOException) {
+					}
+			return AppDomain.CurrentDomain.GetAssemblies ();
+		}
 
 		public string GetHash (string input) => Convert.ToHexString (MD5.HashData (Encoding.UTF8.GetBytes (input))).ToLowerInvariant ();
 

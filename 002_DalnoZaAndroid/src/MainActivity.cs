@@ -1,0 +1,58 @@
+using Android.App;
+using Android.Content;
+using Android.OS;
+using DalnoZa.Android.Bootstrap;
+using DalnoZa.Android.Services;
+using Xamarin.Forms.Platform.Android;
+
+namespace DalnoZa.Android
+{
+    /// <summary>
+    /// The app's activity: registers the services, starts Forms and the app, shows its main page,
+    /// and hands NFC tags to NfcHandler.
+    /// </summary>
+    [Activity(Label = "DalnoZa", MainLauncher = true)]
+    public class MainActivity : FormsAppCompatActivity
+    {
+        private NfcHandler _nfcHandler;
+
+        public static MainActivity Instance { get; private set; }
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            Instance = this;
+            ToolbarResource = Resource.Layout.toolbar;
+
+            base.OnCreate(savedInstanceState);
+
+            AndroidRegistrar.Register();
+            Xamarin.Forms.Forms.Init(this, savedInstanceState);
+            AndroidInitializer.Initialize();
+
+            var app = new App();
+            LoadApplication(app);
+            app.Initialize();
+
+            _nfcHandler = new NfcHandler(this);
+            SyncJobScheduler.EnsureScheduled(this);
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            _nfcHandler.OnResume();
+        }
+
+        protected override void OnPause()
+        {
+            _nfcHandler.OnPause();
+            base.OnPause();
+        }
+
+        protected override void OnNewIntent(Intent intent)
+        {
+            base.OnNewIntent(intent);
+            _nfcHandler.OnNewIntent(intent);
+        }
+    }
+}
