@@ -1,0 +1,185 @@
+using DalnoZa.Data.Http;
+using DalnoZa.Data.Sql;
+using DalnoZa.Resources;
+using DalnoZa.Services;
+using DalnoZa.Services.Navigation;
+using DalnoZa.Utilities;
+using DalnoZa.Views.Shared;
+using Microsoft.EntityFrameworkCore;
+using System;
+using System.Linq;
+using System.Windows.Input;
+using Xamarin.Forms;
+
+namespace DalnoZa.Views.Floor
+{
+    /// <summary>
+    /// The floor display: one area's floor plan with live availability from the polling service,
+    /// the areas of the site to switch between, the room and desk filters, and the badge user.
+    /// </summary>
+    public class FloorMainViewModel : BaseViewModel
+    {
+        private readonly IFloorApiPollingService _apiPollingService;
+        private readonly ISettingsService _settingsService;
+        private readonly IConfiguration _configuration;
+        private FloorConfig _config;
+        private bool _changingFilter;
+
+        /// <summary>
+        /// Raised when new availability arrived, so the view redraws the plan's items.
+        /// </summary>
+        public event EventHandler AvailabilityChanged;
+
+        public FloorMainViewModel(IFloorApiPollingService apiPollingService, ISettingsService settingsService, IConfigurationProvider configurationProvider)
+        {
+            _apiPollingService = apiPollingService;
+            _settingsService = settingsService;
+            _configuration = configurationProvider.Get();
+
+            AboutCommand = new Command(async () => await Navigator.Show<FloorAboutViewModel>());
+            NfcUserLogoutCommand = new Command(async () => await ServiceLocator.Current.Resolve<IFloorNfcUserHandler>().SignOutNfcUser());
+            ClearSearchCommand = new Command(() => SearchResultHint = null);
+        }
+
+        #region Properties
+
+        public bool ShowOblatraLogo { get; private set; }
+        public string CustomLogoUri { get; private set; }
+        public bool ShowCustomLogo => !ShowOblatraLogo;
+        public string CurrentSiteDisplay { get; private set; }
+
+        public string NfcUser { get; private set; }
+        public bool ShowNfcUser => !string.IsNullOrEmpty(NfcUser);
+
+        public string SearchResultHint { get; private set; }
+        public bool ShowSearchResultHint => !string.IsNullOrEmpty(SearchResultHint);
+
+        public bool ShowRooms { get; set; }
+        public bool ShowDesks { get; set; }
+        public bool ShowFloorplanFilter { get; private set; }
+        /// <summary>
+        /// Rooms and desks on one plan are filtered together; on separate plans one is shown at a
+        /// time.
+        /// </summary>
+        public bool ShowCombinedFloorplanFilter { get; private set; }
+        public bool ShowSeparateFloorplanFilter { get; private set; }
+        public string FloorMain_DesksFilter { get; private set; }
+        public bool UseAssignedPinColourScheme { get; private set; }
+
+        public FloorplanAreaItemViewModel[] Areas { get; private set; }
+        public FloorplanAreaItemViewModel CurrentArea { get; private set; }
+        public string FloorplanUri { get; private set; }
+        public bool ShowFloorplanNotAvailable => string.IsNullOrEmpty(FloorplanUri);
+        public bool ShowConnectionErrorMessage { get; private set; }
+
+        public ICommand AboutCommand { get; }
+        public ICommand NfcUserLogoutCommand { get; }
+        public ICommand ClearSearchCommand { get; }
+
+        #endregion
+
+        public void Init()
+        {
+            using (var context = new DaldeVik())
+            {
+                _config = context.FloorConfigs.AsNoTracking().FirstOrDefault() ?? new FloorConfig();
+                var siteId = _settingsService.GetInt("currentSiteId") ?? 0;
+                CurrentSiteDisplay = context.Sites.AsNoTracking().FirstOrDefault(s => s.Id == siteId)?.Name;
+
+                // A display that may not change area shows only its default one.
+                Areas = context.Areas.AsNoTracking()
+                    .Where(a => a.SiteId == siteId && (_config.CanChangeArea || a.Id == _config.DefaultAreaId))
+                    .OrderBy(a => a.DisplayOrder)
+                    .Select(a => new FloorplanAreaItemViewModel { Id = a.Id, Name = a.Name, RoomFloorplanUri = a.RoomFloorPlanUrl, DeskFloorplanUri = a.DeskFloorPlanUrl })
+                    .ToArray();
+            }
+
+            var logo = _config.LogoFileName;
+            ShowOblatraLogo = string.IsNullOrEmpty(logo) || string.Equals(logo, "oblatra.png", StringComparison.InvariantCultureIgnoreCase);
+            CustomLogoUri = ShowOblatraLogo ? null : string.Format(_configuration.LogoBaseUriFormatString, logo);
+            ShowFloorplanFilter = _config.ShowRooms && _config.ShowDesks;
+            UseAssignedPinColourScheme = _config.UseAssignedPinColourScheme;
+            FloorMain_DesksFilter = CustomTranslator.Desk(_settingsService.GetInt("currentPortalId") ?? 0, Strings.FloorMain_DesksFilter);
+
+            foreach (var area in Areas)
+            {
+                area.OnSelected = SelectArea;
+            }
+            var first = Areas.FirstOrDefault(a => a.Id == _config.DefaultAreaId) ?? Areas.FirstOrDefault();
+            if (first != null)
+            {
+                SelectArea(first);
+            }
+        }
+
+        public override void OnViewAppearing()
+        {
+            base.OnViewAppearing();
+            MessageService.SubscribeOnSynchronizationContext(this, "FloorAvailabilityUpdated", OnAvailabilityUpdated);
+            MessageService.SubscribeOnSynchronizationContext(this, "NfcUserChanged", RefreshNfcUser);
+            RefreshNfcUser();
+            OnAvailabilityUpdated();
+        }
+
+        public override void OnViewDisappearing()
+        {
+            base.OnViewDisappearing();
+            MessageService.Unsubscribe(this, "FloorAvailabilityUpdated");
+            MessageService.Unsubscribe(this, "NfcUserChanged");
+        }
+
+        private void SelectArea(FloorplanAreaItemViewModel area)
+        {
+            CurrentArea = area;
+            foreach (var other in Areas.Where(a => a != area))
+            {
+                other.SetSelected_SuppressOnSelected(false);
+            }
+            area.SetSelected_SuppressOnSelected(true);
+
+            var separate = !string.Equals(area.RoomFloorplanUri, area.DeskFloorplanUri, StringComparison.Ordinal);
+            ShowCombinedFloorplanFilter = ShowFloorplanFilter && !separate;
+            ShowSeparateFloorplanFilter = ShowFloorplanFilter && separate;
+            SetFilter(_config.ShowRooms && !(separate && _config.ShowDesks), _config.ShowDesks);
+            _apiPollingService.SetFilter(area.Id, DateTime.Today);
+        }
+
+        /// <summary>
+        /// Fody calls these when the filter switches change; with separate plans turning one on
+        /// turns the other off.
+        /// </summary>
+        public void OnShowRoomsChanged()
+        {
+            if (!_changingFilter && ShowSeparateFloorplanFilter) SetFilter(ShowRooms, !ShowRooms);
+        }
+
+        public void OnShowDesksChanged()
+        {
+            if (!_changingFilter && ShowSeparateFloorplanFilter) SetFilter(!ShowDesks, ShowDesks);
+        }
+
+        private void SetFilter(bool rooms, bool desks)
+        {
+            _changingFilter = true;
+            ShowRooms = rooms;
+            ShowDesks = desks;
+            _changingFilter = false;
+            FloorplanUri = ShowRooms || !ShowDesks ? CurrentArea?.RoomFloorplanUri ?? CurrentArea?.DeskFloorplanUri : CurrentArea?.DeskFloorplanUri;
+        }
+
+        private void OnAvailabilityUpdated()
+        {
+            ShowConnectionErrorMessage = _apiPollingService.ShowConnectionErrorMessage;
+            AvailabilityChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        private void RefreshNfcUser()
+        {
+            using (var context = new DaldeVik())
+            {
+                var user = context.NfcUsers.AsNoTracking().FirstOrDefault();
+                NfcUser = user == null ? null : StringFormatter.GetFullName(user.FirstName, user.LastName);
+            }
+        }
+    }
+}
