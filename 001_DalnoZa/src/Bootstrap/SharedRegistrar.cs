@@ -75,6 +75,9 @@ namespace DalnoZa.Bootstrap
                 .Register<IScreenApiPollingService, ScreenApiPollingService>()
                 .AsSingleton();
             container
+                .Register<IFloorAutoResetService, FloorAutoResetService>()
+                .AsSingleton();
+            container
                 .Register<IRefreshAccessTokenCommand, RefreshAccessTokenCommand>()
                 .AsMultiInstance();
             container
