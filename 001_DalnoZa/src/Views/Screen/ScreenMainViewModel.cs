@@ -165,7 +165,7 @@ namespace DalnoZa.Views.Screen
                 case NotificationType.Amber: return Color.FromHex("#F0A30A");
                 case NotificationType.Red: return (Color)Application.Current.Resources["Red"];
                 case NotificationType.IsUnavailable: return _state.IsUnavailableColour;
-                default: return (Color)Application.Current.Resources["DimGray"];
+                default: return Color.DimGray;
             }
         }
 
@@ -277,7 +277,7 @@ namespace DalnoZa.Views.Screen
             {
                 await Task.Delay(100);
             }
-            Device.BeginInvokeOnMainThread(Refresh);
+            Refresh();
         }
 
         private void OnFault()

@@ -1,0 +1,120 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using DalnoZa.Data.Http;
+using DalnoZa.Data.Sql;
+using DalnoZa.Data.Sync;
+using DalnoZa.Resources;
+using DalnoZa.Services;
+using DalnoZa.Services.Navigation;
+using DalnoZa.Tests.Data;
+using DalnoZa.Views.Screen;
+using Xunit;
+
+namespace DalnoZa.Tests.Floor
+{
+    /// <summary>
+    /// The meeting-room screen of room Thames, signed in as its device account and synced, its room
+    /// open all week, with the page built as the app builds it.
+    /// </summary>
+    [Collection("Forms")]
+    public class ScreenTests : IClassFixture<ApiServerFixture>
+    {
+        private readonly ApiServerFixture _server;
+
+        public ScreenTests(ApiServerFixture server)
+        {
+            _server = server;
+            Xamarin.Forms.Forms.Init(new global::Android.App.Activity(), null);
+            new App().Resources = new DalnoZa.Styles.LegacyTheme();
+            SignIn("thames@cbscreen", "Screen-1", AppMode.Screen);
+            using (var db = new DaldeVik())
+            {
+                var hours = db.ServiceInfos.Single();
+                foreach (var day in Enum.GetNames(typeof(DayOfWeek)))
+                {
+                    typeof(ServiceInfo).GetProperty(day).SetValue(hours, true);
+                    typeof(ServiceInfo).GetProperty(day + "End").SetValue(hours, TimeSpan.Zero);
+                    typeof(ServiceInfo).GetProperty(day + "Start").SetValue(hours, TimeSpan.Zero);
+                }
+                db.SaveChanges();
+            }
+        }
+
+        internal static string Login(ApiServerFixture server, string username, string password) =>
+            new AuthorizeOblatraCommand(server.ClientProvider, new NetworkActivityIndicator(), new BackgroundableTask(), new StopwatchFactory())
+                .Login(username, password).GetAwaiter().GetResult().AccessToken;
+
+        private void SignIn(string username, string password, AppMode mode)
+        {
+            var settings = ServiceLocator.Current.Resolve<ISettingsService>();
+            settings.Set("apiBaseUri", _server.Url.ToString());
+            settings.Set("appMode", mode.ToString());
+            settings.SetInt("currentSiteId", null);
+            settings.SetDateTime("doNotSyncBefore", null);
+            settings.SetBool("isloggedin", true);
+            settings.SetSecure("auth.token", Login(_server, username, password)).GetAwaiter().GetResult();
+            DaldeVik.CreateNewDatabase();
+            Assert.Equal(SyncManagerSyncResult.NewData, ServiceLocator.Current.Resolve<ISyncManager>().StartAndNotify().GetAwaiter().GetResult());
+        }
+
+        internal static async Task Until(Func<bool> condition)
+        {
+            for (var i = 0; i < 100 && !condition(); i++)
+            {
+                await Task.Delay(100);
+            }
+            Assert.True(condition());
+        }
+
+        private async Task<int> Book(DateTime fromUtc, DateTime toUtc)
+        {
+            var save = new BookingSaveCommand { OverrideAccessToken = Login(_server, "anna.berg", "Dalnoza-1") };
+            save.Request = new BookingSaveCommand.RequestModel
+            {
+                SiteId = 1, FromUtc = fromUtc, ToUtc = toUtc,
+                RoomBooking = new BookingSaveCommand.RoomBookingModel { RoomId = 101, Title = "Planning" },
+            };
+            await save.Execute();
+            Assert.True(save.Response.Success, save.Response.ErrorSummary);
+            return save.Response.BookingId.Value;
+        }
+
+        private static async Task<ScreenMainViewModel> ShowScreen()
+        {
+            var polling = ServiceLocator.Current.Resolve<IScreenApiPollingService>();
+            polling.Stop();
+            polling.Start();
+            var before = polling.Get();
+            await Until(() => polling.Get() != null && polling.Get() != before);
+            var model = (ScreenMainViewModel)PageFactory.Create<ScreenMainViewModel>().BindingContext;
+            model.OnViewAppearing();
+            return model;
+        }
+
+        [Fact]
+        public async Task MeetingIsCheckedInExtendedAndCheckedOut()
+        {
+            var now = DateTime.UtcNow;
+            await Book(now.AddMinutes(-5), now.AddMinutes(30));
+            var screen = await ShowScreen();
+
+            Assert.Equal("Thames", screen.EntityName);
+            Assert.Equal(Strings.ScreenMain_ThisBooking, screen.NowOrNextString);
+            Assert.Equal("Anna Berg", screen.BookingUser);
+            Assert.Equal("Planning", screen.BookingTitle);
+            Assert.Equal(Strings.CheckInButton, screen.CheckInText);
+
+            screen.CheckInCommand.Execute(null);
+            await Until(() => screen.CheckInText == Strings.CheckOutButton);
+
+            var end = screen.BookingTimeString;
+            Assert.Equal(Strings.ScreenMain_ExtendButton, screen.BookNowText);
+            screen.BookNowCommand.Execute(null);
+            await Until(() => screen.BookingTimeString != end);
+
+            screen.CheckInCommand.Execute(null);
+            await Until(() => screen.ShowAvailable);
+        }
+    }
+}
