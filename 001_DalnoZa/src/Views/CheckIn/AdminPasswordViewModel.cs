@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using DalnoZa.CrossCutting;
 using Xamarin.Forms;
 
 namespace DalnoZa.Views.CheckIn
@@ -25,21 +24,21 @@ namespace DalnoZa.Views.CheckIn
 		public int InvalidPasswordAttempts
 		{
 			get => _InvalidPasswordAttempts;
-			private set => SetValue(ref _InvalidPasswordAttempts, value, nameof(InvalidPasswordAttempts));
+			private set => SetProperty(ref _InvalidPasswordAttempts, value, nameof(InvalidPasswordAttempts));
 		}
 		int _InvalidPasswordAttempts;
 
 		public bool IsBusy
 		{
 			get => _IsBusy;
-			private set => SetValue(ref _IsBusy, value, nameof(IsBusy));
+			private set => SetProperty(ref _IsBusy, value, nameof(IsBusy));
 		}
 		bool _IsBusy;
 
 		public string Password
 		{
 			get => _Password;
-			set => SetValue(ref _Password, value, nameof(Password));
+			set => SetProperty(ref _Password, value, nameof(Password));
 		}
 		string _Password;
 
@@ -47,14 +46,14 @@ namespace DalnoZa.Views.CheckIn
 		public ICommand VerifyPasswordCommand
 		{
 			get => _VerifyPasswordCommand;
-			private set => SetValue(ref _VerifyPasswordCommand, value, nameof(VerifyPasswordCommand));
+			private set => SetProperty(ref _VerifyPasswordCommand, value, nameof(VerifyPasswordCommand));
 		}
 		ICommand _VerifyPasswordCommand;
 
 		public ICommand CloseCommand
 		{
 			get => _CloseCommand;
-			private set => SetValue(ref _CloseCommand, value, nameof(CloseCommand));
+			private set => SetProperty(ref _CloseCommand, value, nameof(CloseCommand));
 		}
 		ICommand _CloseCommand;
 

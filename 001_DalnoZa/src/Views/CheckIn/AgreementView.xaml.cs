@@ -1,5 +1,4 @@
 using System;
-using DalnoZa.CrossCutting;
 using Xamarin.Forms;
 
 namespace DalnoZa.Views.CheckIn

@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using DalnoZa.CrossCutting;
 using Xamarin.Forms;
 using DalnoZa.Data.Sql;
 
@@ -18,21 +17,21 @@ namespace DalnoZa.Views.CheckIn
 		public string Title
 		{
 			get => _Title;
-			private set => SetValue(ref _Title, value, nameof(Title));
+			private set => SetProperty(ref _Title, value, nameof(Title));
 		}
 		string _Title;
 
 		public string DocumentUrl
 		{
 			get => _DocumentUrl;
-			private set => SetValue(ref _DocumentUrl, value, nameof(DocumentUrl));
+			private set => SetProperty(ref _DocumentUrl, value, nameof(DocumentUrl));
 		}
 		string _DocumentUrl;
 
 		bool _showBackButton
 		{
 			get => __showBackButton;
-			set => SetValue(ref __showBackButton, value, nameof(_showBackButton));
+			set => SetProperty(ref __showBackButton, value, nameof(_showBackButton));
 		}
 		bool __showBackButton;
 
@@ -53,7 +52,7 @@ namespace DalnoZa.Views.CheckIn
 
 		public Task OnReject()
 		{
-			return Controller.Agreement_Accept(_agreement.AgreementId);
+			return Controller.Agreement_No(_agreement.AgreementId);
 		}
 	}
 }

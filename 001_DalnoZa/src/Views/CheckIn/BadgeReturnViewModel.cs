@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using DalnoZa.Views.SharedModels.Templates;
 using Xamarin.Forms;
 
 namespace DalnoZa.Views.CheckIn

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using DalnoZa.Data.Models.Entities.CheckIn;
-using DalnoZa.Views.Controls.Button;
-using DalnoZa.Views.Selection;
 using Xamarin.Forms;
 
 namespace DalnoZa.Views.CheckIn

@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using Cb.Common.Enums;
 using DalnoZa.Data.Sql;
 using DalnoZa.Resources;
 using DalnoZa.Services;
@@ -22,7 +21,7 @@ namespace DalnoZa.Views.CheckIn
                 // Ordinal comparison skips the change notification when the text is identical.
                 if (string.Equals(message, value, System.StringComparison.Ordinal)) return;
                 message = value;
-                OnPropertyChanged(ModelProperty.Message);
+                OnPropertyChanged(nameof(Message));
             }
         }
 
@@ -34,7 +33,7 @@ namespace DalnoZa.Views.CheckIn
             {
                 if (Equals(closeCommand, value)) return;
                 closeCommand = value;
-                OnPropertyChanged(ModelProperty.CloseCommand);
+                OnPropertyChanged(nameof(CloseCommand));
             }
         }
 
@@ -46,7 +45,7 @@ namespace DalnoZa.Views.CheckIn
             {
                 if (Equals(config, value)) return;
                 config = value;
-                OnPropertyChanged(ModelProperty.Config);
+                OnPropertyChanged(nameof(Config));
             }
         }
 
@@ -60,8 +59,8 @@ namespace DalnoZa.Views.CheckIn
                 isOtherBusy = value;
                 // IsBusy is computed from IsOtherBusy, so its change is raised here too, or
                 // bindings to IsBusy would never refresh.
-                OnPropertyChanged(ModelProperty.IsBusy);
-                OnPropertyChanged(ModelProperty.IsOtherBusy);
+                OnPropertyChanged(nameof(IsBusy));
+                OnPropertyChanged(nameof(IsOtherBusy));
             }
         }
 

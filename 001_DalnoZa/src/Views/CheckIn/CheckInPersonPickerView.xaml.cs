@@ -3,8 +3,6 @@ using Xamarin.Forms.Xaml;
 
 using DalnoZa.Extensions;
 using DalnoZa.Views.Shared.Snackbars;
-using DalnoZa.Models.ServerModels;
-using DalnoZa.Models;
 
 namespace DalnoZa.Views.CheckIn
 {

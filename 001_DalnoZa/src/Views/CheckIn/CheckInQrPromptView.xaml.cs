@@ -1,15 +1,11 @@
-using DalnoZa.Models.DataServices;
-using DalnoZa.Models.DataServices.Mock;
 using DalnoZa.Services;
-using DalnoZa.ViewModels;
-using DalnoZa.Views.Lookup;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 
 namespace DalnoZa.Views.CheckIn
 {
-    [XamlFilePath("Views/CheckIn/CheckInQrPromptView.xaml")]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CheckInQrPromptView : CheckInTemplatedView
     {
         public CheckInQrPromptView()

@@ -16,7 +16,7 @@ namespace DalnoZa.Views.CheckIn
 		public CheckInTemplatedView()
 			:base()
 		{
-			NavigationPage.SetHasNavigationBar(this, false);
+			Xamarin.Forms.NavigationPage.SetHasNavigationBar(this, false);
 			On<iOS>().SetPrefersStatusBarHidden(StatusBarHiddenMode.True).SetPreferredStatusBarUpdateAnimation(UIStatusBarAnimation.Fade);
 
 			ControlTemplate = TheControlTemplate;
@@ -41,7 +41,7 @@ namespace DalnoZa.Views.CheckIn
 				var grid = views[0] as Grid;
 				// A controller is created only when the first child is a Grid; otherwise it stays
 				// null and the appearing and disappearing calls below do nothing.
-				_snackBarController = grid != null ? new Shared.Snackbars.SnackbarController(grid, targetRow: 2) : null;
+				_snackBarController = grid != null ? new Shared.Snackbars.SnackbarController(grid, row: 2) : null;
 			}
 		}
 		

@@ -32,7 +32,7 @@ namespace DalnoZa.Views.CheckIn
 			{
 				if (_isBusy == value) return;
 				_isBusy = value;
-				RaisePropertyChanged(PropertyNames.IsBusy);
+				RaisePropertyChanged(nameof(IsBusy));
 			}
 		}
 
@@ -43,7 +43,7 @@ namespace DalnoZa.Views.CheckIn
 			{
 				if (_showBackButton == value) return;
 				_showBackButton = value;
-				RaisePropertyChanged(PropertyNames.ShowBackButton);
+				RaisePropertyChanged(nameof(ShowBackButton));
 			}
 		}
 
@@ -54,7 +54,7 @@ namespace DalnoZa.Views.CheckIn
 			{
 				if (_showHomePrompt == value) return;
 				_showHomePrompt = value;
-				RaisePropertyChanged(PropertyNames.ShowHomePrompt);
+				RaisePropertyChanged(nameof(ShowHomePrompt));
 			}
 		}
 
@@ -65,7 +65,7 @@ namespace DalnoZa.Views.CheckIn
 			{
 				if (_showAssistanceButton == value) return;
 				_showAssistanceButton = value;
-				RaisePropertyChanged(PropertyNames.ShowAssistanceButton);
+				RaisePropertyChanged(nameof(ShowAssistanceButton));
 			}
 		}
 
@@ -76,7 +76,7 @@ namespace DalnoZa.Views.CheckIn
 			{
 				if (_isAdmin == value) return;
 				_isAdmin = value;
-				RaisePropertyChanged(PropertyNames.IsAdmin);
+				RaisePropertyChanged(nameof(IsAdmin));
 			}
 		}
 
@@ -87,7 +87,7 @@ namespace DalnoZa.Views.CheckIn
 			{
 				if (Equals(_controller, value)) return;
 				_controller = value;
-				RaisePropertyChanged(PropertyNames.Controller);
+				RaisePropertyChanged(nameof(Controller));
 			}
 		}
 
@@ -98,7 +98,7 @@ namespace DalnoZa.Views.CheckIn
 			{
 				if (Equals(_config, value)) return;
 				_config = value;
-				RaisePropertyChanged(PropertyNames.Config);
+				RaisePropertyChanged(nameof(Config));
 			}
 		}
 
@@ -109,7 +109,7 @@ namespace DalnoZa.Views.CheckIn
 			{
 				if (Equals(_homeCommand, value)) return;
 				_homeCommand = value;
-				RaisePropertyChanged(PropertyNames.HomeCommand);
+				RaisePropertyChanged(nameof(HomeCommand));
 			}
 		}
 
@@ -120,7 +120,7 @@ namespace DalnoZa.Views.CheckIn
 			{
 				if (Equals(_backCommand, value)) return;
 				_backCommand = value;
-				RaisePropertyChanged(PropertyNames.BackCommand);
+				RaisePropertyChanged(nameof(BackCommand));
 			}
 		}
 
@@ -131,7 +131,7 @@ namespace DalnoZa.Views.CheckIn
 			{
 				if (Equals(_assistanceCommand, value)) return;
 				_assistanceCommand = value;
-				RaisePropertyChanged(PropertyNames.AssistanceCommand);
+				RaisePropertyChanged(nameof(AssistanceCommand));
 			}
 		}
 
@@ -146,7 +146,7 @@ namespace DalnoZa.Views.CheckIn
 	        {
                 if (_panelColor == value) return;
                 _panelColor = value;
-                RaisePropertyChanged(PropertyNames.PanelColor);
+                RaisePropertyChanged(nameof(PanelColor));
             }
 	    }
 	    #endregion

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using DalnoZa.Data.Sql;
 using DalnoZa.Resources;
-using DalnoZa.RootRoute;
 using DalnoZa.Services;
 using DalnoZa.Services.Navigation;
 using DalnoZa.Views.Shared.Snackbars;
@@ -32,7 +31,7 @@ namespace DalnoZa.Views.CheckIn
         private bool _isBusy;
         private readonly IPrintService _printService;
 
-        public GridLength DialogHeight { get => _dialogHeight; private set => RaisePropertyChanged(ref _dialogHeight, value, nameof(DialogHeight)); }
+        public GridLength DialogHeight { get => _dialogHeight; private set => SetProperty(ref _dialogHeight, value, nameof(DialogHeight)); }
 
         public PrinterItemViewModel Printer { get => _printer; private set {
             // Setting the same printer raises no events.
@@ -46,15 +45,15 @@ namespace DalnoZa.Views.CheckIn
 
         public bool HasPrinter => Printer != null;
 
-        public ICommand ClearPrinterCommand { get => _clearPrinterCommand; private set => RaisePropertyChanged(ref _clearPrinterCommand, value, nameof(ClearPrinterCommand)); }
+        public ICommand ClearPrinterCommand { get => _clearPrinterCommand; private set => SetProperty(ref _clearPrinterCommand, value, nameof(ClearPrinterCommand)); }
 
-        public ICommand TestPrinterCommand { get => _testPrinterCommand; private set => RaisePropertyChanged(ref _testPrinterCommand, value, nameof(TestPrinterCommand)); }
+        public ICommand TestPrinterCommand { get => _testPrinterCommand; private set => SetProperty(ref _testPrinterCommand, value, nameof(TestPrinterCommand)); }
 
-        public ICommand OkCommand { get => _okCommand; private set => RaisePropertyChanged(ref _okCommand, value, nameof(OkCommand)); }
+        public ICommand OkCommand { get => _okCommand; private set => SetProperty(ref _okCommand, value, nameof(OkCommand)); }
 
-        public ICommand CloseCommand { get => _closeCommand; private set => RaisePropertyChanged(ref _closeCommand, value, nameof(CloseCommand)); }
+        public ICommand CloseCommand { get => _closeCommand; private set => SetProperty(ref _closeCommand, value, nameof(CloseCommand)); }
 
-        public ICommand DiscoveryCommand { get => _discoveryCommand; private set => RaisePropertyChanged(ref _discoveryCommand, value, nameof(DiscoveryCommand)); }
+        public ICommand DiscoveryCommand { get => _discoveryCommand; private set => SetProperty(ref _discoveryCommand, value, nameof(DiscoveryCommand)); }
 
         /// <summary>
         /// One flag guards every command, so only one action runs at a time.

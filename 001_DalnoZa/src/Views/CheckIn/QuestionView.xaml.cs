@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Color = Xamarin.Forms.Color;
 
 namespace DalnoZa.Views.CheckIn
 {
@@ -280,7 +281,7 @@ namespace DalnoZa.Views.CheckIn
                 }
                 if (questionItem?.PlaceholderText != null)
                 {
-                    editor.SetValueLabel(questionItem.PlaceholderText);
+                    EntryExtensions.SetValueLabel(editor, questionItem.PlaceholderText);
                 }
                 editor.TextChanged += (s, e) =>
                 {

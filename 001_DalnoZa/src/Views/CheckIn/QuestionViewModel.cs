@@ -26,7 +26,7 @@ namespace DalnoZa.Views.CheckIn
                 if (_showBackButtonValue == value)
                     return;
                 _showBackButtonValue = value;
-                N(nameof(_showBackButton));
+                OnPropertyChanged(nameof(_showBackButton));
             }
         }
         bool _showBackButtonValue = false;
@@ -41,7 +41,7 @@ namespace DalnoZa.Views.CheckIn
                 if (Equals(_question, value))
                     return;
                 _question = value;
-                N(nameof(Question));
+                OnPropertyChanged(nameof(Question));
             }
         }
         CheckInQuestion _question;
@@ -56,7 +56,7 @@ namespace DalnoZa.Views.CheckIn
                 if (Equals(_answers, value))
                     return;
                 _answers = value;
-                N(nameof(Answers));
+                OnPropertyChanged(nameof(Answers));
             }
         }
         Dictionary<int, string> _answers;
@@ -69,7 +69,7 @@ namespace DalnoZa.Views.CheckIn
                 if (System.String.Equals(_questionTitle, value, System.StringComparison.Ordinal))
                     return;
                 _questionTitle = value;
-                N(nameof(QuestionTitle));
+                OnPropertyChanged(nameof(QuestionTitle));
             }
         }
         string _questionTitle;

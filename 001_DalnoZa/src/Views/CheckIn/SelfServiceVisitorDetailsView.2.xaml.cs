@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using DalnoZa.Controls;
 using DalnoZa.Extensions;
 using DalnoZa.Resources;
-using DalnoZa.Services.PhoneValidation;
-using DalnoZa.Services.Util;
 using DalnoZa.Views.Shared;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -34,14 +34,14 @@ namespace DalnoZa.Views.CheckIn
                 }
             };
 
-            _expanded.Show(parent, animated: true);
+            _expanded.Show(parent, animate: true);
         }
 
         public void OnViewDisappearing()
         {
             if (_expanded != null)
             {
-                _expanded.Hide(animated: false);
+                _expanded.Hide(animate: false);
             }
         }
     }

@@ -4,8 +4,6 @@ using System.Threading.Tasks;
 using DalnoZa.Extensions;
 using DalnoZa.Services;
 using DalnoZa.Services.Navigation;
-using DalnoZa.Views.AdminWelcome;
-using DalnoZa.Views.PrinterSettings;
 using DalnoZa.Resources;
 using Xamarin.Essentials;
 using Xamarin.Forms;

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using DalnoZa.Models;
 using DalnoZa.Services;
 
 namespace DalnoZa.Views.CheckIn

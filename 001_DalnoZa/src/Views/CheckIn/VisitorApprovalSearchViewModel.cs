@@ -1,11 +1,7 @@
-using DalnoZa.Common;
 using DalnoZa.Data.Http;
 using DalnoZa.Resources;
 using DalnoZa.Services;
-using DalnoZa.Services.AppCenter;
-using DalnoZa.Services.Data;
 using DalnoZa.Services.Navigation;
-using DalnoZa.Services.Popup;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -36,61 +32,61 @@ namespace DalnoZa.Views.CheckIn
         public GridLength DialogHeight
         {
             get => _dialogHeight;
-            private set => Set(ref _dialogHeight, value, true);
+            private set => SetProperty(ref _dialogHeight, value);
         }
 
         public String Surname
         {
             get => _surname;
-            set => Set(ref _surname, value);
+            set => SetProperty(ref _surname, value);
         }
 
         public ICommand SearchCommand
         {
             get => _searchCommand;
-            private set => Set(ref _searchCommand, value, true);
+            private set => SetProperty(ref _searchCommand, value);
         }
 
         public ICommand CloseCommand
         {
             get => _closeCommand;
-            private set => Set(ref _closeCommand, value, true);
+            private set => SetProperty(ref _closeCommand, value);
         }
 
         public CheckInItemViewModel[] SearchResults
         {
             get => _searchResults;
-            private set => Set(ref _searchResults, value, true);
+            private set => SetProperty(ref _searchResults, value);
         }
 
         public VisitorApprovalViewModel.QuestionAnswerModel[] AnswerModel
         {
             get => _answerModel;
-            set => Set(ref _answerModel, value, true);
+            set => SetProperty(ref _answerModel, value);
         }
 
         public CheckInAdminVisitorSearchCommand.AdminVisitorModel VisitorModel
         {
             get => _visitorModel;
-            set => Set(ref _visitorModel, value, true);
+            set => SetProperty(ref _visitorModel, value);
         }
 
         public int InvalidSearchCount
         {
             get => _invalidSearchCount;
-            private set => Set(ref _invalidSearchCount, value);
+            private set => SetProperty(ref _invalidSearchCount, value);
         }
 
         public bool IsSearchBusy
         {
             get => _isSearchBusy;
-            private set => Set(ref _isSearchBusy, value);
+            private set => SetProperty(ref _isSearchBusy, value);
         }
 
         public bool IsBusy
         {
             get => _isBusy;
-            private set => Set(ref _isBusy, value);
+            private set => SetProperty(ref _isBusy, value);
         }
 
         #endregion
@@ -117,7 +113,7 @@ namespace DalnoZa.Views.CheckIn
             IsSearchBusy = true;
             try
             {
-                MessageService.Send(MessageService.Key.AutoResetPulse);
+                MessageService.Send("AutoResetPulse");
                 // A null surname is treated the same as an empty one, and surrounding spaces are
                 // removed before the check and before the request.
                 var surname = Surname?.Trim() ?? String.Empty;
@@ -180,7 +176,7 @@ namespace DalnoZa.Views.CheckIn
                 // still goes on with an empty AnswerModel.
                 if (items.Length == 0)
                 {
-                    MessageService.Send(MessageService.Key.AutoResetPulse);
+                    MessageService.Send("AutoResetPulse");
                     var infoTask = new TaskCompletionSource<Boolean>();
                     var info = new CheckInAlertViewModel.InitObj
                     {
@@ -231,7 +227,7 @@ namespace DalnoZa.Views.CheckIn
                     // A null choice ends the search without opening the approval screen.
                     if (selectedItem != null)
                     {
-                        MessageService.Send(MessageService.Key.AutoResetPulse);
+                        MessageService.Send("AutoResetPulse");
                         VisitorModel = (CheckInAdminVisitorSearchCommand.AdminVisitorModel)selectedItem?.Data;
 
                         List<VisitorApprovalViewModel.QuestionAnswerModel> answerArray = new List<VisitorApprovalViewModel.QuestionAnswerModel>();
@@ -294,7 +290,7 @@ namespace DalnoZa.Views.CheckIn
             IsBusy = true;
             try
             {
-                MessageService.Send(MessageService.Key.AutoResetPulse);
+                MessageService.Send("AutoResetPulse");
                 await Navigator.CloseToRoot();
             }
             finally

@@ -1,10 +1,8 @@
 using System.Globalization;
 using System.Net;
 using DalnoZa.Data.Http;
-using DalnoZa.Menus;
 using DalnoZa.Services;
 using DalnoZa.Services.Navigation;
-using DalnoZa.Views.CheckIn.SelfCheckIn;
 using System.Windows.Input;
 using System;
 using System.Collections.Generic;
@@ -402,11 +400,11 @@ namespace DalnoZa.Views.CheckIn
             {
                 // The auto-reset pulse is sent on both branches, so the idle timer restarts
                 // whatever the outcome.
-                MessageService.Send(MessageType.AutoResetPulse, true);
+                MessageService.Send("AutoResetPulse", true);
             }
             else
             {
-                MessageService.Send(MessageType.AutoResetPulse, true);
+                MessageService.Send("AutoResetPulse", true);
                 ErrorAlert();
             }
         }
@@ -470,7 +468,7 @@ namespace DalnoZa.Views.CheckIn
         /// </summary>
         private async Task OnClose()
         {
-            MessageService.Send(MessageType.AutoResetPulse);
+            MessageService.Send("AutoResetPulse");
             await Navigator.CloseToRoot();
         }
 

@@ -1,5 +1,4 @@
 using DalnoZa.Resources;
-using DalnoZa.Views.Popups;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using DalnoZa.Models;
 using DalnoZa.Resources;
 using DalnoZa.Views.CheckIn;
 using Xamarin.Forms;
