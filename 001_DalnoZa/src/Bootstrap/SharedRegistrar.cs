@@ -39,6 +39,12 @@ namespace DalnoZa.Bootstrap
                 .Register<IPopupService, PopupService>()
                 .AsSingleton();
             container
+                .Register<ICheckInAutoResetService, CheckInAutoResetService>()
+                .AsSingleton();
+            container
+                .Register<Views.CheckIn2.ICheckInControllerOld, Views.CheckIn2.CheckInControllerOld>()
+                .AsMultiInstance();
+            container
                 .Register<IDateTimeConverter, DateTimeConverter>()
                 .AsSingleton();
             container
