@@ -45,6 +45,9 @@ namespace DalnoZa.Bootstrap
                 .Register<Views.CheckIn2.ICheckInControllerOld, Views.CheckIn2.CheckInControllerOld>()
                 .AsMultiInstance();
             container
+                .Register<Views.CheckIn.ICheckInController, Views.CheckIn.CheckInController>()
+                .AsMultiInstance();
+            container
                 .Register<IDateTimeConverter, DateTimeConverter>()
                 .AsSingleton();
             container

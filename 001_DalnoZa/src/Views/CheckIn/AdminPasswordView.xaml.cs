@@ -9,6 +9,7 @@ namespace DalnoZa.Views.CheckIn
 {
     
     [XamlCompilation(XamlCompilationOptions.Compile)]
+    [PropertyChanged.DoNotNotify]
     public partial class AdminPasswordView : BaseView
     {
         IDisposable OnPropertyChangedSubscription;

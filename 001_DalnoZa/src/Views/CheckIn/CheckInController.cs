@@ -233,7 +233,20 @@ namespace DalnoZa.Views.CheckIn
 			HostUserId = hostUserId;
 			HostUserName = hostUserName;
 
-			return Push(CreatePage<SelfServiceBookingCreateViewModel>());
+			return Push(CreatePage<VisitorConfirmViewModel>());
+		}
+
+		/// <summary>
+		/// A self-service visitor gets a booking first, and SelfServiceBookingCreate_Success then
+		/// goes on from "visitor_id".
+		/// </summary>
+		public Task VisitorConfirm_Yes()
+		{
+			SendAutoResetPulse();
+
+			if (IsCheckIn && IsSelfService)
+				return Push(CreatePage<SelfServiceBookingCreateViewModel>());
+			return Push(CreateNextPage("visitor_id"));
 		}
 
 		public Task SelfServiceBookingCreate_Success(int bookingVisitorId)
@@ -259,7 +272,7 @@ namespace DalnoZa.Views.CheckIn
 			HostUserId = 0;
 			HostUserName = hostUserName;
 
-			return Push(CreateNextPage("visitor_id"));
+			return Push(CreatePage<VisitorConfirmViewModel>());
 		}
 
 		public Task VehicleReg_Ok(string vehicleReg)

@@ -30,6 +30,8 @@ namespace DalnoZa.Views.CheckIn
 		string HostUserName { get; }
 		int HostUserId { get; }
 		int BookingVisitorId { get; }
+		string VisitorLocation { get; }
+		DateTime? VisitorDueTimeUtc { get; }
 		string PhotoBase64 { get; }
 		string VisitorSignatureBase64 { get; }
 		string ManualBadgeNo { get; }
@@ -55,6 +57,7 @@ namespace DalnoZa.Views.CheckIn
 		Task SelfServiceBookingCreate_Success(int bookingVisitorId);
 		Task VisitorSearchItemSelected(int bookingVisitorId, string visitorFirstname, string visitorSurname, string visitorCompany,
 			string visitorType, string visitorLocation, DateTime visitorDueTimeUtc, string hostUserName);
+		Task VisitorConfirm_Yes();
 		Task VehicleReg_Ok(string vehicleReg);
 		Task Question_Ok(int questionId, Dictionary<int, string> answers);
 		Task Agreement_Accept(int agreementId);

@@ -5,6 +5,7 @@ using Xamarin.Forms;
 
 namespace DalnoZa.Views.CheckIn
 {
+    [PropertyChanged.DoNotNotify]
     public partial class SelfServiceHostSearchView : CheckInTemplatedView
     {
         System.IDisposable OnPropertyChangedSubscription;
