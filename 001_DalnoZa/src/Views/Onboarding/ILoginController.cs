@@ -13,6 +13,7 @@ namespace DalnoZa.Views.Onboarding
         string Provider { get; }
         string Authority { get; }
         string ApiRoute { get; }
+        int? PortalId { get; }
 
         string AccessToken { get; }
         string RefreshToken { get; }
@@ -33,6 +34,10 @@ namespace DalnoZa.Views.Onboarding
         Task LoginProvider_ShowDiagnostics(string username);
         Task LoginProvider_ShowDeviceCode();
         Task LoginProvider_Back();
+
+        Task OblatraLogin_Success(string password, string accessToken);
+        Task OblatraLogin_PasswordChangeRequired(string password);
+        Task OblatraLogin_Back();
 
         Task ChangePassword_Success(string password, string accessToken);
         Task ChangePassword_Back();
