@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using ViewExtensions = DalnoZa.Extensions.ViewExtensions;
 
 namespace DalnoZa.Views.User
 {
@@ -174,7 +175,7 @@ namespace DalnoZa.Views.User
 			startLabel.SetBinding(AutomationProperties.NameProperty, "StartTimeDisplay");
 			startGrid.Children.Add(startLabel, 0, 0);
 			StartTimeSpinner = new TimeSpinner();
-			StartTimeSpinner.SetBinding(TimeSpinner.SlotMinsProperty, "SlotMins");
+			StartTimeSpinner.SetBinding(TimeSpinner.MinuteIntervalProperty, "SlotMins");
 			// TwoWay so that turning the spinner writes StartTime back to the view model; SlotMins
 			// is bound first so the spinner knows its step size.
 			StartTimeSpinner.SetBinding(TimeSpinner.TimeProperty, "StartTime", BindingMode.TwoWay);
@@ -196,7 +197,7 @@ namespace DalnoZa.Views.User
 			endLabel.SetBinding(AutomationProperties.NameProperty, "EndTimeDisplay");
 			endGrid.Children.Add(endLabel, 0, 0);
 			EndTimeSpinner = new TimeSpinner();
-			EndTimeSpinner.SetBinding(TimeSpinner.SlotMinsProperty, "SlotMins");
+			EndTimeSpinner.SetBinding(TimeSpinner.MinuteIntervalProperty, "SlotMins");
 			// Same TwoWay pairing as the start spinner, with both spinners sharing SlotMins so
 			// start and end move in the same steps.
 			EndTimeSpinner.SetBinding(TimeSpinner.TimeProperty, "EndTime", BindingMode.TwoWay);

@@ -9,7 +9,6 @@ using DalnoZa.Data.Sql;
 using DalnoZa.Resources;
 using DalnoZa.Services;
 using DalnoZa.Services.Navigation;
-using DalnoZa.Views.Base;
 using DalnoZa.Views.Shared.Lists;
 using Microsoft.EntityFrameworkCore;
 using Xamarin.Forms;
