@@ -25,9 +25,14 @@ namespace DalnoZa.Tests.Floor
         public ScreenTests(ApiServerFixture server)
         {
             _server = server;
+            Prepare(server);
+        }
+
+        internal static void Prepare(ApiServerFixture server)
+        {
             Xamarin.Forms.Forms.Init(new global::Android.App.Activity(), null);
             new App().Resources = new DalnoZa.Styles.LegacyTheme();
-            SignIn("thames@cbscreen", "Screen-1", AppMode.Screen);
+            SignIn(server, "thames@cbscreen", "Screen-1", AppMode.Screen);
             using (var db = new DaldeVik())
             {
                 var hours = db.ServiceInfos.Single();
@@ -45,15 +50,15 @@ namespace DalnoZa.Tests.Floor
             new AuthorizeOblatraCommand(server.ClientProvider, new NetworkActivityIndicator(), new BackgroundableTask(), new StopwatchFactory())
                 .Login(username, password).GetAwaiter().GetResult().AccessToken;
 
-        private void SignIn(string username, string password, AppMode mode)
+        internal static void SignIn(ApiServerFixture server, string username, string password, AppMode mode)
         {
             var settings = ServiceLocator.Current.Resolve<ISettingsService>();
-            settings.Set("apiBaseUri", _server.Url.ToString());
+            settings.Set("apiBaseUri", server.Url.ToString());
             settings.Set("appMode", mode.ToString());
             settings.SetInt("currentSiteId", null);
             settings.SetDateTime("doNotSyncBefore", null);
             settings.SetBool("isloggedin", true);
-            settings.SetSecure("auth.token", Login(_server, username, password)).GetAwaiter().GetResult();
+            settings.SetSecure("auth.token", Login(server, username, password)).GetAwaiter().GetResult();
             DaldeVik.CreateNewDatabase();
             Assert.Equal(SyncManagerSyncResult.NewData, ServiceLocator.Current.Resolve<ISyncManager>().StartAndNotify().GetAwaiter().GetResult());
         }
@@ -80,7 +85,7 @@ namespace DalnoZa.Tests.Floor
             return save.Response.BookingId.Value;
         }
 
-        private static async Task<ScreenMainViewModel> ShowScreen()
+        internal static async Task<ScreenMainViewModel> ShowScreen()
         {
             var polling = ServiceLocator.Current.Resolve<IScreenApiPollingService>();
             polling.Stop();
@@ -115,6 +120,38 @@ namespace DalnoZa.Tests.Floor
 
             screen.CheckInCommand.Execute(null);
             await Until(() => screen.ShowAvailable);
+        }
+    
+    }
+
+    /// <summary>
+    /// The same screen on a service of its own, with the room free.
+    /// </summary>
+    [Collection("Forms")]
+    public class FreeScreenTests : IClassFixture<ApiServerFixture>
+    {
+        public FreeScreenTests(ApiServerFixture server)
+        {
+            ScreenTests.Prepare(server);
+        }
+
+        [Fact]
+        public async Task FreeRoomIsBookedNowAndAFaultIsReported()
+        {
+            var screen = await ScreenTests.ShowScreen();
+            Assert.True(screen.ShowAvailable);
+            Assert.Equal(Strings.ScreenMain_BookNowButton, screen.BookNowText);
+
+            screen.BookNowCommand.Execute(null);
+            await ScreenTests.Until(() => screen.BookingUser == "Thames");
+            Assert.False(screen.ShowAvailable);
+
+            screen.FaultCommand.Execute(null);
+            Assert.True(screen.ShowFaultReport);
+            Assert.Equal(2, screen.FaultItems.Length);
+            screen.FaultItems[0].IsSelected = true;
+            screen.ReportFaultCommand.Execute(null);
+            await ScreenTests.Until(() => !screen.ShowFaultReport);
         }
     }
 }
