@@ -78,6 +78,9 @@ namespace DalnoZa.Bootstrap
                 .Register<IScreenApiPollingService, ScreenApiPollingService>()
                 .AsSingleton();
             container
+                .Register<IFloorNfcUserHandler, FloorNfcUserHandler>()
+                .AsSingleton();
+            container
                 .Register<IFloorAutoResetService, FloorAutoResetService>()
                 .AsSingleton();
             container
