@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using DalnoZa.Data.Http;
+using DalnoZa.Data.Sql;
+using DalnoZa.Services;
+using DalnoZa.Services.Navigation;
+using DalnoZa.Tests.Data;
+using DalnoZa.Views.CheckIn;
+using Xamarin.Forms;
+using Xunit;
+
+namespace DalnoZa.Tests.CheckIn
+{
+    /// <summary>
+    /// The check-in kiosk (new design) signed in to the stand-in service, its config in a new
+    /// database, pages created by the controller as the main page navigator has it do.
+    /// </summary>
+    [Collection("Forms")]
+    public class CheckInTests : IClassFixture<ApiServerFixture>
+    {
+        private readonly MainPage _mainPage = new MainPage();
+
+        public CheckInTests(ApiServerFixture server)
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Xamarin.Forms.Xaml.Extensions).TypeHandle);
+            Forms.Init(new global::Android.App.Activity(), null);
+            var settings = ServiceLocator.Current.Resolve<ISettingsService>();
+
+            var login = new AuthorizeOblatraCommand(server.ClientProvider, new NetworkActivityIndicator(), new BackgroundableTask(), new StopwatchFactory());
+            var token = login.Login("reception@syvavel2", "Reception-1").GetAwaiter().GetResult().AccessToken;
+            settings.Set("apiBaseUri", server.Url.ToString());
+            settings.Set("appMode", AppMode.CheckIn2.ToString());
+            settings.SetBool("isloggedin", true);
+            settings.SetSecure("auth.token", token).GetAwaiter().GetResult();
+            settings.SetDateTime("lastSyncUtc", DateTime.UtcNow);
+            DaldeVik.CreateNewDatabase();
+            using (var db = new DaldeVik())
+            {
+                db.CheckInConfigs.Add(new CheckInConfig
+                {
+                    Id = "1", UseNewDesign = true, CheckInEnabled = true, CheckOutEnabled = true, TimeoutSeconds = 60,
+                    CheckInQuestionsEnabled = true, CheckInAgreementEnabled = true,
+                    CheckInCompletedText = "Welcome", CheckOutCompletedText = "Goodbye",
+                });
+                db.CheckInQuestions.Add(new CheckInQuestion { Id = 1, Question = "Unwell?", FlaggedAnswer = "Yes", CheckInQuestionItems = new List<CheckInQuestionItem>() });
+                db.CheckInAgreements.Add(new CheckInAgreement { AgreementId = 1, AgreementType = AgreementType.CheckIn, Title = "Safety" });
+                db.SaveChanges();
+            }
+
+            new App().Resources = new DalnoZa.Styles.CheckInDefaultTheme();
+            TinyIoC.TinyIoCContainer.Current.Register<IMainPageNavigator>(_mainPage);
+            AppService.Current = ServiceLocator.Current.Resolve<CheckInAppService>();
+        }
+
+        private static async Task<T> Shown<T>(NavigationPage navigation) where T : Views.BaseViewModel
+        {
+            for (var i = 0; i < 100 && !(navigation.CurrentPage.BindingContext is T); i++)
+                await Task.Delay(50);
+            return Assert.IsType<T>(navigation.CurrentPage.BindingContext);
+        }
+
+        private static async Task<int> Found(string surname, int statusId)
+        {
+            var search = ServiceLocator.Current.Resolve<CheckInVisitorSearchCommand>();
+            search.Request = new CheckInVisitorSearchCommand.RequestModel { VisitorSurname = surname, VisitorStatusId = statusId };
+            await search.Execute();
+            return search.Response.Visitors.Length;
+        }
+
+        /// <summary>Start, search, confirm: the pages every visit with a booking goes through.</summary>
+        private static async Task<NavigationPage> Confirmed(bool checkIn, string surname)
+        {
+            var navigation = (NavigationPage)ServiceLocator.Current.Resolve<ICheckInController>().CreateStartPage();
+            Application.Current.MainPage = navigation;
+            var start = await Shown<StartViewModel>(navigation);
+            (checkIn ? start.CheckInCommand : start.CheckOutCommand).Execute(null);
+
+            var search = await Shown<VisitorSearchViewModel>(navigation);
+            search.Surname = surname;
+            search.SearchCommand.Execute(null);
+
+            (await Shown<VisitorConfirmViewModel>(navigation)).YesCommand.Execute(null);
+            return navigation;
+        }
+
+        /// <summary>Answers the question and the agreement as given.</summary>
+        private static async Task Answered(NavigationPage navigation, string answer, bool agree)
+        {
+            var question = await Shown<QuestionViewModel>(navigation);
+            question.Answers[0] = answer;
+            await question.OnOk();
+            var agreement = await Shown<AgreementViewModel>(navigation);
+            await (agree ? agreement.OnAccept() : agreement.OnReject());
+        }
+
+        private static async Task<SuccessViewModel> Saved(NavigationPage navigation)
+        {
+            (await Shown<ActivitySaveViewModel>(navigation)).OnViewAppearing();
+            return await Shown<SuccessViewModel>(navigation);
+        }
+
+        /// <summary>Stands in for the main page navigator: counts the returns to the main page.</summary>
+        private class MainPage : IMainPageNavigator
+        {
+            public int Shown;
+            public void Show() => Shown++;
+        }
+
+        [Fact]
+        public async Task VisitorWithAnAppointmentChecksIn()
+        {
+            var navigation = await Confirmed(true, "Hopper");
+            await Answered(navigation, "No", true);
+            Assert.Equal("Welcome", (await Saved(navigation)).MessageText);
+            Assert.Equal(1, await Found("Hopper", 2));
+        }
+
+        [Fact]
+        public async Task CheckedInVisitorChecksOut()
+        {
+            Assert.Equal("Goodbye", (await Saved(await Confirmed(false, "Lovelace"))).MessageText);
+            Assert.Equal(0, await Found("Lovelace", 2));
+        }
+
+        [Theory]
+        [InlineData("Yes", true)]
+        [InlineData("No", false)]
+        public async Task FlaggedAnswerOrDeclinedAgreementWaitsForReception(string answer, bool agree)
+        {
+            var navigation = await Confirmed(true, "Turing");
+            await Answered(navigation, answer, agree);
+            (await Shown<VisitorWaitReceptionViewModel>(navigation)).OkCommand.Execute(null);
+            Assert.Equal(1, _mainPage.Shown);
+            Assert.Equal(0, await Found("Turing", 2));
+        }
+    }
+}
