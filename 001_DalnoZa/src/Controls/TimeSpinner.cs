@@ -15,6 +15,11 @@ namespace DalnoZa.Controls
         public static readonly BindableProperty MinuteIntervalProperty =
             BindableProperty.Create(nameof(MinuteInterval), typeof(int), typeof(TimeSpinner), 0);
 
+        /// <summary>
+        /// The caption lines shown with the wheel.
+        /// </summary>
+        public string[] Labels { get; set; }
+
         public TimeSpan? Time
         {
             get => (TimeSpan?)GetValue(TimeProperty);

@@ -1,10 +1,8 @@
 using DalnoZa.Controls;
 using DalnoZa.Extensions;
-using DalnoZa.Managers.Snackbars;
 using DalnoZa.Resources;
 using DalnoZa.Services;
 using DalnoZa.Utilities;
-using DalnoZa.Utilities.Inteferfaces;
 using DalnoZa.Views.Shared.Snackbars;
 using System;
 using System.Threading.Tasks;
@@ -167,7 +165,7 @@ namespace DalnoZa.Views.Floor
 
         private void Division_Clicked(object sender, EventArgs e)
         {
-            var viewModel = BindingContext as BookRoomViewModel;
+            var viewModel = BindingContext as BookDeskViewModel;
 
             var title = Strings.BookRoom_DivisionLabel;
             var itemTemplate = new DataTemplate(typeof(SelectorItemView));

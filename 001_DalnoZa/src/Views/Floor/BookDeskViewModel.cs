@@ -1,6 +1,6 @@
 using DalnoZa.Controls;
 using DalnoZa.Data.Http;
-using DalnoZa.Data.Http.AvailabilityQuery;
+using static DalnoZa.Data.Http.AvailabilityQuery;
 using DalnoZa.Data.Sql;
 using DalnoZa.Resources;
 using DalnoZa.Services;
@@ -1098,7 +1098,7 @@ namespace DalnoZa.Views.Floor
                 return;
             }
 
-            BookingModel[] items = this._apiPollingService.GetAvailabilities(Data.Http.ServiceType.Desk);
+            BookingModel[] items = this._apiPollingService.GetAvailabilities(Data.Sql.ServiceType.Desk);
             // A null result from polling clears AvailabilityItems, which also stops the
             // default-time suggestion.
             if (items == null)
@@ -1139,7 +1139,7 @@ namespace DalnoZa.Views.Floor
                 this.IsSaveBusy = false;
                 // A failed local validation is tracked separately from a server failure, and the
                 // busy flag is cleared before returning.
-                this.AnalyticsService.TrackEvent(eventName, new (string, string)[] { ("Result", "LocalValidationFailure"), ("Service", Data.Http.ServiceType.Desk.ToString()) });
+                this.AnalyticsService.TrackEvent(eventName, new (string, string)[] { ("Result", "LocalValidationFailure"), ("Service", Data.Sql.ServiceType.Desk.ToString()) });
                 return;
             }
 
@@ -1194,14 +1194,14 @@ namespace DalnoZa.Views.Floor
             // booking.
             if (response == null)
             {
-                this.AnalyticsService.TrackEvent(eventName, new (string, string)[] { ("Result", "OtherFailure"), ("Service", Data.Http.ServiceType.Desk.ToString()) });
+                this.AnalyticsService.TrackEvent(eventName, new (string, string)[] { ("Result", "OtherFailure"), ("Service", Data.Sql.ServiceType.Desk.ToString()) });
                 await this._alertService.DisplayAlert(Strings.Dialog_ErrorTitle, Strings.Dialog_ErrorMessage_Connection, Strings.Dialog_OkButton);
                 this.IsSaveBusy = false;
                 return;
             }
             if (!response.Success)
             {
-                this.AnalyticsService.TrackEvent(eventName, new (string, string)[] { ("Result", "ServerValidationFailure"), ("Service", Data.Http.ServiceType.Desk.ToString()) });
+                this.AnalyticsService.TrackEvent(eventName, new (string, string)[] { ("Result", "ServerValidationFailure"), ("Service", Data.Sql.ServiceType.Desk.ToString()) });
                 string message = Strings.Dialog_Error_UnableToSaveBooking;
                 // The server summary is appended only when present. Its HTML line breaks are
                 // turned into newlines by CleanUpErrorMessage.
@@ -1215,7 +1215,7 @@ namespace DalnoZa.Views.Floor
                 return;
             }
 
-            this.AnalyticsService.TrackEvent(eventName, new (string, string)[] { ("Result", "Success"), ("Service", Data.Http.ServiceType.Desk.ToString()) });
+            this.AnalyticsService.TrackEvent(eventName, new (string, string)[] { ("Result", "Success"), ("Service", Data.Sql.ServiceType.Desk.ToString()) });
             // Polling is refreshed so other screens show the new booking without waiting for the
             // next poll.
             this._apiPollingService.ForceRefresh();

@@ -1,4 +1,3 @@
-using DalnoZa.Shared;
 using DalnoZa.Views.Shared.Snackbars;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

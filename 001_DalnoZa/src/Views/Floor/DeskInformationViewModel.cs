@@ -1,6 +1,6 @@
 using DalnoZa.Controls;
 using DalnoZa.Data.Http;
-using DalnoZa.Data.Http.AvailabilityQuery;
+using static DalnoZa.Data.Http.AvailabilityQuery;
 using DalnoZa.Data.Sql;
 using DalnoZa.Resources;
 using DalnoZa.Services;
@@ -677,7 +677,7 @@ OnPropertyChanged(nameof(IsFullDayRestricted));
         /// </summary>
         private void RefreshBookings()
         {
-            BookingModel[] bookings = _apiPollingService.GetAvailabilities(Data.Http.ServiceType.Desk) ?? Array.Empty<BookingModel>();
+            BookingModel[] bookings = _apiPollingService.GetAvailabilities(Data.Sql.ServiceType.Desk) ?? Array.Empty<BookingModel>();
             Bookings = bookings.Where(b => b.EntityId == _deskId).Select(CreateAgendaBookingModel).OrderBy(b => b.StartTime).ToArray();
         }
 
