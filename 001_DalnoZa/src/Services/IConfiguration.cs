@@ -12,6 +12,7 @@ namespace DalnoZa.Services
         string AppReturnUri { get; }
 
         string DeskImageUriFormatString { get; }
+        string FloorplanImageUriFormatString { get; }
         string RoomImageUriFormatString { get; }
         string LogoBaseUriFormatString { get; }
     }

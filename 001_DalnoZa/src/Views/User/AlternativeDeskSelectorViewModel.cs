@@ -450,7 +450,7 @@ namespace DalnoZa.Views.User
             if (preferCache)
             {
                 // A cached result is bound at once and no remote call is made.
-                bookings = _availabilityCache.GetCached(DalnoZa.Data.Http.ServiceType.Desk, _siteId, startDateUtc);
+                bookings = _availabilityCache.GetCached(DalnoZa.Data.Sql.ServiceType.Desk, _siteId, startDateUtc);
                 if (bookings != null)
                 {
                     BindAvailabilityBookings(bookings, startDateUtc);
@@ -475,7 +475,7 @@ namespace DalnoZa.Views.User
             });
 
             // Wait for response
-            bookings = await _availabilityCache.GetRemote(DalnoZa.Data.Http.ServiceType.Desk, _siteId, startDateUtc, progress);
+            bookings = await _availabilityCache.GetRemote(DalnoZa.Data.Sql.ServiceType.Desk, _siteId, startDateUtc, progress);
 
             // Make sure the caller view model is still valid
             if (Today != todayCopy)

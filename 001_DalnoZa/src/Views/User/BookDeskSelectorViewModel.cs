@@ -37,7 +37,7 @@ namespace DalnoZa.Views.User
             BookDeskSelector_Title = CustomTranslator.Desk(_portalId, Strings.BookDeskSelector_Title);
             FilterCommand = new Command(() => OnFilter());
             AreaFilterCommand = FilterCommand;
-            SelectSiteCommand = new Command(() => Navigator.Show<SiteSelectorViewModel>(new SiteSelectorViewModel.NavObj { ServiceType = Data.Http.ServiceType.Desk }));
+            SelectSiteCommand = new Command(() => Navigator.Show<SiteSelectorViewModel>(new SiteSelectorViewModel.NavObj { ServiceType = Data.Sql.ServiceType.Desk }));
             DatePickerCommand = new Command(() => OnDatePicker());
             PullToRefreshCommand = new Command(() => OnPullToRefresh());
             DeskTappedCommand = new Command<object>(item => OnDeskTapped((item as BookDeskSelectorItemViewModel)?.Id));
@@ -166,8 +166,8 @@ namespace DalnoZa.Views.User
             {
                 // Availability is asked from the start of the site's day, in UTC.
                 var startUtc = _dateTimeConverter.ConvertSiteToUtc(_siteId.Value, date);
-                bookings = _availabilityCache.GetCached(Data.Http.ServiceType.Desk, _siteId.Value, startUtc)
-                    ?? await _availabilityCache.GetRemote(Data.Http.ServiceType.Desk, _siteId.Value, startUtc);
+                bookings = _availabilityCache.GetCached(Data.Sql.ServiceType.Desk, _siteId.Value, startUtc)
+                    ?? await _availabilityCache.GetRemote(Data.Sql.ServiceType.Desk, _siteId.Value, startUtc);
             }
 
             // The user may have picked another day while this one loaded.

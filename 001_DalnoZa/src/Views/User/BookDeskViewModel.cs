@@ -10,6 +10,7 @@ using DalnoZa.Data.Sql;
 using DalnoZa.Data.Sync;
 using DalnoZa.Resources;
 using DalnoZa.Services;
+using DalnoZa.Services.Navigation;
 using DalnoZa.Utilities;
 using Microsoft.EntityFrameworkCore;
 using Xamarin.Forms;
@@ -261,8 +262,8 @@ namespace DalnoZa.Views.User
                 return;
 
             var dayStartUtc = _dateTimeConverter.ConvertSiteToUtc(_siteId.Value, Date);
-            var bookings = _availabilityCache.GetCached(Data.Http.ServiceType.Desk, _siteId.Value, dayStartUtc)
-                ?? await _availabilityCache.GetRemote(Data.Http.ServiceType.Desk, _siteId.Value, dayStartUtc)
+            var bookings = _availabilityCache.GetCached(Data.Sql.ServiceType.Desk, _siteId.Value, dayStartUtc)
+                ?? await _availabilityCache.GetRemote(Data.Sql.ServiceType.Desk, _siteId.Value, dayStartUtc)
                 ?? Array.Empty<AvailabilityQuery.BookingModel>();
 
             // The booking being edited is not in the way of itself.
@@ -350,7 +351,7 @@ namespace DalnoZa.Views.User
             {
                 if (!await Validate())
                 {
-                    AnalyticsService.TrackEvent(eventName, ("Result", "LocalValidationFailure"), ("Service", Data.Http.ServiceType.Desk.ToString()));
+                    AnalyticsService.TrackEvent(eventName, ("Result", "LocalValidationFailure"), ("Service", Data.Sql.ServiceType.Desk.ToString()));
                     return;
                 }
 
@@ -376,14 +377,14 @@ namespace DalnoZa.Views.User
 
                 if (response == null)
                 {
-                    AnalyticsService.TrackEvent(eventName, ("Result", "OtherFailure"), ("Service", Data.Http.ServiceType.Desk.ToString()));
+                    AnalyticsService.TrackEvent(eventName, ("Result", "OtherFailure"), ("Service", Data.Sql.ServiceType.Desk.ToString()));
                     await _alertService.DisplayAlert(Strings.Dialog_ErrorTitle, Strings.Dialog_ErrorMessage_Connection, Strings.Dialog_OkButton);
                     return;
                 }
 
                 if (!response.Success)
                 {
-                    AnalyticsService.TrackEvent(eventName, ("Result", "ServerValidationFailure"), ("Service", Data.Http.ServiceType.Desk.ToString()));
+                    AnalyticsService.TrackEvent(eventName, ("Result", "ServerValidationFailure"), ("Service", Data.Sql.ServiceType.Desk.ToString()));
                     var message = Strings.Dialog_Error_UnableToSaveBooking;
                     if (!string.IsNullOrEmpty(response.ErrorSummary))
                         message += Environment.NewLine + response.ErrorSummary.Replace(",<br />", Environment.NewLine).Replace("<br />", Environment.NewLine);
@@ -391,7 +392,7 @@ namespace DalnoZa.Views.User
                     return;
                 }
 
-                AnalyticsService.TrackEvent(eventName, ("Result", "Success"), ("Service", Data.Http.ServiceType.Desk.ToString()));
+                AnalyticsService.TrackEvent(eventName, ("Result", "Success"), ("Service", Data.Sql.ServiceType.Desk.ToString()));
                 ServiceLocator.Current.Resolve<IRatingService>().InitializeAskForRatingAfterDate();
                 _availabilityCache.ClearCache();
                 await _syncManager.StartAndNotify();
@@ -476,13 +477,13 @@ namespace DalnoZa.Views.User
                 var response = command.Response;
                 if (response == null || !response.Success)
                 {
-                    AnalyticsService.TrackEvent(eventName, ("Result", response == null ? "OtherFailure" : "ServerValidationFailure"), ("Service", Data.Http.ServiceType.Desk.ToString()));
+                    AnalyticsService.TrackEvent(eventName, ("Result", response == null ? "OtherFailure" : "ServerValidationFailure"), ("Service", Data.Sql.ServiceType.Desk.ToString()));
                     var message = response == null ? Strings.Dialog_ErrorMessage_Connection : Strings.Dialog_CancelError + (string.IsNullOrEmpty(response.ErrorSummary) ? "" : Environment.NewLine + response.ErrorSummary);
                     await _alertService.DisplayAlert(Strings.Dialog_ErrorTitle, message, Strings.Dialog_OkButton);
                     return;
                 }
 
-                AnalyticsService.TrackEvent(eventName, ("Result", "Success"), ("Service", Data.Http.ServiceType.Desk.ToString()));
+                AnalyticsService.TrackEvent(eventName, ("Result", "Success"), ("Service", Data.Sql.ServiceType.Desk.ToString()));
                 _availabilityCache.ClearCache();
                 await _syncManager.StartAndNotify();
                 await Navigator.Close();

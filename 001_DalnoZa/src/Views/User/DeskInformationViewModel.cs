@@ -4,7 +4,6 @@ using DalnoZa.Resources;
 using DalnoZa.Services;
 using DalnoZa.Services.Navigation;
 using DalnoZa.Utilities;
-using DalnoZa.Views.Admin;
 using DalnoZa.Views.Shared;
 using Microsoft.EntityFrameworkCore;
 using System;
