@@ -69,14 +69,19 @@ namespace DalnoZa.Tests.CheckIn
             return search.Response.Visitors.Length;
         }
 
-        /// <summary>Start, search, confirm: the pages every visit with a booking goes through.</summary>
-        private static async Task<NavigationPage> Confirmed(bool checkIn, string surname)
+        private static async Task<NavigationPage> Started(bool checkIn)
         {
             var navigation = (NavigationPage)ServiceLocator.Current.Resolve<ICheckInController>().CreateStartPage();
             Application.Current.MainPage = navigation;
             var start = await Shown<StartViewModel>(navigation);
             (checkIn ? start.CheckInCommand : start.CheckOutCommand).Execute(null);
+            return navigation;
+        }
 
+        /// <summary>Start, search, confirm: the pages every visit with a booking goes through.</summary>
+        private static async Task<NavigationPage> Confirmed(bool checkIn, string surname)
+        {
+            var navigation = await Started(checkIn);
             var search = await Shown<VisitorSearchViewModel>(navigation);
             search.Surname = surname;
             search.SearchCommand.Execute(null);
@@ -115,6 +120,34 @@ namespace DalnoZa.Tests.CheckIn
             await Answered(navigation, "No", true);
             Assert.Equal("Welcome", (await Saved(navigation)).MessageText);
             Assert.Equal(1, await Found("Hopper", 2));
+        }
+
+        [Fact]
+        public async Task VisitorWithoutAnAppointmentFindsTheirHostAndChecksIn()
+        {
+            using (var db = new DaldeVik())
+            {
+                db.CheckInConfigs.Single().CheckInSelfServiceEnabled = true;
+                db.SaveChanges();
+            }
+
+            var navigation = await Started(true);
+            (await Shown<SelfServicePromptViewModel>(navigation)).YesCommand.Execute(null);
+            var details = await Shown<SelfServiceVisitorDetailsViewModel>(navigation);
+            details.Firstname = "Katherine";
+            details.Surname = "Johnson";
+            details.Company = "NACA";
+            details.OkCommand.Execute(null);
+            var host = await Shown<SelfServiceHostSearchViewModel>(navigation);
+            host.HostName = "Okafor";
+            host.SearchCommand.Execute(null);
+            var confirm = await Shown<VisitorConfirmViewModel>(navigation);
+            Assert.Equal("Katherine Johnson", confirm.FullName);
+            confirm.YesCommand.Execute(null);
+            (await Shown<SelfServiceBookingCreateViewModel>(navigation)).OnViewAppearing();
+            await Answered(navigation, "No", true);
+            await Saved(navigation);
+            Assert.Equal(1, await Found("Johnson", 2));
         }
 
         [Fact]
