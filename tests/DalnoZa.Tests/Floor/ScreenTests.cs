@@ -33,9 +33,14 @@ namespace DalnoZa.Tests.Floor
             Xamarin.Forms.Forms.Init(new global::Android.App.Activity(), null);
             new App().Resources = new DalnoZa.Styles.LegacyTheme();
             SignIn(server, "thames@cbscreen", "Screen-1", AppMode.Screen);
+            OpenAllWeek();
+        }
+
+        internal static void OpenAllWeek()
+        {
             using (var db = new DaldeVik())
             {
-                var hours = db.ServiceInfos.Single();
+                foreach (var hours in db.ServiceInfos)
                 foreach (var day in Enum.GetNames(typeof(DayOfWeek)))
                 {
                     typeof(ServiceInfo).GetProperty(day).SetValue(hours, true);

@@ -1,3 +1,4 @@
+using DalnoZa.Controls;
 using DalnoZa.Data.Http;
 using DalnoZa.Data.Sql;
 using DalnoZa.Resources;
@@ -7,6 +8,7 @@ using DalnoZa.Utilities;
 using DalnoZa.Views.Shared;
 using Microsoft.EntityFrameworkCore;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
 using Xamarin.Forms;
@@ -39,6 +41,14 @@ namespace DalnoZa.Views.Floor
             AboutCommand = new Command(async () => await Navigator.Show<FloorAboutViewModel>());
             NfcUserLogoutCommand = new Command(async () => await ServiceLocator.Current.Resolve<IFloorNfcUserHandler>().SignOutNfcUser());
             ClearSearchCommand = new Command(() => SearchResultHint = null);
+            ItemTappedCommand = new Command<FloorplanItem>(async item =>
+            {
+                MessageService.Send("AutoResetPulse");
+                if (!item.IsRoom)
+                {
+                    await Navigator.Show<DeskInformationViewModel>(new DeskInformationViewModel.InitObj { DeskId = item.Id, ItemStatus = item.Status });
+                }
+            });
         }
 
         #region Properties
@@ -71,10 +81,15 @@ namespace DalnoZa.Views.Floor
         public string FloorplanUri { get; private set; }
         public bool ShowFloorplanNotAvailable => string.IsNullOrEmpty(FloorplanUri);
         public bool ShowConnectionErrorMessage { get; private set; }
+        /// <summary>
+        /// The area's rooms and desks, each with its state now.
+        /// </summary>
+        public FloorplanItem[] Items { get; private set; }
 
         public ICommand AboutCommand { get; }
         public ICommand NfcUserLogoutCommand { get; }
         public ICommand ClearSearchCommand { get; }
+        public ICommand ItemTappedCommand { get; }
 
         #endregion
 
@@ -170,7 +185,44 @@ namespace DalnoZa.Views.Floor
         private void OnAvailabilityUpdated()
         {
             ShowConnectionErrorMessage = _apiPollingService.ShowConnectionErrorMessage;
+            if (CurrentArea != null)
+            {
+                using (var context = new DaldeVik())
+                {
+                    var areaId = CurrentArea.Id;
+                    var rooms = context.Rooms.AsNoTracking().Where(r => r.AreaId == areaId).ToArray()
+                        .Select(r => Item(context, ServiceType.Room, r.Id, r.Name, r.FloorplanPosX, r.FloorplanPosY, r.FloorplanPosSize, r.RestrictedForUser));
+                    var desks = context.Desks.AsNoTracking().Where(d => d.AreaId == areaId).ToArray()
+                        .Select(d => Item(context, ServiceType.Desk, d.Id, d.Name, d.FloorplanPosX, d.FloorplanPosY, d.FloorplanPosSize, d.RestrictedForUser));
+                    Items = rooms.Concat(desks).ToArray();
+                }
+            }
             AvailabilityChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// With a badge user signed in, that user's restrictions, unavailability and bookings count.
+        /// </summary>
+        private FloorplanItem Item(DaldeVik context, ServiceType type, int id, string name, int x, int y, int size, bool restricted)
+        {
+            var nowUtc = DateTime.UtcNow;
+            var today = DateTime.Today;
+            var nfcUser = context.NfcUsers.Any();
+            var unavailable = nfcUser
+                ? context.UnavailabilityItemsNfcUsers.Any(u => u.EntityId == id && u.ServiceType == type && u.From_DateOnly <= today && u.To_DateOnly >= today)
+                : context.UnavailabilityItems.Any(u => u.EntityId == id && u.ServiceType == type && u.From_DateOnly <= today && u.To_DateOnly >= today);
+            if (nfcUser)
+            {
+                restricted = type == ServiceType.Room ? context.RoomNfcUsers.Any(r => r.Id == id && r.RestrictedForUser) : context.DeskNfcUsers.Any(d => d.Id == id && d.RestrictedForUser);
+            }
+            var booking = (_apiPollingService.GetAvailabilities(type) ?? Array.Empty<AvailabilityQuery.BookingModel>())
+                .FirstOrDefault(b => b.EntityId == id && b.FromUtc <= nowUtc && b.ToUtc > nowUtc);
+            var status = unavailable ? ItemStatus.Unavailable
+                : restricted ? ItemStatus.Restricted
+                : booking == null ? ItemStatus.Unbooked
+                : context.BookingNfcUsers.Any(b => b.Id == booking.Id) ? ItemStatus.BookedForMe
+                : ItemStatus.Booked;
+            return new FloorplanItem { Id = id, IsRoom = type == ServiceType.Room, Name = name, PosX = x, PosY = y, Size = size, Status = status };
         }
 
         private void RefreshNfcUser()

@@ -1,0 +1,75 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using DalnoZa.Data.Http;
+using DalnoZa.Data.Sql;
+using DalnoZa.Services;
+using DalnoZa.Services.Navigation;
+using DalnoZa.Tests.Data;
+using DalnoZa.Views.Floor;
+using Xamarin.Forms;
+using Xunit;
+
+namespace DalnoZa.Tests.Floor
+{
+    /// <summary>
+    /// The ground-floor display, signed in as its device account and synced, with badges enabled.
+    /// </summary>
+    [Collection("Forms")]
+    public class FloorTests : IClassFixture<ApiServerFixture>
+    {
+        private readonly ApiServerFixture _server;
+
+        public FloorTests(ApiServerFixture server)
+        {
+            _server = server;
+            Forms.Init(new global::Android.App.Activity(), null);
+            new App().Resources = new DalnoZa.Styles.LegacyTheme();
+            DalnoZa.Android.Bootstrap.AndroidRegistrar.Register();
+            ScreenTests.SignIn(server, "ground-floor@cbfloor", "Floor-1", AppMode.Floor);
+            ScreenTests.OpenAllWeek();
+            using (var db = new DaldeVik())
+            {
+                db.FloorConfigs.Single().NfcEnabled = true;
+                db.SaveChanges();
+            }
+        }
+
+        private async Task SignInBadge(string tagId, string username, string password)
+        {
+            var register = new NfcRegisterCommand { Request = new NfcRegisterCommand.RequestModel { NfcTagId = tagId, Token = ScreenTests.Login(_server, username, password) } };
+            await register.Execute();
+            ServiceLocator.Current.Resolve<IFloorNfcUserHandler>().Start();
+            ServiceLocator.Current.Resolve<IMessageService>().Send("NfcIdReceived", tagId);
+            await ScreenTests.Until(() => { using (var db = new DaldeVik()) return db.NfcUsers.Any(); });
+        }
+
+        private static T Show<T>(object parameter) where T : class
+        {
+            var page = PageFactory.Create<T>(parameter);
+            PageFactory.SetNavigator(page, new NavigationPageNavigator(new NavigationPage(page)));
+            return (T)page.BindingContext;
+        }
+
+        [Fact]
+        public async Task BadgeUserBooksADeskFromTheFloor()
+        {
+            await SignInBadge("04a13f", "anna.berg", "Dalnoza-1");
+
+            var booking = Show<BookDeskViewModel>(new BookDeskViewModel.NewInitObj { DeskId = 111, DateLocal = DateTime.Today.AddDays(1) });
+            booking.OnViewAppearing();
+            await ScreenTests.Until(() => booking.HasNfcUser);
+            booking.StartTime = TimeSpan.FromHours(9);
+            booking.EndTime = TimeSpan.FromHours(10);
+            booking.SaveCommand.Execute(null);
+
+            var start = DateTime.Today.AddDays(1).AddHours(9).ToUniversalTime();
+            var annas = new BookingsQuery { OverrideAccessToken = ScreenTests.Login(_server, "anna.berg", "Dalnoza-1") };
+            await ScreenTests.Until(() =>
+            {
+                annas.Execute().GetAwaiter().GetResult();
+                return annas.Response.DeskBookings.Any(b => b.DeskId == 111 && b.FromUtc == start);
+            });
+        }
+    }
+}
