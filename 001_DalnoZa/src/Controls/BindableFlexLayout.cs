@@ -16,7 +16,14 @@ namespace DalnoZa.Controls
 
         public static readonly BindableProperty ItemTemplateProperty =
             BindableProperty.Create(nameof(ItemTemplate), typeof(DataTemplate), typeof(BindableFlexLayout), null,
-                propertyChanged: (bindable, oldValue, newValue) => BindableLayout.SetItemTemplate(bindable, (DataTemplate)newValue));
+                propertyChanged: (bindable, oldValue, newValue) =>
+                {
+                    // A template selector goes to the layout's selector property, which picks a template per item.
+                    if (newValue is DataTemplateSelector selector)
+                        BindableLayout.SetItemTemplateSelector(bindable, selector);
+                    else
+                        BindableLayout.SetItemTemplate(bindable, (DataTemplate)newValue);
+                });
 
         public static readonly BindableProperty SizeHeightToContentProperty =
             BindableProperty.Create(nameof(SizeHeightToContent), typeof(bool), typeof(BindableFlexLayout), false,

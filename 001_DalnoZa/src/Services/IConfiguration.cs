@@ -5,6 +5,7 @@ namespace DalnoZa.Services
     /// </summary>
     public interface IConfiguration
     {
+        string Name { get; }
         string Indicator { get; }
         string ApiBaseUri { get; }
         string AuthBaseUri { get; }

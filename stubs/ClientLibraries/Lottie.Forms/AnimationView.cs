@@ -55,6 +55,9 @@ namespace Lottie.Forms
 
         public void PlayFrameSegment(int from, int to) => PlayFrames(from, to);
 
+        /// <summary>Stops the run and goes back to the first frame.</summary>
+        public void Reset() => Pause();
+
         public void Pause()
         {
             _run++;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using DalnoZa.Controls;
 using DalnoZa.Extensions;
@@ -569,9 +570,11 @@ namespace DalnoZa.Views.User
                     }
                 }
 
-                // The indexer throws for a key that is absent from the application resources, so
-                // every key used here must exist somewhere in the chain.
-                return Application.Current.Resources[key];
+                // Every key used here must exist somewhere in the chain. TryGetValue also searches the
+                // merged dictionaries (the theme's shared one), which the indexer does not.
+                if (Application.Current.Resources.TryGetValue(key, out object appValue))
+                    return appValue;
+                throw new KeyNotFoundException(key);
             }
         }
     

@@ -1,0 +1,160 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using DalnoZa.Data.Http;
+using DalnoZa.Data.Sql;
+using DalnoZa.Data.Sync;
+using DalnoZa.Services;
+using DalnoZa.Services.Navigation;
+using DalnoZa.Tests.Data;
+using DalnoZa.Views;
+using DalnoZa.Views.User;
+using Microsoft.EntityFrameworkCore;
+using TinyIoC;
+using Xamarin.Forms;
+using Xunit;
+
+namespace DalnoZa.Tests.User
+{
+    /// <summary>
+    /// Anna signed in to the stand-in service with her data synced; each page is created by the
+    /// page factory and pushed on a navigation page, as the app's navigator does.
+    /// </summary>
+    [Collection("Forms")]
+    public class UserTests : IClassFixture<ApiServerFixture>
+    {
+        private readonly ISettingsService _settings;
+        private readonly Alerts _alerts = new Alerts();
+        private readonly NavigationPage _navigation;
+
+        public UserTests(ApiServerFixture server)
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Xamarin.Forms.Xaml.Extensions).TypeHandle);
+            Forms.Init(new global::Android.App.Activity(), null);
+            new App().Resources = new DalnoZa.Styles.LegacyTheme();
+            _settings = ServiceLocator.Current.Resolve<ISettingsService>();
+            DalnoZa.Android.Bootstrap.AndroidRegistrar.Register();
+            TinyIoCContainer.Current.Register<IAlertService>(_alerts);
+
+            var login = new AuthorizeOblatraCommand(server.ClientProvider, new NetworkActivityIndicator(), new BackgroundableTask(), new StopwatchFactory());
+            var token = login.Login("anna.berg", "Dalnoza-1").GetAwaiter().GetResult().AccessToken;
+            _settings.Set("apiBaseUri", server.Url.ToString());
+            _settings.Set("appMode", AppMode.User.ToString());
+            _settings.Set("auth.provider", "cb");
+            _settings.SetInt("currentSiteId", null);
+            _settings.SetDateTime("doNotSyncBefore", null);
+            _settings.SetBool("isloggedin", true);
+            _settings.SetSecure("auth.token", token).GetAwaiter().GetResult();
+            DaldeVik.CreateNewDatabase();
+            Sync().GetAwaiter().GetResult();
+            _navigation = new NavigationPage(new ContentPage());
+            Application.Current.MainPage = _navigation;
+        }
+
+        private static Task Sync() => ServiceLocator.Current.Resolve<ISyncManager>().StartAndNotify();
+
+        /// <summary>The page the factory makes for the view model, shown and appeared.</summary>
+        private async Task<T> Show<T>(object parameter = null) where T : BaseViewModel
+        {
+            var page = PageFactory.Create<T>(parameter);
+            PageFactory.SetNavigator(page, new NavigationPageNavigator(_navigation));
+            await _navigation.PushAsync(page);
+            var viewModel = (T)page.BindingContext;
+            viewModel.OnViewAppearing();
+            return viewModel;
+        }
+
+        private static async Task<int> SaveBooking(DateTime fromUtc, BookingSaveCommand.RequestModel request)
+        {
+            var save = ServiceLocator.Current.Resolve<BookingSaveCommand>();
+            request.SiteId = 1;
+            request.FromUtc = fromUtc;
+            request.ToUtc = fromUtc.AddHours(1);
+            request.Source = BookingSaveCommand.RequestModel.Source_DalnoZa;
+            save.Request = request;
+            await save.Execute();
+            Assert.True(save.Response.Success, save.Response.ErrorSummary);
+            return save.Response.BookingId.Value;
+        }
+
+        private static DateTime TomorrowAt(int hour) => DateTime.UtcNow.Date.AddDays(1).AddHours(hour);
+
+        [Fact]
+        public async Task ParkingBookingThatEndsBeforeItStartsIsRefused()
+        {
+            var book = await Show<BookParkingViewModel>(new BookParkingViewModel.NewBooking { ParkingSpaceId = 311, Date = DateTime.Today.AddDays(1) });
+            await book.Refresh();
+            book.StartTime = TimeSpan.FromHours(11);
+            book.EndTime = TimeSpan.FromHours(10);
+            book.SaveCommand.Execute(null);
+            await WaitFor(() => !book.IsBusy);
+
+            Assert.Equal(DalnoZa.Resources.Strings.Dialog_ErrorMessage_StartTimeMustBeBeforeEndTime, _alerts.Shown.Single());
+            Assert.Same(book, _navigation.CurrentPage.BindingContext);
+        }
+
+        [Fact]
+        public async Task DeskIsAssignedAndExceptionsOutsideTheAssignmentAreRefused()
+        {
+            var assign = await Show<AssignedEntityViewModel>(new AssignedEntityViewModel.InitObj { EntityId = 113, EntityName = "Desk G.03", EntityType = EntityType.Desk, Exceptions = new EntityAssignmentQuery.EntityAssignmentExceptionModel[0] });
+            assign.AddExceptionCommand.Execute(null);
+            var exception = assign.AssignmentExceptions.Single();
+            exception.DateFrom = assign.DateFrom.AddDays(-1);
+            exception.DateTo = assign.DateFrom.AddDays(1);
+            assign.SaveAssignmentCommand.Execute(null);
+            await WaitFor(() => !assign.IsBusy);
+            Assert.Equal(DalnoZa.Resources.Strings.EntityAssignmentSaveValidate_Error3, _alerts.Shown.Single());
+
+            exception.DateFrom = assign.DateFrom.AddDays(1);
+            exception.DateTo = assign.DateFrom.AddDays(2);
+            assign.SaveAssignmentCommand.Execute(null);
+            await WaitFor(() => !(_navigation.CurrentPage.BindingContext is AssignedEntityViewModel));
+
+            var query = ServiceLocator.Current.Resolve<EntityAssignmentQuery>();
+            query.EntityTypeId = (int)EntityType.Desk;
+            query.EntityId = 113;
+            await query.Execute();
+            var saved = query.Response.Assignments.Single();
+            Assert.Equal(1, saved.UserId);
+            Assert.Equal(saved.Id, query.Response.Exceptions.Single().EntityAssignmentId);
+        }
+
+        [Fact]
+        public async Task SettingsKeepTheChoiceAndAboutShowsTheSignedInUser()
+        {
+            _settings.SetBool("ShowBookedOnBehalfOf", true);
+            var settings = await Show<UserSettingsViewModel>();
+            Assert.True(settings.ShouldShowBookedOnBehalfOf);
+            settings.ShouldShowBookedOnBehalfOf = false;
+            Assert.False(_settings.GetBool("ShowBookedOnBehalfOf"));
+            Assert.False((await Show<UserSettingsViewModel>()).ShouldShowBookedOnBehalfOf);
+
+            _settings.Set("username", "anna.berg");
+            var about = await Show<UserAboutViewModel>();
+            Assert.Equal("anna.berg", about.Username);
+        }
+
+        private static async Task WaitFor(Func<bool> condition)
+        {
+            for (var i = 0; i < 100 && !condition(); i++)
+                await Task.Delay(50);
+            Assert.True(condition());
+        }
+
+        /// <summary>Answers every question with Answer and keeps the messages shown.</summary>
+        private class Alerts : IAlertService
+        {
+            public bool Answer { get; set; } = true;
+            public List<string> Shown { get; } = new List<string>();
+
+            public Task<bool> DisplayAlert(string title, string message, string accept, string cancel)
+            {
+                Shown.Add(message);
+                return Task.FromResult(Answer);
+            }
+
+            public Task DisplayAlert(string title, string message, string accept) => DisplayAlert(title, message, accept, null);
+        }
+    }
+}
