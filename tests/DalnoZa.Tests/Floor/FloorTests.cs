@@ -71,5 +71,27 @@ namespace DalnoZa.Tests.Floor
                 return annas.Response.DeskBookings.Any(b => b.DeskId == 111 && b.FromUtc == start);
             });
         }
+
+        [Fact]
+        public async Task IdleDisplaySignsTheBadgeUserOut()
+        {
+            using (var db = new DaldeVik())
+            {
+                db.FloorConfigs.Single().AutoResetSecs = 1;
+                db.SaveChanges();
+            }
+            await SignInBadge("04b2c1", "ben.okafor", "Dalnoza-2");
+            var reset = ServiceLocator.Current.Resolve<IFloorAutoResetService>();
+            reset.Start();
+            try
+            {
+                reset.Pulse();
+                await ScreenTests.Until(() => { using (var db = new DaldeVik()) return !db.NfcUsers.Any(); });
+            }
+            finally
+            {
+                reset.Stop();
+            }
+        }
     }
 }
