@@ -93,5 +93,26 @@ namespace DalnoZa.Tests.Floor
                 reset.Stop();
             }
         }
+
+        [Fact]
+        public async Task SearchedDeskIsShownOnTheFloorPlan()
+        {
+            var floor = ServiceLocator.Current.Resolve<FloorMainViewModel>(); floor.Init();
+            floor.OnViewAppearing();
+            Assert.Equal("London HQ", floor.CurrentSiteDisplay);
+            Assert.Equal("Ground Floor", floor.CurrentArea.Name);
+
+            var search = Show<SearchViewModel>(new SearchViewModel.InitObj { AreaId = 11, ShowDesks = true, CanChangeArea = true });
+            search.SearchAllAreas = true;
+            search.SearchTerm = "Desk 1.";
+            search.SearchCommand.Execute(null);
+            await ScreenTests.Until(() => search.SearchResults != null);
+            var found = search.SearchResults.OfType<SearchItemViewModel>().First();
+            search.ItemTappedCommand.Execute(new ItemTappedEventArgs(null, found, 1));
+
+            Assert.Equal(found.Name, floor.SearchResultHint);
+            Assert.Equal(found.AreaId, floor.CurrentArea.Id);
+            Assert.Contains(floor.Items, i => i.Id == found.EntityId && !i.IsRoom);
+        }
     }
 }

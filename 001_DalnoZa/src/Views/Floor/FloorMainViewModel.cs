@@ -41,6 +41,16 @@ namespace DalnoZa.Views.Floor
             AboutCommand = new Command(async () => await Navigator.Show<FloorAboutViewModel>());
             NfcUserLogoutCommand = new Command(async () => await ServiceLocator.Current.Resolve<IFloorNfcUserHandler>().SignOutNfcUser());
             ClearSearchCommand = new Command(() => SearchResultHint = null);
+            SearchCommand = new Command(async () => await Navigator.Show<SearchViewModel>(new SearchViewModel.InitObj
+            {
+                AreaId = CurrentArea?.Id ?? 0,
+                AreaName = CurrentArea?.Name,
+                CanChangeArea = _config.CanChangeArea,
+                ShowRooms = _config.ShowRooms,
+                ShowDesks = _config.ShowDesks,
+            }));
+            // Kept while the search is shown over this page, so the chosen result is not missed.
+            MessageService.Subscribe<SearchItemViewModel>(this, "FloorSearchItemSelected", OnSearchItemSelected);
             ItemTappedCommand = new Command<FloorplanItem>(async item =>
             {
                 MessageService.Send("AutoResetPulse");
@@ -89,6 +99,7 @@ namespace DalnoZa.Views.Floor
         public ICommand AboutCommand { get; }
         public ICommand NfcUserLogoutCommand { get; }
         public ICommand ClearSearchCommand { get; }
+        public ICommand SearchCommand { get; }
         public ICommand ItemTappedCommand { get; }
 
         #endregion
@@ -180,6 +191,24 @@ namespace DalnoZa.Views.Floor
             ShowDesks = desks;
             _changingFilter = false;
             FloorplanUri = ShowRooms || !ShowDesks ? CurrentArea?.RoomFloorplanUri ?? CurrentArea?.DeskFloorplanUri : CurrentArea?.DeskFloorplanUri;
+        }
+
+        /// <summary>
+        /// Shows the found room or desk: its area, its kind of item, and its name as the hint.
+        /// </summary>
+        private void OnSearchItemSelected(SearchItemViewModel item)
+        {
+            var area = Areas?.FirstOrDefault(a => a.Id == item.AreaId);
+            if (area != null && area != CurrentArea)
+            {
+                SelectArea(area);
+            }
+            if (ShowSeparateFloorplanFilter)
+            {
+                SetFilter(item.ServiceType == ServiceType.Room, item.ServiceType == ServiceType.Desk);
+            }
+            SearchResultHint = item.Name;
+            OnAvailabilityUpdated();
         }
 
         private void OnAvailabilityUpdated()
