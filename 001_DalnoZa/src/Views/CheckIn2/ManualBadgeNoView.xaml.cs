@@ -1,0 +1,13 @@
+using Xamarin.Forms.Xaml;
+
+namespace DalnoZa.Views.CheckIn2
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class ManualBadgeNoView : CheckInTemplatedView
+    {
+        public ManualBadgeNoView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,156 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using DalnoZa.Data.Http;
+using DalnoZa.Data.Sql;
+using DalnoZa.Services;
+using DalnoZa.Services.Navigation;
+using DalnoZa.Tests.Data;
+using DalnoZa.Views.CheckIn2;
+using Xamarin.Forms;
+using Xunit;
+
+namespace DalnoZa.Tests.CheckIn
+{
+    /// <summary>
+    /// The legacy check-in kiosk signed in to the stand-in service, its config in a new database,
+    /// pages created by the controller as the main page navigator has it do.
+    /// </summary>
+    [Collection("Forms")]
+    public class CheckIn2Tests : IClassFixture<ApiServerFixture>
+    {
+        private readonly ISettingsService _settings;
+        private readonly MainPage _mainPage = new MainPage();
+
+        public CheckIn2Tests(ApiServerFixture server)
+        {
+            // As the device does, the app's assemblies are loaded before Forms starts (the XAML
+            // loader registers itself with Forms then).
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Xamarin.Forms.Xaml.Extensions).TypeHandle);
+            Forms.Init(new global::Android.App.Activity(), null);
+            _settings = ServiceLocator.Current.Resolve<ISettingsService>();
+
+            var login = new AuthorizeOblatraCommand(server.ClientProvider, new NetworkActivityIndicator(), new BackgroundableTask(), new StopwatchFactory());
+            var token = login.Login("reception@syvavel2", "Reception-1").GetAwaiter().GetResult().AccessToken;
+            _settings.Set("apiBaseUri", server.Url.ToString());
+            _settings.Set("appMode", AppMode.CheckIn2.ToString());
+            _settings.SetBool("isloggedin", true);
+            _settings.SetSecure("auth.token", token).GetAwaiter().GetResult();
+            _settings.SetDateTime("lastSyncUtc", DateTime.UtcNow);
+            DaldeVik.CreateNewDatabase();
+            using (var db = new DaldeVik())
+            {
+                db.CheckInConfigs.Add(new CheckInConfig
+                {
+                    Id = "1", CheckInEnabled = true, CheckOutEnabled = true, TimeoutSeconds = 60,
+                    CheckInCompletedText = "Welcome", CheckOutCompletedText = "Goodbye",
+                });
+                db.SaveChanges();
+            }
+
+            new App().Resources = new DalnoZa.Styles.LegacyTheme();
+            TinyIoC.TinyIoCContainer.Current.Register<IMainPageNavigator>(_mainPage);
+            AppService.Current = ServiceLocator.Current.Resolve<CheckIn2AppService>();
+        }
+
+        private static async Task<T> Shown<T>(NavigationPage navigation) where T : Views.BaseViewModel
+        {
+            for (var i = 0; i < 100 && !(navigation.CurrentPage.BindingContext is T); i++)
+                await Task.Delay(50);
+            return Assert.IsType<T>(navigation.CurrentPage.BindingContext);
+        }
+
+        private static async Task<int> Found(string surname, int statusId)
+        {
+            var search = ServiceLocator.Current.Resolve<CheckInVisitorSearchCommand>();
+            search.Request = new CheckInVisitorSearchCommand.RequestModel { VisitorSurname = surname, VisitorStatusId = statusId };
+            await search.Execute();
+            return search.Response.Visitors.Length;
+        }
+
+        /// <summary>Start, search, confirm: the pages every visit goes through.</summary>
+        private async Task<NavigationPage> Confirmed(bool checkIn, string surname)
+        {
+            var navigation = (NavigationPage)ServiceLocator.Current.Resolve<ICheckInControllerOld>().CreateStartPage();
+            Application.Current.MainPage = navigation;
+            var start = await Shown<StartViewModel>(navigation);
+            (checkIn ? start.CheckInCommand : start.CheckOutCommand).Execute(null);
+
+            var search = await Shown<VisitorSearchViewModel>(navigation);
+            search.Surname = surname;
+            search.SearchCommand.Execute(null);
+
+            (await Shown<VisitorConfirmViewModel>(navigation)).YesCommand.Execute(null);
+            return navigation;
+        }
+
+        private static async Task<CompleteViewModel> Saved(NavigationPage navigation)
+        {
+            (await Shown<ActivitySaveViewModel>(navigation)).OnViewAppearing();
+            return await Shown<CompleteViewModel>(navigation);
+        }
+
+        /// <summary>Stands in for the main page navigator (out of the build): counts the returns to the main page.</summary>
+        private class MainPage : IMainPageNavigator
+        {
+            public int Shown;
+            public void Show() => Shown++;
+        }
+
+
+        [Fact]
+        public async Task VisitorWithAnAppointmentChecksIn()
+        {
+            Assert.Equal(1, await Found("Hopper", 1));
+            Assert.Equal("Welcome", (await Saved(await Confirmed(true, "Hopper"))).MessageText);
+            Assert.Equal(0, await Found("Hopper", 1));
+            Assert.Equal(1, await Found("Hopper", 2));
+        }
+
+        [Fact]
+        public async Task CheckedInVisitorChecksOut()
+        {
+            Assert.Equal(1, await Found("Lovelace", 2));
+            Assert.Equal("Goodbye", (await Saved(await Confirmed(false, "Lovelace"))).MessageText);
+            Assert.Equal(0, await Found("Lovelace", 2));
+        }
+
+        private static async Task<ReceptionApprovalViewModel> Declined(NavigationPage navigation)
+        {
+            (await Shown<AgreementViewModel>(navigation)).NoCommand.Execute(null);
+            var approval = await Shown<ReceptionApprovalViewModel>(navigation);
+            approval.ReceptionPassword = "password";
+            Assert.True(await approval.IsPasswordValid());
+            return approval;
+        }
+
+        [Fact]
+        public async Task DeclinedAgreementWaitsForReception()
+        {
+            using (var db = new DaldeVik())
+            {
+                db.CheckInConfigs.Single().CheckInAgreementEnabled = true;
+                db.CheckInAgreements.Add(new CheckInAgreement { AgreementId = 1, AgreementType = AgreementType.CheckIn, Title = "Safety" });
+                db.SaveChanges();
+            }
+
+            // Rejected: the visit is saved, the visitor stays due and the kiosk starts again.
+            var navigation = await Confirmed(true, "Turing");
+            var approval = await Declined(navigation);
+            approval.ReceptionPassword = "wrong";
+            Assert.False(await approval.IsPasswordValid());
+            await approval.OnReject(string.Empty);
+            (await Shown<ActivitySaveViewModel>(navigation)).OnViewAppearing();
+            for (var i = 0; i < 100 && _mainPage.Shown == 0; i++)
+                await Task.Delay(50);
+            Assert.Equal(1, _mainPage.Shown);
+            Assert.Equal(1, await Found("Turing", 1));
+
+            // Approved: checked in.
+            navigation = await Confirmed(true, "Turing");
+            await (await Declined(navigation)).OnApprove(string.Empty);
+            await Saved(navigation);
+            Assert.Equal(1, await Found("Turing", 2));
+        }
+    }
+}
