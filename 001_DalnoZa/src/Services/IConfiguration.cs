@@ -5,6 +5,7 @@ namespace DalnoZa.Services
     /// </summary>
     public interface IConfiguration
     {
+        string Name { get; }
         string Indicator { get; }
         string ApiBaseUri { get; }
         string AuthBaseUri { get; }
@@ -12,6 +13,7 @@ namespace DalnoZa.Services
         string AppReturnUri { get; }
 
         string DeskImageUriFormatString { get; }
+        string FloorplanImageUriFormatString { get; }
         string RoomImageUriFormatString { get; }
         string LogoBaseUriFormatString { get; }
     }
