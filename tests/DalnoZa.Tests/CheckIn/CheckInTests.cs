@@ -21,6 +21,7 @@ namespace DalnoZa.Tests.CheckIn
     public class CheckInTests : IClassFixture<ApiServerFixture>
     {
         private readonly MainPage _mainPage = new MainPage();
+        private readonly PrintRecorder _printer = new PrintRecorder();
 
         public CheckInTests(ApiServerFixture server)
         {
@@ -42,15 +43,18 @@ namespace DalnoZa.Tests.CheckIn
                 {
                     Id = "1", UseNewDesign = true, CheckInEnabled = true, CheckOutEnabled = true, TimeoutSeconds = 60,
                     CheckInQuestionsEnabled = true, CheckInAgreementEnabled = true,
+                    CheckInBadgePrintEnabled = true, CheckInBadgeAutoNumberEnabled = true, CheckOutBadgeReturnEnabled = true,
                     CheckInCompletedText = "Welcome", CheckOutCompletedText = "Goodbye",
                 });
                 db.CheckInQuestions.Add(new CheckInQuestion { Id = 1, Question = "Unwell?", FlaggedAnswer = "Yes", CheckInQuestionItems = new List<CheckInQuestionItem>() });
                 db.CheckInAgreements.Add(new CheckInAgreement { AgreementId = 1, AgreementType = AgreementType.CheckIn, Title = "Safety" });
+                db.Printers.Add(new DalnoZa.Data.Sql.Printer { Uuid = "1", PrintUrl = "http://printer.invalid/print" });
                 db.SaveChanges();
             }
 
             new App().Resources = new DalnoZa.Styles.CheckInDefaultTheme();
             TinyIoC.TinyIoCContainer.Current.Register<IMainPageNavigator>(_mainPage);
+            TinyIoC.TinyIoCContainer.Current.Register<IPrintService>(_printer);
             AppService.Current = ServiceLocator.Current.Resolve<CheckInAppService>();
         }
 
@@ -100,6 +104,18 @@ namespace DalnoZa.Tests.CheckIn
             await (agree ? agreement.OnAccept() : agreement.OnReject());
         }
 
+        /// <summary>Stands in for the platform's print service: keeps what it was sent.</summary>
+        private class PrintRecorder : IPrintService
+        {
+            public string Html, Url;
+
+            public Task<bool> Print(string htmlToPrint, string printerUrl)
+            {
+                (Html, Url) = (htmlToPrint, printerUrl);
+                return Task.FromResult(true);
+            }
+        }
+
         private static async Task<SuccessViewModel> Saved(NavigationPage navigation)
         {
             (await Shown<ActivitySaveViewModel>(navigation)).OnViewAppearing();
@@ -118,8 +134,16 @@ namespace DalnoZa.Tests.CheckIn
         {
             var navigation = await Confirmed(true, "Hopper");
             await Answered(navigation, "No", true);
-            Assert.Equal("Welcome", (await Saved(navigation)).MessageText);
+            (await Shown<ActivitySaveViewModel>(navigation)).OnViewAppearing();
+            var badge = await Shown<BadgePrintViewModel>(navigation);
+            for (var i = 0; i < 100 && badge.BadgeHtml == null; i++)
+                await Task.Delay(50);
+            badge.OkCommand.Execute(null);
+            Assert.Equal("Welcome", (await Shown<SuccessViewModel>(navigation)).MessageText);
             Assert.Equal(1, await Found("Hopper", 2));
+            Assert.Contains("Grace Hopper", _printer.Html);
+            Assert.Contains("00000001", _printer.Html);
+            Assert.Equal("http://printer.invalid/print", _printer.Url);
         }
 
         [Fact]
@@ -146,14 +170,17 @@ namespace DalnoZa.Tests.CheckIn
             confirm.YesCommand.Execute(null);
             (await Shown<SelfServiceBookingCreateViewModel>(navigation)).OnViewAppearing();
             await Answered(navigation, "No", true);
-            await Saved(navigation);
+            (await Shown<ActivitySaveViewModel>(navigation)).OnViewAppearing();
+            await Shown<BadgePrintViewModel>(navigation);
             Assert.Equal(1, await Found("Johnson", 2));
         }
 
         [Fact]
         public async Task CheckedInVisitorChecksOut()
         {
-            Assert.Equal("Goodbye", (await Saved(await Confirmed(false, "Lovelace"))).MessageText);
+            var navigation = await Confirmed(false, "Lovelace");
+            (await Shown<BadgeReturnViewModel>(navigation)).YesCommand.Execute(null);
+            Assert.Equal("Goodbye", (await Saved(navigation)).MessageText);
             Assert.Equal(0, await Found("Lovelace", 2));
         }
 

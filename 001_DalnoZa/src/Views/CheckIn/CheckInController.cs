@@ -477,37 +477,18 @@ namespace DalnoZa.Views.CheckIn
 		}
 
 		/// <summary>
-		/// A flagged answer or a declined agreement sends the visit to reception for approval
-		/// instead of saving it; the visitor is asked to wait there.
+		/// A flagged answer or a declined agreement is not saved: the visitor is asked to wait at
+		/// reception, where it is approved or rejected.
 		/// </summary>
 		private Page CreateActivitySaveOrReceptionPage()
 		{
 			if (!IsActivityValid())
 			{
-				SendApprovalRequest();
 				return CreatePage<VisitorWaitReceptionViewModel>();
 			}
 
 			ApprovalStatus = Approval_Auto;
 			return CreatePage<ActivitySaveViewModel>();
-		}
-
-		private async void SendApprovalRequest()
-		{
-			var command = ServiceLocator.Current.Resolve<CheckInApprovalRequestCommand>();
-			command.Request = new CheckInApprovalRequestCommand.RequestModel
-			{
-				IsCheckIn = IsCheckIn,
-				VisitorFirstname = VisitorFirstname,
-				VisitorSurname = VisitorSurname,
-				VisitorCompany = VisitorCompany,
-				HostUserId = HostUserId,
-				PhotoBase64 = PhotoBase64,
-				VisitorSignatureBase64 = VisitorSignatureBase64,
-				AgreementAnswers = _agreementAnswers.Select(kvp => new CheckInApprovalRequestCommand.AgreementAnswerModel { AgreementId = kvp.Key, Agreed = kvp.Value }).ToArray(),
-				QuestionAnswers = QuestionAnswers().Select(a => new CheckInApprovalRequestCommand.QuestionAnswerModel { QuestionId = a.Key.QuestionId, QuestionItemId = a.Key.QuestionItemId, Answer = a.Value }).ToArray()
-			};
-			await command.Execute();
 		}
 
 		private Page CreateNextAgreementPage(int? currentAgreementId = null)
@@ -567,11 +548,6 @@ namespace DalnoZa.Views.CheckIn
 			return answer;
 		}
 
-		private IEnumerable<KeyValuePair<(int QuestionId, int QuestionItemId), string>> QuestionAnswers()
-		{
-			return IsCheckIn ? _questionAnswers : Enumerable.Empty<KeyValuePair<(int, int), string>>();
-		}
-
 		public CheckInActivitySaveCommand.RequestModel CreateActivitySaveRequest()
 		{
 			return new CheckInActivitySaveCommand.RequestModel
@@ -585,7 +561,7 @@ namespace DalnoZa.Views.CheckIn
 				VehicleReg = IsCheckIn ? VehicleReg : string.Empty,
 				ManualBadgeNo = IsCheckIn ? ManualBadgeNo : string.Empty,
 				AgreementAnswers = _agreementAnswers.Select(kvp => new CheckInActivitySaveCommand.AgreementAnswerModel { AgreementId = kvp.Key, Agreed = kvp.Value }).ToArray(),
-				QuestionAnswers = QuestionAnswers().Select(a => new CheckInActivitySaveCommand.QuestionAnswerModel { QuestionId = a.Key.QuestionId, QuestionItemId = a.Key.QuestionItemId, Answer = a.Value }).ToArray()
+				QuestionAnswers = _questionAnswers.Select(a => new CheckInActivitySaveCommand.QuestionAnswerModel { QuestionId = a.Key.QuestionId, QuestionItemId = a.Key.QuestionItemId, Answer = a.Value }).ToArray()
 			};
 		}
 
