@@ -90,25 +90,25 @@ namespace DalnoZa.Views.User
         public bool HasDisabledAccess
         {
             get => _hasDisabledAccess;
-            private set => Set(ref _hasDisabledAccess, value, () => HasDisabledAccess);
+            private set => SetProperty(ref _hasDisabledAccess, value, () => HasDisabledAccess);
         }
 
         public bool ShowDisabledAccess
         {
             get => _showDisabledAccess;
-            private set => Set(ref _showDisabledAccess, value, () => ShowDisabledAccess);
+            private set => SetProperty(ref _showDisabledAccess, value, () => ShowDisabledAccess);
         }
 
         public bool HasVideoConference
         {
             get => _hasVideoConference;
-            private set => Set(ref _hasVideoConference, value, () => HasVideoConference);
+            private set => SetProperty(ref _hasVideoConference, value, () => HasVideoConference);
         }
 
         public bool HasProjector
         {
             get => _hasProjector;
-            private set => Set(ref _hasProjector, value, () => HasProjector);
+            private set => SetProperty(ref _hasProjector, value, () => HasProjector);
         }
 
         public ResourceItemViewModel[] Resources
@@ -139,43 +139,43 @@ namespace DalnoZa.Views.User
         public ServiceItemViewModel ServiceItemMonday
         {
             get => _serviceItemMonday;
-            private set => Set(ref _serviceItemMonday, value, () => ServiceItemMonday);
+            private set => SetProperty(ref _serviceItemMonday, value, () => ServiceItemMonday);
         }
 
         public ServiceItemViewModel ServiceItemTuesday
         {
             get => _serviceItemTuesday;
-            private set => Set(ref _serviceItemTuesday, value, () => ServiceItemTuesday);
+            private set => SetProperty(ref _serviceItemTuesday, value, () => ServiceItemTuesday);
         }
 
         public ServiceItemViewModel ServiceItemWednesday
         {
             get => _serviceItemWednesday;
-            private set => Set(ref _serviceItemWednesday, value, () => ServiceItemWednesday);
+            private set => SetProperty(ref _serviceItemWednesday, value, () => ServiceItemWednesday);
         }
 
         public ServiceItemViewModel ServiceItemThursday
         {
             get => _serviceItemThursday;
-            private set => Set(ref _serviceItemThursday, value, () => ServiceItemThursday);
+            private set => SetProperty(ref _serviceItemThursday, value, () => ServiceItemThursday);
         }
 
         public ServiceItemViewModel ServiceItemFriday
         {
             get => _serviceItemFriday;
-            private set => Set(ref _serviceItemFriday, value, () => ServiceItemFriday);
+            private set => SetProperty(ref _serviceItemFriday, value, () => ServiceItemFriday);
         }
 
         public ServiceItemViewModel ServiceItemSaturday
         {
             get => _serviceItemSaturday;
-            private set => Set(ref _serviceItemSaturday, value, () => ServiceItemSaturday);
+            private set => SetProperty(ref _serviceItemSaturday, value, () => ServiceItemSaturday);
         }
 
         public ServiceItemViewModel ServiceItemSunday
         {
             get => _serviceItemSunday;
-            private set => Set(ref _serviceItemSunday, value, () => ServiceItemSunday);
+            private set => SetProperty(ref _serviceItemSunday, value, () => ServiceItemSunday);
         }
 
         public string MinimumNoticeMessage
@@ -213,31 +213,31 @@ namespace DalnoZa.Views.User
         public ICommand ImageZoomCommand
         {
             get => _imageZoomCommand;
-            private set => Set(ref _imageZoomCommand, value, () => ImageZoomCommand);
+            private set => SetProperty(ref _imageZoomCommand, value, () => ImageZoomCommand);
         }
 
         public ICommand ReportIssueCommand
         {
             get => _reportIssueCommand;
-            set => Set(ref _reportIssueCommand, value, () => ReportIssueCommand);
+            set => SetProperty(ref _reportIssueCommand, value, () => ReportIssueCommand);
         }
 
         public bool IsReady
         {
             get => _isReady;
-            private set => Set(ref _isReady, value, () => IsReady);
+            private set => SetProperty(ref _isReady, value, () => IsReady);
         }
 
         public bool IsBusy
         {
             get => _isBusy;
-            private set => Set(ref _isBusy, value, () => IsBusy);
+            private set => SetProperty(ref _isBusy, value, () => IsBusy);
         }
 
         public bool ServiceNowEnabled
         {
             get => _serviceNowEnabled;
-            private set => Set(ref _serviceNowEnabled, value, () => ServiceNowEnabled);
+            private set => SetProperty(ref _serviceNowEnabled, value, () => ServiceNowEnabled);
         }
 
         public RoomInformationViewModel(ISettingsService settingsService, IConfigurationProvider configurationProvider, IDateTimeConverter dateTimeConverter)
