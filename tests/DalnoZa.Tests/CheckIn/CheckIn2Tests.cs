@@ -115,6 +115,39 @@ namespace DalnoZa.Tests.CheckIn
             Assert.Equal(0, await Found("Lovelace", 2));
         }
 
+        [Fact]
+        public async Task VisitorWithoutAnAppointmentBooksThemselvesInWithTheirHost()
+        {
+            using (var db = new DaldeVik())
+            {
+                db.CheckInConfigs.Single().CheckInSelfServiceEnabled = true;
+                db.SaveChanges();
+            }
+            var navigation = (NavigationPage)ServiceLocator.Current.Resolve<ICheckInControllerOld>().CreateStartPage();
+            Application.Current.MainPage = navigation;
+            (await Shown<StartViewModel>(navigation)).CheckInCommand.Execute(null);
+            (await Shown<SelfServicePromptViewModel>(navigation)).YesCommand.Execute(null);
+
+            var details = await Shown<SelfServiceVisitorDetailsViewModel>(navigation);
+            details.Firstname = "Edsger";
+            details.Surname = "Dijkstra";
+            details.Company = "Eindhoven";
+            Assert.True(details.IsOkEnabled);
+            details.OkCommand.Execute(null);
+
+            var host = await Shown<SelfServiceHostSearchViewModel>(navigation);
+            host.HostName = "Anna";
+            host.SearchCommand.Execute(null);
+            for (var i = 0; i < 100 && host.SearchResults == null; i++)
+                await Task.Delay(50);
+            host.SearchResultTappedCommand.Execute(new ItemTappedEventArgs(null, host.SearchResults.Single(), 0));
+
+            (await Shown<VisitorConfirmViewModel>(navigation)).YesCommand.Execute(null);
+            (await Shown<SelfServiceBookingCreateViewModel>(navigation)).OnViewAppearing();
+            await Saved(navigation);
+            Assert.Equal(1, await Found("Dijkstra", 2));
+        }
+
         private static async Task<ReceptionApprovalViewModel> Declined(NavigationPage navigation)
         {
             (await Shown<AgreementViewModel>(navigation)).NoCommand.Execute(null);
