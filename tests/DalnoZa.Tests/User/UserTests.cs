@@ -81,6 +81,31 @@ namespace DalnoZa.Tests.User
         private static DateTime TomorrowAt(int hour) => DateTime.UtcNow.Date.AddDays(1).AddHours(hour);
 
         [Fact]
+        public async Task ParkingSpaceIsBookedFromTheSelector()
+        {
+            var selector = await Show<BookParkingSelectorViewModel>();
+            selector.SelectedDate = DateTime.Today.AddDays(1);
+            await selector.Refresh();
+            Assert.Equal(new[] { "Basement car park", "P1", "P2" }, selector.SpacesFiltered.Select(i => i is ParkingAreaItemViewModel a ? a.Name : ((ParkingSpaceItemViewModel)i).Name));
+
+            selector.SpaceTappedCommand.Execute(selector.SpacesFiltered[1]);
+            await WaitFor(() => _navigation.CurrentPage.BindingContext is BookParkingViewModel);
+            var book = (BookParkingViewModel)_navigation.CurrentPage.BindingContext;
+            await book.Refresh();
+            book.StartTime = TimeSpan.FromHours(9);
+            book.EndTime = TimeSpan.FromHours(10);
+            book.VehicleReg = "AB12 CDE";
+            book.SaveCommand.Execute(null);
+            await WaitFor(() => !book.IsBusy);
+
+            Assert.Empty(_alerts.Shown);
+            using var db = new DaldeVik();
+            var saved = db.Set<ParkingSpaceBooking>().Single(b => b.VehicleReg == "AB12 CDE");
+            Assert.Equal(311, saved.ParkingSpaceId);
+            Assert.Equal("AB12 CDE", saved.VehicleReg);
+        }
+
+        [Fact]
         public async Task ParkingBookingThatEndsBeforeItStartsIsRefused()
         {
             var book = await Show<BookParkingViewModel>(new BookParkingViewModel.NewBooking { ParkingSpaceId = 311, Date = DateTime.Today.AddDays(1) });
