@@ -190,7 +190,8 @@ namespace DalnoZa.Views.Floor
             ShowRooms = rooms;
             ShowDesks = desks;
             _changingFilter = false;
-            FloorplanUri = ShowRooms || !ShowDesks ? CurrentArea?.RoomFloorplanUri ?? CurrentArea?.DeskFloorplanUri : CurrentArea?.DeskFloorplanUri;
+            var url = ShowRooms || !ShowDesks ? CurrentArea?.RoomFloorplanUri ?? CurrentArea?.DeskFloorplanUri : CurrentArea?.DeskFloorplanUri;
+            FloorplanUri = string.IsNullOrEmpty(url) ? null : string.Format(_configuration.FloorplanImageUriFormatString, _settingsService.GetInt("currentPortalId") ?? 0, url);
         }
 
         /// <summary>

@@ -10,15 +10,6 @@ namespace DalnoZa.Views.Screen
         private AboutView AboutViewInstance;
         private Grid DialogLayout;
 
-        #region Constructors
-
-        public AboutView ()
-        {
-            InitializeComponent();
-        }
-
-        #endregion
-
         #region Layout
 
         private void InitializeComponent()
