@@ -5,6 +5,7 @@ using DalnoZa.Extensions;
 using DalnoZa.Interactions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using ViewExtensions = DalnoZa.Extensions.ViewExtensions;
 
 namespace DalnoZa.Views.User
 {

@@ -4,6 +4,7 @@ using System;
 using System.Runtime.CompilerServices;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using ViewExtensions = DalnoZa.Extensions.ViewExtensions;
 
 namespace DalnoZa.Views.User
 {
@@ -242,11 +243,11 @@ namespace DalnoZa.Views.User
             // their own IsVisible bindings say.
             availability.SetBinding(VisualElement.IsVisibleProperty, nameof(BookDeskViewModel.CanBook));
 
-            var availabilityBar = new AvailabilityBar();
-            availabilityBar.SetBinding(AvailabilityBar.StartTimeProperty, nameof(BookDeskViewModel.AvailabilityStartTime));
-            availabilityBar.SetBinding(AvailabilityBar.EndTimeProperty, nameof(BookDeskViewModel.AvailabilityEndTime));
-            availabilityBar.SetBinding(AvailabilityBar.TodayTimeProperty, nameof(BookDeskViewModel.TodayTime));
-            availabilityBar.SetBinding(AvailabilityBar.ItemsProperty, nameof(BookDeskViewModel.AvailabilityItems));
+            var availabilityBar = new AvailabilityView();
+            availabilityBar.SetBinding(AvailabilityView.StartTimeProperty, nameof(BookDeskViewModel.AvailabilityStartTime));
+            availabilityBar.SetBinding(AvailabilityView.EndTimeProperty, nameof(BookDeskViewModel.AvailabilityEndTime));
+            availabilityBar.SetBinding(AvailabilityView.NowProperty, nameof(BookDeskViewModel.TodayTime));
+            availabilityBar.SetBinding(AvailabilityView.BookingsProperty, nameof(BookDeskViewModel.AvailabilityItems));
 
             var allDayLabel = new Label();
             allDayLabel.SetBinding(VisualElement.IsVisibleProperty, nameof(BookDeskViewModel.IsAllDayAvailabilty));

@@ -39,6 +39,7 @@ namespace DalnoZa.Views.User
             CheckInCommand = new Command(() => OnCheckIn());
             CheckOutCommand = new Command(() => OnCheckOut());
             ChangeDateCommand = new Command(() => OnChangeDate());
+            InformationTappedCommand = new Command(() => Navigator.Show<DeskInformationViewModel>(new DeskInformationViewModel.NavObject { DeskId = _deskId ?? 0 }));
             FindAlternativeCommand = new Command(() => Navigator.Show<AlternativeDeskSelectorViewModel>(new AlternativeDeskSelectorViewModel.InitObj { NearToDeskId = _deskId ?? 0 }));
         }
 
@@ -102,6 +103,7 @@ namespace DalnoZa.Views.User
         public ICommand CheckOutCommand { get; }
         public ICommand ChangeDateCommand { get; }
         public ICommand FindAlternativeCommand { get; }
+        public ICommand InformationTappedCommand { get; }
         #endregion
 
         #region [ init ]

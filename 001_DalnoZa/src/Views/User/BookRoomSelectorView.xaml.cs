@@ -11,6 +11,7 @@ using DalnoZa.Extensions;
 using DalnoZa.Interactions;
 using DalnoZa.Resources;
 using DalnoZa.Views.Shared.Chips;
+using ViewExtensions = DalnoZa.Extensions.ViewExtensions;
 
 namespace DalnoZa.Views.User
 {
