@@ -77,9 +77,9 @@ namespace DalnoZa.Tests.Floor
             Assert.True(condition());
         }
 
-        private async Task<int> Book(DateTime fromUtc, DateTime toUtc)
+        internal static async Task<int> Book(ApiServerFixture server, DateTime fromUtc, DateTime toUtc)
         {
-            var save = new BookingSaveCommand { OverrideAccessToken = Login(_server, "anna.berg", "Dalnoza-1") };
+            var save = new BookingSaveCommand { OverrideAccessToken = Login(server, "anna.berg", "Dalnoza-1") };
             save.Request = new BookingSaveCommand.RequestModel
             {
                 SiteId = 1, FromUtc = fromUtc, ToUtc = toUtc,
@@ -106,7 +106,7 @@ namespace DalnoZa.Tests.Floor
         public async Task MeetingIsCheckedInExtendedAndCheckedOut()
         {
             var now = DateTime.UtcNow;
-            await Book(now.AddMinutes(-5), now.AddMinutes(30));
+            await Book(_server, now.AddMinutes(-5), now.AddMinutes(30));
             var screen = await ShowScreen();
 
             Assert.Equal("Thames", screen.EntityName);
@@ -157,6 +157,36 @@ namespace DalnoZa.Tests.Floor
             screen.FaultItems[0].IsSelected = true;
             screen.ReportFaultCommand.Execute(null);
             await ScreenTests.Until(() => !screen.ShowFaultReport);
+        }
+    }
+
+    /// <summary>
+    /// The same screen on a service of its own, with a meeting about to start.
+    /// </summary>
+    [Collection("Forms")]
+    public class NextMeetingScreenTests : IClassFixture<ApiServerFixture>
+    {
+        private readonly ApiServerFixture _server;
+
+        public NextMeetingScreenTests(ApiServerFixture server)
+        {
+            _server = server;
+            ScreenTests.Prepare(server);
+        }
+
+        [Fact]
+        public async Task MeetingAboutToStartShowsAsNextInAmber()
+        {
+            var now = DateTime.UtcNow;
+            await ScreenTests.Book(_server, now.AddMinutes(3), now.AddMinutes(33));
+            var screen = await ScreenTests.ShowScreen();
+
+            Assert.True(screen.ShowAvailable);
+            Assert.Equal(Strings.ScreenMain_NextBooking, screen.NowOrNextString);
+            Assert.Equal("Anna Berg", screen.BookingUser);
+            // Five minutes before a meeting the screen warns, and nobody can check in yet.
+            Assert.Equal(Xamarin.Forms.Color.FromHex("#F0A30A"), screen.BackgroundColor);
+            Assert.False(screen.ShowCheckIn);
         }
     }
 }
