@@ -14,7 +14,14 @@ namespace DalnoZa.Controls
 
         public static readonly BindableProperty ItemTemplateProperty =
             BindableProperty.Create(nameof(ItemTemplate), typeof(DataTemplate), typeof(BindableStackLayout), null,
-                propertyChanged: (bindable, oldValue, newValue) => BindableLayout.SetItemTemplate(bindable, (DataTemplate)newValue));
+                propertyChanged: (bindable, oldValue, newValue) => ((BindableStackLayout)bindable).ApplyItemTemplate());
+
+        /// <summary>
+        /// Shown after each item; null shows the items alone.
+        /// </summary>
+        public static readonly BindableProperty SeparatorTemplateProperty =
+            BindableProperty.Create(nameof(SeparatorTemplate), typeof(DataTemplate), typeof(BindableStackLayout), null,
+                propertyChanged: (bindable, oldValue, newValue) => ((BindableStackLayout)bindable).ApplyItemTemplate());
 
         public IEnumerable ItemsSource
         {
@@ -26,6 +33,20 @@ namespace DalnoZa.Controls
         {
             get => (DataTemplate)GetValue(ItemTemplateProperty);
             set => SetValue(ItemTemplateProperty, value);
+        }
+
+        public DataTemplate SeparatorTemplate
+        {
+            get => (DataTemplate)GetValue(SeparatorTemplateProperty);
+            set => SetValue(SeparatorTemplateProperty, value);
+        }
+
+        private void ApplyItemTemplate()
+        {
+            var itemTemplate = ItemTemplate;
+            var separatorTemplate = SeparatorTemplate;
+            BindableLayout.SetItemTemplate(this, itemTemplate == null || separatorTemplate == null ? itemTemplate : new DataTemplate(() =>
+                new StackLayout { Spacing = 0, Children = { (View)itemTemplate.CreateContent(), (View)separatorTemplate.CreateContent() } }));
         }
     }
 }

@@ -36,10 +36,10 @@ namespace DalnoZa.Views.CheckIn2
         private object FindResource(string key)
         {
             // Page-level resources win over application-wide ones; a key missing from both makes
-            // the indexer throw.
+            // the lookup throw.
             if (Resources != null && Resources.TryGetValue(key, out var value))
                 return value;
-            return Application.Current.Resources[key];
+            return Application.Current.Resources.TryGetValue(key, out value) ? value : throw new System.Collections.Generic.KeyNotFoundException(key);
         }
 
         private DataTemplate CreatePrinterItemTemplate()

@@ -24,7 +24,7 @@ namespace DalnoZa.Views.CheckIn2
             {
                 if (this.Resources.TryGetValue(key, out object value))
                     return value;
-                return global::Xamarin.Forms.Application.Current.Resources[key];
+                return global::Xamarin.Forms.Application.Current.Resources.TryGetValue(key, out value) ? value : throw new global::System.Collections.Generic.KeyNotFoundException(key);
             }
 
             BoxView CreateSeparator()
