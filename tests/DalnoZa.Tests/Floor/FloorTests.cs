@@ -97,7 +97,7 @@ namespace DalnoZa.Tests.Floor
         [Fact]
         public async Task SearchedDeskIsShownOnTheFloorPlan()
         {
-            var floor = ServiceLocator.Current.Resolve<FloorMainViewModel>(); floor.Init();
+            var floor = Show<FloorMainViewModel>(null);
             floor.OnViewAppearing();
             Assert.Equal("London HQ", floor.CurrentSiteDisplay);
             Assert.Equal("Ground Floor", floor.CurrentArea.Name);

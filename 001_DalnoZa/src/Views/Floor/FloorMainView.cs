@@ -5,6 +5,7 @@ using DalnoZa.Views.Shared;
 using DalnoZa.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using ViewExtensions = DalnoZa.Extensions.ViewExtensions;
 
 namespace DalnoZa.Views.Floor
 {

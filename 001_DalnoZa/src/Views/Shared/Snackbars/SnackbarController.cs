@@ -22,13 +22,15 @@ namespace DalnoZa.Views.Shared.Snackbars
         private readonly int? _rowSpan;
         private readonly int? _column;
         private readonly int? _columnSpan;
+        private readonly int? _durationInSeconds;
 
         /// <summary>
         /// The row and column arguments are applied to each bar only when given. Otherwise the bar
         /// keeps the grid's default cell placement.
         /// </summary>
-        public SnackbarController(Grid host, int? row = null, int? rowSpan = null, int?  column = null, int? columnSpan = null)
+        public SnackbarController(Grid host, int? row = null, int? rowSpan = null, int?  column = null, int? columnSpan = null, int? durationInSeconds = null)
         {
+            _durationInSeconds = durationInSeconds;
             _host = host;
             _row = row;
             _rowSpan = rowSpan;
@@ -274,6 +276,12 @@ namespace DalnoZa.Views.Shared.Snackbars
             if (_columnSpan.HasValue)
             {
                 Grid.SetColumnSpan(grid, _columnSpan.Value);
+            }
+
+            // A given duration applies to the plain message bars.
+            if (_durationInSeconds.HasValue && snackbar is SimpleMessageSnackbar simple)
+            {
+                simple.IntervalMs = _durationInSeconds.Value * 1000;
             }
 
             // A new bar replaces the current one. The old bar is hidden and removed before the new
