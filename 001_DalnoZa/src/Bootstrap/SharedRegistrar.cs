@@ -42,6 +42,9 @@ namespace DalnoZa.Bootstrap
                 .Register<ICheckInAutoResetService, CheckInAutoResetService>()
                 .AsSingleton();
             container
+                .Register<IAppLinkHandler, AppLinkHandler>()
+                .AsSingleton();
+            container
                 .Register<Views.CheckIn2.ICheckInControllerOld, Views.CheckIn2.CheckInControllerOld>()
                 .AsMultiInstance();
             container

@@ -1,5 +1,4 @@
 using DalnoZa.Services;
-using DalnoZa.Services.Navigation;
 using TinyIoC;
 using Xunit;
 
@@ -33,7 +32,7 @@ namespace DalnoZa.Tests.Core
         [Fact]
         public void InterfaceWithNoRegistrationFails()
         {
-            Assert.Throws<TinyIoCResolutionException>(() => ServiceLocator.Current.Resolve<IAppLinkHandler>());
+            Assert.Throws<TinyIoCResolutionException>(() => ServiceLocator.Current.Resolve<IServiceLocator>());
         }
     }
 }
