@@ -9,6 +9,7 @@ using Xunit;
 
 namespace DalnoZa.Tests.Core
 {
+    [Collection("Forms")]
     public class AppLinkTests : IClassFixture<CoreFixture>
     {
         private class RecordingNavigator : INavigator
