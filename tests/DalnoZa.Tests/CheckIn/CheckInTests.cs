@@ -43,7 +43,7 @@ namespace DalnoZa.Tests.CheckIn
                 {
                     Id = "1", UseNewDesign = true, CheckInEnabled = true, CheckOutEnabled = true, TimeoutSeconds = 60,
                     CheckInQuestionsEnabled = true, CheckInAgreementEnabled = true,
-                    CheckInBadgePrintEnabled = true, CheckInBadgeAutoNumberEnabled = true, CheckOutBadgeReturnEnabled = true,
+                    CheckInBadgePrintEnabled = true, CheckInBadgeAutoNumberEnabled = true, CheckOutBadgeReturnEnabled = true, CheckOutSignatureEnabled = true,
                     CheckInCompletedText = "Welcome", CheckOutCompletedText = "Goodbye",
                 });
                 db.CheckInQuestions.Add(new CheckInQuestion { Id = 1, Question = "Unwell?", FlaggedAnswer = "Yes", CheckInQuestionItems = new List<CheckInQuestionItem>() });
@@ -180,6 +180,7 @@ namespace DalnoZa.Tests.CheckIn
         {
             var navigation = await Confirmed(false, "Lovelace");
             (await Shown<BadgeReturnViewModel>(navigation)).YesCommand.Execute(null);
+            await (await Shown<SignatureViewModel>(navigation)).OnOk(string.Empty);
             Assert.Equal("Goodbye", (await Saved(navigation)).MessageText);
             Assert.Equal(0, await Found("Lovelace", 2));
         }
