@@ -148,9 +148,15 @@ namespace DalnoZa.Tests.CheckIn
             Assert.Equal(1, await Found("Dijkstra", 2));
         }
 
-        private static async Task<ReceptionApprovalViewModel> Declined(NavigationPage navigation)
+        /// <summary>Answers the question and the agreement; either one flagged sends the visit to reception.</summary>
+        private static async Task<ReceptionApprovalViewModel> Answered(NavigationPage navigation, string answer, bool agree)
         {
-            (await Shown<AgreementViewModel>(navigation)).NoCommand.Execute(null);
+            var question = await Shown<QuestionViewModel>(navigation);
+            question.Answers[1] = answer;
+            await question.OnOk();
+            var agreement = await Shown<AgreementViewModel>(navigation);
+            (agree ? agreement.AcceptCommand : agreement.NoCommand).Execute(null);
+
             var approval = await Shown<ReceptionApprovalViewModel>(navigation);
             approval.ReceptionPassword = "password";
             Assert.True(await approval.IsPasswordValid());
@@ -158,18 +164,24 @@ namespace DalnoZa.Tests.CheckIn
         }
 
         [Fact]
-        public async Task DeclinedAgreementWaitsForReception()
+        public async Task FlaggedAnswerOrDeclinedAgreementWaitsForReception()
         {
             using (var db = new DaldeVik())
             {
-                db.CheckInConfigs.Single().CheckInAgreementEnabled = true;
+                var config = db.CheckInConfigs.Single();
+                config.CheckInQuestionsEnabled = config.CheckInAgreementEnabled = true;
+                db.CheckInQuestions.Add(new CheckInQuestion
+                {
+                    Id = 1, Question = "Hazardous materials?", AnswerType = AnswerType.YesNo,
+                    CheckInQuestionItems = new[] { new CheckInQuestionItem { Id = 1, Question = "Hazardous materials?", AnswerType = AnswerType.YesNo, FlaggedAnswer = "Yes" } },
+                });
                 db.CheckInAgreements.Add(new CheckInAgreement { AgreementId = 1, AgreementType = AgreementType.CheckIn, Title = "Safety" });
                 db.SaveChanges();
             }
 
-            // Rejected: the visit is saved, the visitor stays due and the kiosk starts again.
+            // Flagged answer, rejected: the visit is saved, the visitor stays due and the kiosk starts again.
             var navigation = await Confirmed(true, "Turing");
-            var approval = await Declined(navigation);
+            var approval = await Answered(navigation, "Yes", true);
             approval.ReceptionPassword = "wrong";
             Assert.False(await approval.IsPasswordValid());
             await approval.OnReject(string.Empty);
@@ -179,9 +191,9 @@ namespace DalnoZa.Tests.CheckIn
             Assert.Equal(1, _mainPage.Shown);
             Assert.Equal(1, await Found("Turing", 1));
 
-            // Approved: checked in.
+            // Declined agreement, approved: checked in.
             navigation = await Confirmed(true, "Turing");
-            await (await Declined(navigation)).OnApprove(string.Empty);
+            await (await Answered(navigation, "No", false)).OnApprove(string.Empty);
             await Saved(navigation);
             Assert.Equal(1, await Found("Turing", 2));
         }
