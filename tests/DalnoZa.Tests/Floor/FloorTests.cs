@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using DalnoZa.Controls;
 using DalnoZa.Data.Http;
 using DalnoZa.Data.Sql;
 using DalnoZa.Services;
@@ -113,6 +114,30 @@ namespace DalnoZa.Tests.Floor
             Assert.Equal(found.Name, floor.SearchResultHint);
             Assert.Equal(found.AreaId, floor.CurrentArea.Id);
             Assert.Contains(floor.Items, i => i.Id == found.EntityId && !i.IsRoom);
+        }
+
+        [Fact]
+        public async Task FloorPlanShowsTheDesksBookedNow()
+        {
+            var now = DateTime.UtcNow;
+            var save = new BookingSaveCommand { OverrideAccessToken = ScreenTests.Login(_server, "ben.okafor", "Dalnoza-2") };
+            save.Request = new BookingSaveCommand.RequestModel
+            {
+                SiteId = 1, FromUtc = now.AddMinutes(-5), ToUtc = now.AddHours(1),
+                DeskBooking = new BookingSaveCommand.DeskBookingModel { DeskId = 113 },
+            };
+            await save.Execute();
+            Assert.True(save.Response.Success, save.Response.ErrorSummary);
+
+            var floor = Show<FloorMainViewModel>(null);
+            var polling = ServiceLocator.Current.Resolve<IFloorApiPollingService>();
+            polling.Start();
+            await ScreenTests.Until(() => polling.GetAvailabilities(ServiceType.Desk)?.Any(b => b.EntityId == 113) == true);
+            floor.OnViewAppearing();
+
+            Assert.Equal(ItemStatus.Booked, floor.Items.Single(i => i.Id == 113 && !i.IsRoom).Status);
+            Assert.Equal(ItemStatus.Unbooked, floor.Items.Single(i => i.Id == 114 && !i.IsRoom).Status);
+            Assert.False(floor.ShowConnectionErrorMessage);
         }
     }
 }
