@@ -81,7 +81,7 @@ namespace DalnoZa.Controls
         public Color RightSquareGradientColor2 { get => (Color)GetValue(RightSquareGradientColor2Property); set => SetValue(RightSquareGradientColor2Property, value); }
 
         /// <summary>
-        /// The chosen side's square is filled with its colour; the other shows only its border.
+        /// The chosen side's square is filled with its colour; the other is grey.
         /// </summary>
         private void Update()
         {
@@ -101,8 +101,8 @@ namespace DalnoZa.Controls
                 square.CornerRadius = SquareCornerRadius;
             }
 
-            _leftSquare.Color = IsToggled ? LeftSquareGradientColor1 : LeftSquareBorderColor.MultiplyAlpha(0.2);
-            _rightSquare.Color = IsToggled ? RightSquareBorderColor.MultiplyAlpha(0.2) : RightSquareGradientColor1;
+            _leftSquare.Color = IsToggled ? LeftSquareGradientColor1 : Color.LightGray;
+            _rightSquare.Color = IsToggled ? Color.LightGray : RightSquareGradientColor1;
         }
     }
 }
