@@ -59,7 +59,8 @@ namespace DalnoZa.Tests.Floor
 
             var booking = Show<BookDeskViewModel>(new BookDeskViewModel.NewInitObj { DeskId = 111, DateLocal = DateTime.Today.AddDays(1) });
             booking.OnViewAppearing();
-            await ScreenTests.Until(() => booking.HasNfcUser);
+            // The page has loaded the desk and its site once the cost code label is set.
+            await ScreenTests.Until(() => booking.HasNfcUser && booking.CostCodeLabel != null);
             booking.StartTime = TimeSpan.FromHours(9);
             booking.EndTime = TimeSpan.FromHours(10);
             booking.SaveCommand.Execute(null);

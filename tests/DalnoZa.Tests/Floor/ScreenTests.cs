@@ -70,7 +70,7 @@ namespace DalnoZa.Tests.Floor
 
         internal static async Task Until(Func<bool> condition)
         {
-            for (var i = 0; i < 100 && !condition(); i++)
+            for (var i = 0; i < 300 && !condition(); i++)
             {
                 await Task.Delay(100);
             }
