@@ -81,6 +81,24 @@ namespace DalnoZa.Tests.User
         private static DateTime TomorrowAt(int hour) => DateTime.UtcNow.Date.AddDays(1).AddHours(hour);
 
         [Fact]
+        public async Task HomeGreetsTheUserAndListsHerUpcomingBookings()
+        {
+            var id = await SaveBooking(TomorrowAt(9), new BookingSaveCommand.RequestModel { DeskBooking = new BookingSaveCommand.DeskBookingModel { DeskId = 111 } });
+            await Sync();
+            var home = await Show<HomeViewModel>();
+            await home.Refresh();
+
+            Assert.Equal("Anna", home.CurrentUserFirstName);
+            Assert.Equal("London HQ", home.CurrentSiteDisplay);
+            Assert.True(home.ShowQuickAdd);
+            Assert.IsType<HomeUpcomingBookingsItemViewModel>(home.Items[0]);
+            var booking = home.Items.OfType<HomeBookingItemViewModel>().Single(b => b.Id == id);
+            Assert.Equal("Desk G.01", booking.EntityName);
+            Assert.Equal("London HQ", booking.Site);
+            Assert.Equal(DalnoZa.Resources.Strings.Date_Tomorrow, booking.Date);
+        }
+
+        [Fact]
         public async Task ParkingSpaceIsBookedFromTheSelector()
         {
             var selector = await Show<BookParkingSelectorViewModel>();
@@ -117,6 +135,32 @@ namespace DalnoZa.Tests.User
 
             Assert.Equal(DalnoZa.Resources.Strings.Dialog_ErrorMessage_StartTimeMustBeBeforeEndTime, _alerts.Shown.Single());
             Assert.Same(book, _navigation.CurrentPage.BindingContext);
+        }
+
+        [Fact]
+        public async Task BookingListGroupsBookingsAndCancelsOne()
+        {
+            var id = await SaveBooking(TomorrowAt(9), new BookingSaveCommand.RequestModel { ParkingBooking = new BookingSaveCommand.ParkingBookingModel { ParkingSpaceId = 312, VehicleReg = "XY99" } });
+            await Sync();
+            var list = await Show<BookingsListViewModel>();
+            await WaitFor(() => list.IsReady);
+
+            var item = list.Items.OfType<BookingsItemViewModel>().Single(i => i.Id == id);
+            Assert.IsType<BookingsGroupViewModel>(list.Items[0]);
+            Assert.Equal("P2", item.Name);
+            Assert.Equal("XY99", item.Detail);
+
+            list.ItemTappedCommand.Execute(new ItemTappedEventArgs(null, item, 1));
+            await WaitFor(() => _navigation.CurrentPage.BindingContext is BookParkingViewModel);
+            var details = (BookParkingViewModel)_navigation.CurrentPage.BindingContext;
+            await details.Refresh();
+            Assert.Equal("XY99", details.VehicleReg);
+            Assert.Equal(TimeSpan.FromHours(1), details.EndTime - details.StartTime);
+
+            await _navigation.PopAsync();
+            list.CancelBookingCommand.Execute(item);
+            await WaitFor(() => !list.IsBusy);
+            Assert.DoesNotContain(list.Items, i => i is BookingsItemViewModel b && b.Id == id);
         }
 
         [Fact]
@@ -158,6 +202,24 @@ namespace DalnoZa.Tests.User
             _settings.Set("username", "anna.berg");
             var about = await Show<UserAboutViewModel>();
             Assert.Equal("anna.berg", about.Username);
+        }
+
+        [Fact]
+        public async Task SignOutFromTheMenuAsksFirst()
+        {
+            var menu = await Show<MenuViewModel>();
+            await WaitFor(() => menu.MenuItems.Length > 0);
+            var logout = menu.MenuItems.Last();
+
+            _alerts.Answer = false;
+            menu.MenuItemTappedCommand.Execute(logout);
+            await WaitFor(() => _alerts.Shown.Count == 1);
+            Assert.True(_settings.GetBool("isloggedin"));
+
+            _alerts.Answer = true;
+            menu.MenuItemTappedCommand.Execute(logout);
+            await WaitFor(() => _settings.GetBool("isloggedin") == false);
+            Assert.Null(await _settings.GetSecure("auth.token"));
         }
 
         private static async Task WaitFor(Func<bool> condition)
