@@ -124,6 +124,44 @@ namespace DalnoZa.Tests.User
         }
 
         [Fact]
+        public async Task TimeFilterKeepsOnlySpacesFreeForAllOfItBackToBackIncluded()
+        {
+            var siteTomorrow = DateTime.Today.AddDays(1);
+            var fromUtc = ServiceLocator.Current.Resolve<DalnoZa.Utilities.IDateTimeConverter>().ConvertSiteToUtc(1, siteTomorrow.AddHours(13));
+            await SaveBooking(fromUtc, new BookingSaveCommand.RequestModel { ParkingBooking = new BookingSaveCommand.ParkingBookingModel { ParkingSpaceId = 312 } });
+            var selector = await Show<BookParkingSelectorViewModel>();
+            selector.SelectedDate = siteTomorrow;
+
+            async Task<string[]> SpacesFreeFrom(double hour)
+            {
+                selector.FilterCommand.Execute(null);
+                await WaitFor(() => _navigation.CurrentPage.BindingContext is BookParkingSelectorFilterViewModel);
+                var filter = (BookParkingSelectorFilterViewModel)_navigation.CurrentPage.BindingContext;
+                filter.StartTime = TimeSpan.FromHours(hour);
+                filter.ApplyFilterCommand.Execute(null);
+                await WaitFor(() => _navigation.CurrentPage.BindingContext == selector);
+                await selector.Refresh();
+                return selector.SpacesFiltered.OfType<ParkingSpaceItemViewModel>().Select(i => i.Name).ToArray();
+            }
+
+            Assert.Equal(new[] { "P1", "P2" }, await SpacesFreeFrom(14));
+            Assert.Equal(new[] { "P1" }, await SpacesFreeFrom(13.5));
+            Assert.True(selector.HasFilter);
+        }
+
+        [Fact]
+        public void DayAllocationOfTheMostSpecificGroupDecides()
+        {
+            var monday = new DateTime(2026, 12, 14);
+            DayAllocation Row(int type, int id, bool monday) => new DayAllocation { EntityID = 111, AllocationTypeID = type, AllocationID = id, Monday = monday };
+            var companyYesTeamNo = new[] { Row(1, 1, true), Row(3, 7, false) };
+
+            Assert.False(DalnoZa.Utilities.DayAllocations.CheckDayAllocation(companyYesTeamNo, monday, 111, 1, 1, "5;7"));
+            Assert.True(DalnoZa.Utilities.DayAllocations.CheckDayAllocation(companyYesTeamNo, monday, 111, 1, 1, "5;77"));
+            Assert.False(DalnoZa.Utilities.DayAllocations.CheckDayAllocation(new[] { Row(9, 1, true), Row(1, 1, true) }, monday, 111, 1, 1, ""));
+        }
+
+        [Fact]
         public async Task ParkingBookingThatEndsBeforeItStartsIsRefused()
         {
             var book = await Show<BookParkingViewModel>(new BookParkingViewModel.NewBooking { ParkingSpaceId = 311, Date = DateTime.Today.AddDays(1) });

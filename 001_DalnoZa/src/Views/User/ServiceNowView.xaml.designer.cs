@@ -310,7 +310,13 @@ namespace DalnoZa.Views.User
             {
                 return value;
             }
-            return Application.Current.Resources[key];
+            // TryGetValue also searches the merged dictionaries (the theme's shared one), which the
+            // indexer does not.
+            if (Application.Current.Resources.TryGetValue(key, out value))
+            {
+                return value;
+            }
+            throw new System.Collections.Generic.KeyNotFoundException(key);
         }
 
         private static void RegisterName(INameScope nameScope, string name, Element element)
