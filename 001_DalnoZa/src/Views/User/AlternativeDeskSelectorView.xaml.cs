@@ -4,6 +4,7 @@ using DalnoZa.Interactions;
 using DalnoZa.Resources;
 using DalnoZa.Views.Shared.Chips;
 using Xamarin.Forms;
+using ViewExtensions = DalnoZa.Extensions.ViewExtensions;
 
 namespace DalnoZa.Views.User
 {

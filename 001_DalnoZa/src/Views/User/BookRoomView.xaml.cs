@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Runtime.CompilerServices;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using ViewExtensions = DalnoZa.Extensions.ViewExtensions;
 
 namespace DalnoZa.Views.User
 {
