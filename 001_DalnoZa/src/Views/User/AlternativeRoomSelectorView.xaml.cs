@@ -3,6 +3,7 @@ using DalnoZa.Extensions;
 using System.Runtime.CompilerServices;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using ViewExtensions = DalnoZa.Extensions.ViewExtensions;
 
 namespace DalnoZa.Views.User
 {

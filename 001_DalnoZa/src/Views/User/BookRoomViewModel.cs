@@ -46,6 +46,7 @@ namespace DalnoZa.Views.User
             ChooseBookingTypeCommand = new Command(() => OnChooseFromList(Strings.BookRoom_BookingTypeLabel, _bookingTypes.Select(t => t.Name), AllowEmptyBookingType, BookingType, v => BookingType = v));
             ChooseDivisionCommand = new Command(() => OnChooseFromList(Strings.BookRoom_DivisionLabel, _divisions.Select(d => d.Name), AllowEmptyDivision, Division, v => Division = v));
             TeamsJoinCommand = new Command(() => Device.OpenUri(new Uri(_booking.TeamsJoinURL)));
+            FindAlternativeCommand = new Command(() => Navigator.Show<AlternativeRoomSelectorViewModel>(new AlternativeRoomSelectorViewModel.InitObj { NearToRoomId = _roomId ?? 0 }));
 
         }
 
@@ -128,6 +129,7 @@ namespace DalnoZa.Views.User
         public ICommand ChooseBookingTypeCommand { get; }
         public ICommand ChooseDivisionCommand { get; }
         public ICommand TeamsJoinCommand { get; }
+        public ICommand FindAlternativeCommand { get; }
         #endregion
 
         #region [ init ]
