@@ -140,5 +140,29 @@ namespace DalnoZa.Tests.Floor
             Assert.Equal(ItemStatus.Unbooked, floor.Items.Single(i => i.Id == 114 && !i.IsRoom).Status);
             Assert.False(floor.ShowConnectionErrorMessage);
         }
+
+        [Fact]
+        public async Task BadgeUserBooksARoomFromItsInformation()
+        {
+            await SignInBadge("04c3d2", "anna.berg", "Dalnoza-1");
+            var room = Show<RoomInformationViewModel>(new RoomInformationViewModel.InitObj { RoomId = 101 });
+            room.OnViewAppearing();
+            Assert.Equal("Thames", room.Name);
+            Assert.True(room.EnableBookButton);
+
+            var booking = Show<BookRoomViewModel>(new BookRoomViewModel.NewInitObj { RoomId = 101, DateLocal = DateTime.Today.AddDays(1) });
+            booking.OnViewAppearing();
+            booking.StartTime = TimeSpan.FromHours(14);
+            booking.EndTime = TimeSpan.FromHours(15);
+            booking.Title = "Retro";
+            booking.SaveCommand.Execute(null);
+
+            var annas = new BookingsQuery { OverrideAccessToken = ScreenTests.Login(_server, "anna.berg", "Dalnoza-1") };
+            await ScreenTests.Until(() =>
+            {
+                annas.Execute().GetAwaiter().GetResult();
+                return annas.Response.RoomBookings.Any(b => b.RoomId == 101 && b.Title == "Retro");
+            });
+        }
     }
 }

@@ -1,5 +1,4 @@
 using DalnoZa.Controls;
-using DalnoZa.CustomRenders;
 using DalnoZa.Views.Shared.Snackbars;
 using System;
 using System.Collections.Generic;

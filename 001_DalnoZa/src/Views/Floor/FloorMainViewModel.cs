@@ -54,7 +54,11 @@ namespace DalnoZa.Views.Floor
             ItemTappedCommand = new Command<FloorplanItem>(async item =>
             {
                 MessageService.Send("AutoResetPulse");
-                if (!item.IsRoom)
+                if (item.IsRoom)
+                {
+                    await Navigator.Show<RoomInformationViewModel>(new RoomInformationViewModel.InitObj { RoomId = item.Id, ItemStatus = item.Status });
+                }
+                else
                 {
                     await Navigator.Show<DeskInformationViewModel>(new DeskInformationViewModel.InitObj { DeskId = item.Id, ItemStatus = item.Status });
                 }
