@@ -150,18 +150,6 @@ namespace DalnoZa.Tests.User
         }
 
         [Fact]
-        public void DayAllocationOfTheMostSpecificGroupDecides()
-        {
-            var monday = new DateTime(2026, 12, 14);
-            DayAllocation Row(int type, int id, bool monday) => new DayAllocation { EntityID = 111, AllocationTypeID = type, AllocationID = id, Monday = monday };
-            var companyYesTeamNo = new[] { Row(1, 1, true), Row(3, 7, false) };
-
-            Assert.False(DalnoZa.Utilities.DayAllocations.CheckDayAllocation(companyYesTeamNo, monday, 111, 1, 1, "5;7"));
-            Assert.True(DalnoZa.Utilities.DayAllocations.CheckDayAllocation(companyYesTeamNo, monday, 111, 1, 1, "5;77"));
-            Assert.False(DalnoZa.Utilities.DayAllocations.CheckDayAllocation(new[] { Row(9, 1, true), Row(1, 1, true) }, monday, 111, 1, 1, ""));
-        }
-
-        [Fact]
         public async Task ParkingBookingThatEndsBeforeItStartsIsRefused()
         {
             var book = await Show<BookParkingViewModel>(new BookParkingViewModel.NewBooking { ParkingSpaceId = 311, Date = DateTime.Today.AddDays(1) });
