@@ -10,6 +10,7 @@ using DalnoZa.Services.Navigation;
 using DalnoZa.Tests.Data;
 using DalnoZa.Utilities;
 using DalnoZa.Views;
+using DalnoZa.Views.Shared.Lists;
 using DalnoZa.Views.User;
 using Microsoft.EntityFrameworkCore;
 using TinyIoC;
@@ -70,13 +71,81 @@ namespace DalnoZa.Tests.User
 
         private T Current<T>() => (T)_navigation.CurrentPage.BindingContext;
 
+        [Fact]
+        public async Task RoomIsBookedWithTitleAttendeesAndColour()
+        {
+            var day = NextWorkday();
+            var book = await Show<BookRoomViewModel>(new BookRoomViewModel.NewBooking { EntityId = 101, Date = day });
+            await book.Refresh();
+            // Rooms open 08:00-18:00 and the site suggests an hour.
+            Assert.Equal(TimeSpan.FromHours(8), book.StartTime);
+            Assert.Equal(TimeSpan.FromHours(9), book.EndTime);
+            // London does not create Teams meetings.
+            Assert.False(book.CanAddTeamsMeeting);
+
+            book.Title = "Planning";
+            book.ChooseAttendeesCommand.Execute(null);
+            await WaitFor(() => _navigation.CurrentPage.BindingContext is StringListSelectorViewModel);
+            var attendees = Current<StringListSelectorViewModel>();
+            attendees.ItemTappedCommand.Execute(new ItemTappedEventArgs(null, attendees.Items.Single(i => i.Name == "6"), 5));
+            await WaitFor(() => _navigation.CurrentPage.BindingContext == book);
+            book.ChooseColorCommand.Execute(null);
+            await WaitFor(() => _navigation.CurrentPage.BindingContext is ColorListSelectorViewModel);
+            var colours = Current<ColorListSelectorViewModel>();
+            colours.ItemTappedCommand.Execute(new ItemTappedEventArgs(null, colours.Items.Single(i => i.Name == "Blue"), 1));
+            await WaitFor(() => _navigation.CurrentPage.BindingContext == book);
+            Assert.Equal("6", book.AttendeesDisplay);
+            Assert.Equal("Blue", book.ColorDisplay);
+
+            book.SaveCommand.Execute(null);
+            await WaitFor(() => _navigation.CurrentPage.BindingContext != book);
+            Assert.Empty(_alerts);
+            var saved = await Synced(db => db.Set<RoomBooking>().AsNoTracking().SingleOrDefault(b => b.RoomId == 101));
+            Assert.Equal("Planning", saved.Title);
+            Assert.Equal(6, saved.Attendees);
+            Assert.Equal(1, saved.ColorId);
+        }
+
+        [Fact]
+        public async Task TimeFilterAndOpeningHoursDecideWhatCanBeBooked()
+        {
+            var day = NextWorkday();
+            var converter = ServiceLocator.Current.Resolve<IDateTimeConverter>();
+            var save = ServiceLocator.Current.Resolve<BookingSaveCommand>();
+            save.Request = new BookingSaveCommand.RequestModel
+            {
+                SiteId = 1,
+                FromUtc = converter.ConvertSiteToUtc(1, day.AddHours(10.5)),
+                ToUtc = converter.ConvertSiteToUtc(1, day.AddHours(11.5)),
+                Source = BookingSaveCommand.RequestModel.Source_DalnoZa,
+                DeskBooking = new BookingSaveCommand.DeskBookingModel { DeskId = 112, DisplayName = "" },
+            };
+            await save.Execute();
+            Assert.True(save.Response.Success, save.Response.ErrorSummary);
+
+            // The saved filter asks for 10:00-11:00: the desk booked from 10:30 is left out.
+            ServiceLocator.Current.Resolve<ISettingsService>().Set("UserBookDeskFilter", "{\"StartTime\":\"10:00:00\",\"EndTime\":\"11:00:00\"}");
+            var selector = await Show<BookDeskSelectorViewModel>();
+            selector.SelectedDate = day;
+            await selector.Refresh();
+            Assert.Equal(new[] { "Desk G.01", "Desk G.03", "Desk G.04", "Desk 1.01" }, selector.DesksFiltered.Select(d => d.Name));
+
+            // A room booking must lie within the room's opening hours.
+            var book = await Show<BookRoomViewModel>(new BookRoomViewModel.NewBooking { EntityId = 101, Date = day, StartTime = TimeSpan.FromHours(7), EndTime = TimeSpan.FromHours(9) });
+            await book.Refresh();
+            book.SaveCommand.Execute(null);
+            await WaitFor(() => _alerts.Count > 0);
+            Assert.StartsWith(string.Format(DalnoZa.Resources.Strings.BookRoom_StartOrEndOutsideOfServiceInfo_FormatString, day.AddHours(8).ToString("t"), day.AddHours(18).ToString("t")), _alerts.Single());
+            Assert.Same(book, Current<BookRoomViewModel>());
+        }
+
         /// <summary>
         /// What the query finds once a sync has brought it. The page's own sync may have been
         /// answered by one already running when it saved, so more are started until it is there.
         /// </summary>
         private static async Task<T> Synced<T>(Func<DaldeVik, T> query) where T : class
         {
-            for (var i = 0; i < 3; i++)
+            for (var i = 0; i < 10; i++)
             {
                 using (var db = new DaldeVik())
                 {
@@ -86,6 +155,7 @@ namespace DalnoZa.Tests.User
                 }
 
                 await ServiceLocator.Current.Resolve<ISyncManager>().StartAndNotify();
+                await Task.Delay(100);
             }
 
             using (var db = new DaldeVik())
