@@ -17,7 +17,7 @@ namespace DalnoZa.Tests.Floor
     /// The ground-floor display, signed in as its device account and synced, with badges enabled.
     /// </summary>
     [Collection("Forms")]
-    public class FloorTests : IClassFixture<ApiServerFixture>
+    public class FloorTests : IClassFixture<ApiServerFixture>, IDisposable
     {
         private readonly ApiServerFixture _server;
 
@@ -34,6 +34,16 @@ namespace DalnoZa.Tests.Floor
                 db.FloorConfigs.Single().NfcEnabled = true;
                 db.SaveChanges();
             }
+        }
+
+        /// <summary>
+        /// Polling and badge reading left running would reach the next test's database.
+        /// </summary>
+        public void Dispose()
+        {
+            ScreenTests.StopAll();
+            ServiceLocator.Current.Resolve<IFloorApiPollingService>().Stop();
+            ServiceLocator.Current.Resolve<IFloorNfcUserHandler>().Stop();
         }
 
         private async Task SignInBadge(string tagId, string username, string password)
@@ -58,7 +68,7 @@ namespace DalnoZa.Tests.Floor
             await SignInBadge("04a13f", "anna.berg", "Dalnoza-1");
 
             var booking = Show<BookDeskViewModel>(new BookDeskViewModel.NewInitObj { DeskId = 111, DateLocal = DateTime.Today.AddDays(1) });
-            booking.OnViewAppearing();
+            ScreenTests.Appear(booking);
             // The page has loaded the desk and its site once the cost code label is set.
             await ScreenTests.Until(() => booking.HasNfcUser && booking.CostCodeLabel != null);
             booking.StartTime = TimeSpan.FromHours(9);
@@ -100,7 +110,7 @@ namespace DalnoZa.Tests.Floor
         public async Task SearchedDeskIsShownOnTheFloorPlan()
         {
             var floor = Show<FloorMainViewModel>(null);
-            floor.OnViewAppearing();
+            ScreenTests.Appear(floor);
             Assert.Equal("London HQ", floor.CurrentSiteDisplay);
             Assert.Equal("Ground Floor", floor.CurrentArea.Name);
 
@@ -134,7 +144,7 @@ namespace DalnoZa.Tests.Floor
             var polling = ServiceLocator.Current.Resolve<IFloorApiPollingService>();
             polling.Start();
             await ScreenTests.Until(() => polling.GetAvailabilities(ServiceType.Desk)?.Any(b => b.EntityId == 113) == true);
-            floor.OnViewAppearing();
+            ScreenTests.Appear(floor);
 
             Assert.Equal(ItemStatus.Booked, floor.Items.Single(i => i.Id == 113 && !i.IsRoom).Status);
             Assert.Equal(ItemStatus.Unbooked, floor.Items.Single(i => i.Id == 114 && !i.IsRoom).Status);
@@ -146,12 +156,12 @@ namespace DalnoZa.Tests.Floor
         {
             await SignInBadge("04c3d2", "anna.berg", "Dalnoza-1");
             var room = Show<RoomInformationViewModel>(new RoomInformationViewModel.InitObj { RoomId = 101 });
-            room.OnViewAppearing();
+            ScreenTests.Appear(room);
             Assert.Equal("Thames", room.Name);
             Assert.True(room.EnableBookButton);
 
             var booking = Show<BookRoomViewModel>(new BookRoomViewModel.NewInitObj { RoomId = 101, DateLocal = DateTime.Today.AddDays(1) });
-            booking.OnViewAppearing();
+            ScreenTests.Appear(booking);
             booking.StartTime = TimeSpan.FromHours(14);
             booking.EndTime = TimeSpan.FromHours(15);
             booking.Title = "Retro";

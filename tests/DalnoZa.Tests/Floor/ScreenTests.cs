@@ -18,7 +18,7 @@ namespace DalnoZa.Tests.Floor
     /// open all week, with the page built as the app builds it.
     /// </summary>
     [Collection("Forms")]
-    public class ScreenTests : IClassFixture<ApiServerFixture>
+    public class ScreenTests : IClassFixture<ApiServerFixture>, IDisposable
     {
         private readonly ApiServerFixture _server;
 
@@ -27,6 +27,11 @@ namespace DalnoZa.Tests.Floor
             _server = server;
             Prepare(server);
         }
+
+        /// <summary>
+        /// Polling left running would reach the next test's database.
+        /// </summary>
+        public void Dispose() => StopAll();
 
         internal static void Prepare(ApiServerFixture server)
         {
@@ -90,6 +95,24 @@ namespace DalnoZa.Tests.Floor
             return save.Response.BookingId.Value;
         }
 
+        /// <summary>
+        /// Pages shown by a test, made to disappear after it so they stop reading the database.
+        /// </summary>
+        internal static readonly System.Collections.Generic.List<Views.BaseViewModel> Shown = new System.Collections.Generic.List<Views.BaseViewModel>();
+
+        internal static void Appear(Views.BaseViewModel model)
+        {
+            Shown.Add(model);
+            model.OnViewAppearing();
+        }
+
+        internal static void StopAll()
+        {
+            Shown.ForEach(m => m.OnViewDisappearing());
+            Shown.Clear();
+            ServiceLocator.Current.Resolve<IScreenApiPollingService>().Stop();
+        }
+
         internal static async Task<ScreenMainViewModel> ShowScreen()
         {
             var polling = ServiceLocator.Current.Resolve<IScreenApiPollingService>();
@@ -98,7 +121,7 @@ namespace DalnoZa.Tests.Floor
             var before = polling.Get();
             await Until(() => polling.Get() != null && polling.Get() != before);
             var model = (ScreenMainViewModel)PageFactory.Create<ScreenMainViewModel>().BindingContext;
-            model.OnViewAppearing();
+            Appear(model);
             return model;
         }
 
@@ -133,12 +156,14 @@ namespace DalnoZa.Tests.Floor
     /// The same screen on a service of its own, with the room free.
     /// </summary>
     [Collection("Forms")]
-    public class FreeScreenTests : IClassFixture<ApiServerFixture>
+    public class FreeScreenTests : IClassFixture<ApiServerFixture>, IDisposable
     {
         public FreeScreenTests(ApiServerFixture server)
         {
             ScreenTests.Prepare(server);
         }
+
+        public void Dispose() => ScreenTests.StopAll();
 
         [Fact]
         public async Task FreeRoomIsBookedNowAndAFaultIsReported()
@@ -164,7 +189,7 @@ namespace DalnoZa.Tests.Floor
     /// The same screen on a service of its own, with a meeting about to start.
     /// </summary>
     [Collection("Forms")]
-    public class NextMeetingScreenTests : IClassFixture<ApiServerFixture>
+    public class NextMeetingScreenTests : IClassFixture<ApiServerFixture>, IDisposable
     {
         private readonly ApiServerFixture _server;
 
@@ -173,6 +198,8 @@ namespace DalnoZa.Tests.Floor
             _server = server;
             ScreenTests.Prepare(server);
         }
+
+        public void Dispose() => ScreenTests.StopAll();
 
         [Fact]
         public async Task MeetingAboutToStartShowsAsNextInAmber()
