@@ -161,6 +161,11 @@ namespace DalnoZa.Tests.CheckIn
             details.Firstname = "Katherine";
             details.Surname = "Johnson";
             details.Company = "NACA";
+            details.Mobile = "555.0100";
+            details.OkCommand.Execute(null);
+            Assert.True(details.ShowMobileValidation);
+            Assert.Same(details, navigation.CurrentPage.BindingContext);
+            details.Mobile = "15550100";
             details.OkCommand.Execute(null);
             var host = await Shown<SelfServiceHostSearchViewModel>(navigation);
             host.HostName = "Okafor";
