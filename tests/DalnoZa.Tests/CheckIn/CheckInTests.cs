@@ -55,7 +55,6 @@ namespace DalnoZa.Tests.CheckIn
             new App().Resources = new DalnoZa.Styles.CheckInDefaultTheme();
             TinyIoC.TinyIoCContainer.Current.Register<IMainPageNavigator>(_mainPage);
             TinyIoC.TinyIoCContainer.Current.Register<IPrintService>(_printer);
-            AppService.Current = ServiceLocator.Current.Resolve<CheckInAppService>();
         }
 
         private static async Task<T> Shown<T>(NavigationPage navigation) where T : Views.BaseViewModel
