@@ -110,8 +110,16 @@ namespace DalnoZa.Tests.CheckIn
         [Fact]
         public async Task CheckedInVisitorChecksOut()
         {
+            using (var db = new DaldeVik())
+            {
+                db.CheckInConfigs.Single().CheckOutSignatureEnabled = true;
+                db.SaveChanges();
+            }
             Assert.Equal(1, await Found("Lovelace", 2));
-            Assert.Equal("Goodbye", (await Saved(await Confirmed(false, "Lovelace"))).MessageText);
+            var navigation = await Confirmed(false, "Lovelace");
+            var signature = await Shown<SignatureViewModel>(navigation);
+            await signature.OnOk("c2lnbmVk");
+            Assert.Equal("Goodbye", (await Saved(navigation)).MessageText);
             Assert.Equal(0, await Found("Lovelace", 2));
         }
 
