@@ -128,7 +128,9 @@ namespace DalnoZa.Tests.CheckIn
         {
             using (var db = new DaldeVik())
             {
-                db.CheckInConfigs.Single().CheckInSelfServiceEnabled = true;
+                var config = db.CheckInConfigs.Single();
+                config.CheckInSelfServiceEnabled = config.VisitorTypesEnabled = true;
+                db.CheckInVisitorTypes.Add(new CheckInVisitorType { TypeId = 2, Name = "Contractor" });
                 db.SaveChanges();
             }
             var navigation = (NavigationPage)ServiceLocator.Current.Resolve<ICheckInControllerOld>().CreateStartPage();
@@ -140,6 +142,12 @@ namespace DalnoZa.Tests.CheckIn
             details.Firstname = "Edsger";
             details.Surname = "Dijkstra";
             details.Company = "Eindhoven";
+            Assert.False(details.IsOkEnabled);
+            details.VisitorTypeCommand.Execute(null);
+            for (var i = 0; i < 100 && navigation.Navigation.ModalStack.Count == 0; i++)
+                await Task.Delay(50);
+            var types = (CheckInDialogViewModel)((CarouselPage)navigation.Navigation.ModalStack.Single()).CurrentPage.BindingContext;
+            types.ItemTappedCommand.Execute(new ItemTappedEventArgs(null, types.Items.Single(), 0));
             Assert.True(details.IsOkEnabled);
             details.OkCommand.Execute(null);
 
