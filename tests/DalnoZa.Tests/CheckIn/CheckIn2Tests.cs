@@ -17,7 +17,7 @@ namespace DalnoZa.Tests.CheckIn
     /// pages created by the controller as the main page navigator has it do.
     /// </summary>
     [Collection("Forms")]
-    public class CheckIn2Tests : IClassFixture<ApiServerFixture>
+    public class CheckIn2Tests : IClassFixture<ApiServerFixture>, IDisposable
     {
         private readonly ISettingsService _settings;
         private readonly MainPage _mainPage = new MainPage();
@@ -66,6 +66,13 @@ namespace DalnoZa.Tests.CheckIn
             search.Request = new CheckInVisitorSearchCommand.RequestModel { VisitorSurname = surname, VisitorStatusId = statusId };
             await search.Execute();
             return search.Response.Visitors.Length;
+        }
+
+        /// <summary>The kiosk's service stops (its reset timer with it), as when the app leaves check-in mode.</summary>
+        public void Dispose()
+        {
+            Forms.Init(new global::Android.App.Activity(), null);
+            AppService.Current = null;
         }
 
         /// <summary>Start, search, confirm: the pages every visit goes through.</summary>
