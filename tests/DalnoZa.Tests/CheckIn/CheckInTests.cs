@@ -189,6 +189,22 @@ namespace DalnoZa.Tests.CheckIn
             Assert.Equal(0, await Found("Lovelace", 2));
         }
 
+        [Fact]
+        public async Task VisitorAsksForAssistance()
+        {
+            var navigation = (NavigationPage)ServiceLocator.Current.Resolve<ICheckInController>().CreateStartPage();
+            Application.Current.MainPage = navigation;
+            (await Shown<StartViewModel>(navigation)).AssistanceCommand.Execute(null);
+            for (var i = 0; i < 100 && navigation.Navigation.ModalStack.Count == 0; i++)
+                await Task.Delay(50);
+
+            var popup = (CarouselPage)navigation.Navigation.ModalStack.Single();
+            ((CheckInAssistanceViewModel)popup.CurrentPage.BindingContext).AcceptCommand.Execute(null);
+            for (var i = 0; i < 100 && !(popup.CurrentPage.BindingContext is CheckInAssistanceSuccessViewModel); i++)
+                await Task.Delay(50);
+            Assert.IsType<CheckInAssistanceSuccessViewModel>(popup.CurrentPage.BindingContext);
+        }
+
         [Theory]
         [InlineData("Yes", true)]
         [InlineData("No", false)]
