@@ -416,7 +416,8 @@ namespace DalnoZa.Views.User
 			{
 				return (T)value;
 			}
-			return (T)Application.Current.Resources[key];
+			// TryGetValue also searches the merged dictionaries, where the theme keeps its keys.
+			return Application.Current.Resources.TryGetValue(key, out value) ? (T)value : (T)Application.Current.Resources[key];
 		}
 
 		private void OnViewModelPropertyChanged(object? sender, PropertyChangedEventArgs e)

@@ -6,10 +6,10 @@ using DalnoZa.Extensions;
 using DalnoZa.Resources;
 using DalnoZa.Services;
 using DalnoZa.Controls;
+using ViewExtensions = DalnoZa.Extensions.ViewExtensions;
 
 namespace DalnoZa.Views.User
 {
-    [XamlFilePath("Views/User/DeskInformationView.xaml")]
     public partial class DeskInformationView : BaseView
     {
         public DeskInformationView()

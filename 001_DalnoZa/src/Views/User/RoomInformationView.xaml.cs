@@ -4,6 +4,7 @@ using DalnoZa.Extensions;
 using FFImageLoading.Forms;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using ViewExtensions = DalnoZa.Extensions.ViewExtensions;
 
 namespace DalnoZa.Views.User {
 	[XamlCompilation(XamlCompilationOptions.Compile)]
