@@ -106,6 +106,16 @@ namespace DalnoZa.Tests.CheckIn
 
 
         [Fact]
+        public void OnAndroidTheLegacyKioskShowsANoticeWhoseLogoutSignsTheDeviceOut()
+        {
+            ServiceLocator.Current.Resolve<MainPageNavigator>().Show();
+
+            var notice = Assert.IsType<AndroidNotAvailableViewModel>(Application.Current.MainPage.BindingContext);
+            notice.LogoutCommand.Execute(null);
+            Assert.False(_settings.GetBool("isloggedin"));
+        }
+
+        [Fact]
         public async Task VisitorWithAnAppointmentChecksIn()
         {
             Assert.Equal(1, await Found("Hopper", 1));
