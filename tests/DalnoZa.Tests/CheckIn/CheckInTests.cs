@@ -55,7 +55,6 @@ namespace DalnoZa.Tests.CheckIn
             new App().Resources = new DalnoZa.Styles.CheckInDefaultTheme();
             TinyIoC.TinyIoCContainer.Current.Register<IMainPageNavigator>(_mainPage);
             TinyIoC.TinyIoCContainer.Current.Register<IPrintService>(_printer);
-            AppService.Current = ServiceLocator.Current.Resolve<CheckInAppService>();
         }
 
         private static async Task<T> Shown<T>(NavigationPage navigation) where T : Views.BaseViewModel
@@ -161,6 +160,11 @@ namespace DalnoZa.Tests.CheckIn
             details.Firstname = "Katherine";
             details.Surname = "Johnson";
             details.Company = "NACA";
+            details.Mobile = "555.0100";
+            details.OkCommand.Execute(null);
+            Assert.True(details.ShowMobileValidation);
+            Assert.Same(details, navigation.CurrentPage.BindingContext);
+            details.Mobile = "15550100";
             details.OkCommand.Execute(null);
             var host = await Shown<SelfServiceHostSearchViewModel>(navigation);
             host.HostName = "Okafor";
