@@ -26,6 +26,7 @@ namespace DalnoZa.Views.Screen
     {
         private readonly ScreenStateMachine _state;
         private readonly IScreenApiPollingService _apiPollingService;
+        private NotificationType? _notified;
 
         public ScreenMainViewModel()
         {
@@ -124,6 +125,16 @@ namespace DalnoZa.Views.Screen
             }
 
             BackgroundColor = GetColor(_state.NotificationType);
+            if (_notified != _state.NotificationType)
+            {
+                // The device's lights: red for booked or unavailable, green for free, amber for a
+                // warning, off outside service hours.
+                _notified = _state.NotificationType;
+                var light = _notified == NotificationType.Green ? Services.NotificationType.Success
+                    : _notified == NotificationType.Amber ? Services.NotificationType.Warning
+                    : _notified == NotificationType.Off ? Services.NotificationType.Fail : Services.NotificationType.Info;
+                ServiceLocator.Current.Resolve<IScreenNotificationService>().Notify(light, config.LedActiviationType);
+            }
             CompanyLogo = _state.LogoFileName;
             ShowFaultButton = config.FaultReportingEnabled;
             ShowBookingsButton = config.DisplayTodaysBookings;
