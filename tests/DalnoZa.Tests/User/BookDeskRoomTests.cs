@@ -127,7 +127,7 @@ namespace DalnoZa.Tests.User
             ServiceLocator.Current.Resolve<ISettingsService>().Set("UserBookDeskFilter", "{\"StartTime\":\"10:00:00\",\"EndTime\":\"11:00:00\"}");
             var selector = await Show<BookDeskSelectorViewModel>();
             selector.SelectedDate = day;
-            await selector.Refresh();
+            await WaitFor(() => selector.DesksFiltered.Length > 0);
             Assert.Equal(new[] { "Desk G.01", "Desk G.03", "Desk G.04", "Desk 1.01" }, selector.DesksFiltered.Select(d => d.Name));
 
             // A room booking must lie within the room's opening hours.
@@ -174,8 +174,9 @@ namespace DalnoZa.Tests.User
         {
             var day = NextWorkday();
             var selector = await Show<BookDeskSelectorViewModel>();
+            // Picking the day loads its desks.
             selector.SelectedDate = day;
-            await selector.Refresh();
+            await WaitFor(() => selector.DesksFiltered.Length == 5);
             Assert.Equal("London HQ", selector.CurrentSiteDisplay);
             Assert.Equal(new[] { "Desk G.01", "Desk G.02", "Desk G.03", "Desk G.04", "Desk 1.01" }, selector.DesksFiltered.Select(d => d.Name));
 
