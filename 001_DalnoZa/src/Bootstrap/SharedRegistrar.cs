@@ -42,6 +42,9 @@ namespace DalnoZa.Bootstrap
                 .Register<ICheckInAutoResetService, CheckInAutoResetService>()
                 .AsSingleton();
             container
+                .Register<IMainPageNavigator, MainPageNavigator>()
+                .AsSingleton();
+            container
                 .Register<IAppLinkHandler, AppLinkHandler>()
                 .AsSingleton();
             container

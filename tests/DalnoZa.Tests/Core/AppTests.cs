@@ -1,6 +1,12 @@
 using System;
 using System.Reflection;
+using DalnoZa.Data.Sql;
 using DalnoZa.Services;
+using DalnoZa.Styles;
+using DalnoZa.Views;
+using DalnoZa.Views.Onboarding;
+using DalnoZa.Views.User;
+using Xamarin.Forms;
 using Xunit;
 
 namespace DalnoZa.Tests.Core
@@ -30,6 +36,26 @@ namespace DalnoZa.Tests.Core
         }
 
         [Fact]
+        public void StartInAKioskModeSetsTheThemeClearsTheLastSyncAndAsksASignedOutUserToSignIn()
+        {
+            _settings.SetBool("isloggedin", false);
+            _settings.Set("appMode", AppMode.Floor.ToString());
+            _settings.SetDateTime("lastSyncUtc", DateTime.UtcNow);
+            try
+            {
+                _app.Initialize();
+
+                Assert.IsType<LegacyTheme>(_app.Resources);
+                Assert.Null(_settings.GetDateTime("lastSyncUtc"));
+                Assert.IsType<GetLoginProviderView>(Assert.IsAssignableFrom<NavigationPage>(_app.MainPage).CurrentPage);
+            }
+            finally
+            {
+                _settings.Set("appMode", null);
+            }
+        }
+
+        [Fact]
         public void SleepAndResumeReachTheAppServiceAndTheMessageService()
         {
             var service = new RecordingAppService();
@@ -50,6 +76,28 @@ namespace DalnoZa.Tests.Core
                 AppService.Current = null;
                 _messages.Unsubscribe(this, "AppSleep");
                 _messages.Unsubscribe(this, "AppResume");
+            }
+        }
+
+        [Fact]
+        public void AppLinkInNormalModeIsActedOnOverHomeOnce()
+        {
+            DaldeVik.CreateNewDatabaseIfNotExists();
+            _settings.SetBool("isloggedin", true);
+            _settings.Set("appMode", AppMode.Normal.ToString());
+            try
+            {
+                Call("OnAppLinkRequestReceived", new Uri("https://app.example/book/desk?id=4"));
+
+                var home = (NavigationPage)Assert.IsType<MainMasterDetailPage>(_app.MainPage).Detail;
+                Assert.IsType<AppLinkErrorView>(home.CurrentPage);
+                Assert.Null(_settings.Get("appLinkToAction"));
+            }
+            finally
+            {
+                AppService.Current = null;
+                _settings.SetBool("isloggedin", false);
+                _settings.Set("appMode", null);
             }
         }
 

@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using DalnoZa.Bootstrap;
+using DalnoZa.Android.Bootstrap;
 
 namespace DalnoZa.Tests.Core
 {
@@ -17,7 +17,7 @@ namespace DalnoZa.Tests.Core
                 Environment.SetEnvironmentVariable(Xamarin.Essentials.FileSystem.AppDataVariable, folder);
             }
 
-            SharedRegistrar.Register();
+            AndroidRegistrar.Register();
         }
     }
 }
