@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using DalnoZa.Data.Sql;
+using DalnoZa.Data.Sync;
 using DalnoZa.Services;
 using DalnoZa.Styles;
 using DalnoZa.Views;
@@ -27,6 +28,15 @@ namespace DalnoZa.Tests.Core
             _app = new App();
             _settings = ServiceLocator.Current.Resolve<ISettingsService>();
             _messages = ServiceLocator.Current.Resolve<IMessageService>();
+        }
+
+        /// <summary>
+        /// Waits for a sync the user mode started, so no later test finds the database in use.
+        /// </summary>
+        internal static void SyncEnded()
+        {
+            for (var i = 0; i < 500 && ServiceLocator.Current.Resolve<ISyncManager>().IsRunning; i++)
+                System.Threading.Thread.Sleep(20);
         }
 
         private void Call(string method, params object[] args)
@@ -96,6 +106,7 @@ namespace DalnoZa.Tests.Core
             finally
             {
                 AppService.Current = null;
+                SyncEnded();
                 _settings.SetBool("isloggedin", false);
                 _settings.Set("appMode", null);
             }

@@ -112,6 +112,7 @@ namespace DalnoZa.Tests.Core
             {
                 TinyIoCContainer.Current.Register<IHttpClientProvider, HttpClientProvider>().AsSingleton();
                 AppService.Current = null;
+                AppTests.SyncEnded();
                 Settings.SetBool("isloggedin", false);
                 Settings.Set("apiBaseUri", null);
             }
