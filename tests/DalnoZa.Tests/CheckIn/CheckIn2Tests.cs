@@ -17,7 +17,7 @@ namespace DalnoZa.Tests.CheckIn
     /// pages created by the controller as the main page navigator has it do.
     /// </summary>
     [Collection("Forms")]
-    public class CheckIn2Tests : IClassFixture<ApiServerFixture>
+    public class CheckIn2Tests : IClassFixture<ApiServerFixture>, IDisposable
     {
         private readonly ISettingsService _settings;
         private readonly MainPage _mainPage = new MainPage();
@@ -68,6 +68,13 @@ namespace DalnoZa.Tests.CheckIn
             return search.Response.Visitors.Length;
         }
 
+        /// <summary>The kiosk's service stops (its reset timer with it), as when the app leaves check-in mode.</summary>
+        public void Dispose()
+        {
+            Forms.Init(new global::Android.App.Activity(), null);
+            AppService.Current = null;
+        }
+
         /// <summary>Start, search, confirm: the pages every visit goes through.</summary>
         private async Task<NavigationPage> Confirmed(bool checkIn, string surname)
         {
@@ -99,6 +106,16 @@ namespace DalnoZa.Tests.CheckIn
 
 
         [Fact]
+        public void OnAndroidTheLegacyKioskShowsANoticeWhoseLogoutSignsTheDeviceOut()
+        {
+            ServiceLocator.Current.Resolve<MainPageNavigator>().Show();
+
+            var notice = Assert.IsType<AndroidNotAvailableViewModel>(Application.Current.MainPage.BindingContext);
+            notice.LogoutCommand.Execute(null);
+            Assert.False(_settings.GetBool("isloggedin"));
+        }
+
+        [Fact]
         public async Task VisitorWithAnAppointmentChecksIn()
         {
             Assert.Equal(1, await Found("Hopper", 1));
@@ -110,8 +127,16 @@ namespace DalnoZa.Tests.CheckIn
         [Fact]
         public async Task CheckedInVisitorChecksOut()
         {
+            using (var db = new DaldeVik())
+            {
+                db.CheckInConfigs.Single().CheckOutSignatureEnabled = true;
+                db.SaveChanges();
+            }
             Assert.Equal(1, await Found("Lovelace", 2));
-            Assert.Equal("Goodbye", (await Saved(await Confirmed(false, "Lovelace"))).MessageText);
+            var navigation = await Confirmed(false, "Lovelace");
+            var signature = await Shown<SignatureViewModel>(navigation);
+            await signature.OnOk("c2lnbmVk");
+            Assert.Equal("Goodbye", (await Saved(navigation)).MessageText);
             Assert.Equal(0, await Found("Lovelace", 2));
         }
 
@@ -120,7 +145,9 @@ namespace DalnoZa.Tests.CheckIn
         {
             using (var db = new DaldeVik())
             {
-                db.CheckInConfigs.Single().CheckInSelfServiceEnabled = true;
+                var config = db.CheckInConfigs.Single();
+                config.CheckInSelfServiceEnabled = config.VisitorTypesEnabled = true;
+                db.CheckInVisitorTypes.Add(new CheckInVisitorType { TypeId = 2, Name = "Contractor" });
                 db.SaveChanges();
             }
             var navigation = (NavigationPage)ServiceLocator.Current.Resolve<ICheckInControllerOld>().CreateStartPage();
@@ -132,6 +159,12 @@ namespace DalnoZa.Tests.CheckIn
             details.Firstname = "Edsger";
             details.Surname = "Dijkstra";
             details.Company = "Eindhoven";
+            Assert.False(details.IsOkEnabled);
+            details.VisitorTypeCommand.Execute(null);
+            for (var i = 0; i < 100 && navigation.Navigation.ModalStack.Count == 0; i++)
+                await Task.Delay(50);
+            var types = (CheckInDialogViewModel)((CarouselPage)navigation.Navigation.ModalStack.Single()).CurrentPage.BindingContext;
+            types.ItemTappedCommand.Execute(new ItemTappedEventArgs(null, types.Items.Single(), 0));
             Assert.True(details.IsOkEnabled);
             details.OkCommand.Execute(null);
 

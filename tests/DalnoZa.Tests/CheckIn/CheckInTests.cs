@@ -55,7 +55,6 @@ namespace DalnoZa.Tests.CheckIn
             new App().Resources = new DalnoZa.Styles.CheckInDefaultTheme();
             TinyIoC.TinyIoCContainer.Current.Register<IMainPageNavigator>(_mainPage);
             TinyIoC.TinyIoCContainer.Current.Register<IPrintService>(_printer);
-            AppService.Current = ServiceLocator.Current.Resolve<CheckInAppService>();
         }
 
         private static async Task<T> Shown<T>(NavigationPage navigation) where T : Views.BaseViewModel
@@ -161,6 +160,11 @@ namespace DalnoZa.Tests.CheckIn
             details.Firstname = "Katherine";
             details.Surname = "Johnson";
             details.Company = "NACA";
+            details.Mobile = "555.0100";
+            details.OkCommand.Execute(null);
+            Assert.True(details.ShowMobileValidation);
+            Assert.Same(details, navigation.CurrentPage.BindingContext);
+            details.Mobile = "15550100";
             details.OkCommand.Execute(null);
             var host = await Shown<SelfServiceHostSearchViewModel>(navigation);
             host.HostName = "Okafor";
@@ -183,6 +187,22 @@ namespace DalnoZa.Tests.CheckIn
             await (await Shown<SignatureViewModel>(navigation)).OnOk(string.Empty);
             Assert.Equal("Goodbye", (await Saved(navigation)).MessageText);
             Assert.Equal(0, await Found("Lovelace", 2));
+        }
+
+        [Fact]
+        public async Task VisitorAsksForAssistance()
+        {
+            var navigation = (NavigationPage)ServiceLocator.Current.Resolve<ICheckInController>().CreateStartPage();
+            Application.Current.MainPage = navigation;
+            (await Shown<StartViewModel>(navigation)).AssistanceCommand.Execute(null);
+            for (var i = 0; i < 100 && navigation.Navigation.ModalStack.Count == 0; i++)
+                await Task.Delay(50);
+
+            var popup = (CarouselPage)navigation.Navigation.ModalStack.Single();
+            ((CheckInAssistanceViewModel)popup.CurrentPage.BindingContext).AcceptCommand.Execute(null);
+            for (var i = 0; i < 100 && !(popup.CurrentPage.BindingContext is CheckInAssistanceSuccessViewModel); i++)
+                await Task.Delay(50);
+            Assert.IsType<CheckInAssistanceSuccessViewModel>(popup.CurrentPage.BindingContext);
         }
 
         [Theory]
