@@ -1,6 +1,13 @@
 using System;
 using System.Reflection;
+using DalnoZa.Data.Sql;
+using DalnoZa.Data.Sync;
 using DalnoZa.Services;
+using DalnoZa.Styles;
+using DalnoZa.Views;
+using DalnoZa.Views.Onboarding;
+using DalnoZa.Views.User;
+using Xamarin.Forms;
 using Xunit;
 
 namespace DalnoZa.Tests.Core
@@ -23,10 +30,39 @@ namespace DalnoZa.Tests.Core
             _messages = ServiceLocator.Current.Resolve<IMessageService>();
         }
 
+        /// <summary>
+        /// Waits for a sync the user mode started, so no later test finds the database in use.
+        /// </summary>
+        internal static void SyncEnded()
+        {
+            for (var i = 0; i < 500 && ServiceLocator.Current.Resolve<ISyncManager>().IsRunning; i++)
+                System.Threading.Thread.Sleep(20);
+        }
+
         private void Call(string method, params object[] args)
         {
             typeof(App).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                 .Invoke(_app, args);
+        }
+
+        [Fact]
+        public void StartInAKioskModeSetsTheThemeClearsTheLastSyncAndAsksASignedOutUserToSignIn()
+        {
+            _settings.SetBool("isloggedin", false);
+            _settings.Set("appMode", AppMode.Floor.ToString());
+            _settings.SetDateTime("lastSyncUtc", DateTime.UtcNow);
+            try
+            {
+                _app.Initialize();
+
+                Assert.IsType<LegacyTheme>(_app.Resources);
+                Assert.Null(_settings.GetDateTime("lastSyncUtc"));
+                Assert.IsType<GetLoginProviderView>(Assert.IsAssignableFrom<NavigationPage>(_app.MainPage).CurrentPage);
+            }
+            finally
+            {
+                _settings.Set("appMode", null);
+            }
         }
 
         [Fact]
@@ -50,6 +86,29 @@ namespace DalnoZa.Tests.Core
                 AppService.Current = null;
                 _messages.Unsubscribe(this, "AppSleep");
                 _messages.Unsubscribe(this, "AppResume");
+            }
+        }
+
+        [Fact]
+        public void AppLinkInNormalModeIsActedOnOverHomeOnce()
+        {
+            DaldeVik.CreateNewDatabaseIfNotExists();
+            _settings.SetBool("isloggedin", true);
+            _settings.Set("appMode", AppMode.Normal.ToString());
+            try
+            {
+                Call("OnAppLinkRequestReceived", new Uri("https://app.example/book/desk?id=4"));
+
+                var home = (NavigationPage)Assert.IsType<MainMasterDetailPage>(_app.MainPage).Detail;
+                Assert.IsType<AppLinkErrorView>(home.CurrentPage);
+                Assert.Null(_settings.Get("appLinkToAction"));
+            }
+            finally
+            {
+                AppService.Current = null;
+                SyncEnded();
+                _settings.SetBool("isloggedin", false);
+                _settings.Set("appMode", null);
             }
         }
 
