@@ -55,6 +55,21 @@ namespace DalnoZa.Tests.Floor
             await ScreenTests.Until(() => { using (var db = new DaldeVik()) return db.NfcUsers.Any(); });
         }
 
+        /// <summary>
+        /// Saves and waits for the page to have finished: it pulses the auto-reset after
+        /// refreshing the polling, which must not outlive the test.
+        /// </summary>
+        private async Task Save(System.Windows.Input.ICommand save, Func<BookingsQuery.ResponseModel, bool> saved)
+        {
+            var pulsed = false;
+            var messages = ServiceLocator.Current.Resolve<IMessageService>();
+            messages.Subscribe(this, "AutoResetPulse", () => pulsed = true);
+            save.Execute(null);
+            var annas = new BookingsQuery { OverrideAccessToken = ScreenTests.Login(_server, "anna.berg", "Dalnoza-1") };
+            await ScreenTests.Until(() => pulsed && saved(annas.Execute().ContinueWith(_ => annas.Response).GetAwaiter().GetResult()));
+            messages.Unsubscribe(this, "AutoResetPulse");
+        }
+
         private static T Show<T>(object parameter) where T : class
         {
             var page = PageFactory.Create<T>(parameter);
@@ -73,15 +88,8 @@ namespace DalnoZa.Tests.Floor
             await ScreenTests.Until(() => booking.HasNfcUser && booking.CostCodeLabel != null);
             booking.StartTime = TimeSpan.FromHours(9);
             booking.EndTime = TimeSpan.FromHours(10);
-            booking.SaveCommand.Execute(null);
-
             var start = DateTime.Today.AddDays(1).AddHours(9).ToUniversalTime();
-            var annas = new BookingsQuery { OverrideAccessToken = ScreenTests.Login(_server, "anna.berg", "Dalnoza-1") };
-            await ScreenTests.Until(() =>
-            {
-                annas.Execute().GetAwaiter().GetResult();
-                return annas.Response.DeskBookings.Any(b => b.DeskId == 111 && b.FromUtc == start);
-            });
+            await Save(booking.SaveCommand, annas => annas.DeskBookings.Any(b => b.DeskId == 111 && b.FromUtc == start));
         }
 
         [Fact]
@@ -165,14 +173,7 @@ namespace DalnoZa.Tests.Floor
             booking.StartTime = TimeSpan.FromHours(14);
             booking.EndTime = TimeSpan.FromHours(15);
             booking.Title = "Retro";
-            booking.SaveCommand.Execute(null);
-
-            var annas = new BookingsQuery { OverrideAccessToken = ScreenTests.Login(_server, "anna.berg", "Dalnoza-1") };
-            await ScreenTests.Until(() =>
-            {
-                annas.Execute().GetAwaiter().GetResult();
-                return annas.Response.RoomBookings.Any(b => b.RoomId == 101 && b.Title == "Retro");
-            });
+            await Save(booking.SaveCommand, annas => annas.RoomBookings.Any(b => b.RoomId == 101 && b.Title == "Retro"));
         }
     }
 }
