@@ -42,6 +42,7 @@ namespace DalnoZa.Views.User
             PullToRefreshCommand = new Command(() => OnPullToRefresh());
             DeskTappedCommand = new Command<object>(item => OnDeskTapped((item as BookDeskSelectorItemViewModel)?.Id));
             PinTappedCommand = new Command<object>(item => OnPinTapped(item as FloorplanItem));
+            DeskInformationTappedCommand = new Command<BookDeskSelectorItemViewModel>(item => OnDeskInformation(item.Id));
             FloorplanSearchCommand = new Command(() => OnFloorplanSearch());
             ReadFilter();
         }
@@ -83,6 +84,7 @@ namespace DalnoZa.Views.User
         public ICommand PullToRefreshCommand { get; }
         public ICommand DeskTappedCommand { get; }
         public ICommand PinTappedCommand { get; }
+        public ICommand DeskInformationTappedCommand { get; }
         public ICommand FloorplanSearchCommand { get; }
 
         /// <summary>
@@ -197,6 +199,7 @@ namespace DalnoZa.Views.User
                     AvailabilityEndTime = day?.End_MidnightSafe ?? BookingAssistant.WorkDayEnd,
                     SharedAvailabilityOffset = offset,
                     TappedCommand = DeskTappedCommand,
+                    InformationTappedCommand = DeskInformationTappedCommand,
                     AvailabilityItems = bookings
                         .Where(b => b.EntityId == d.Id)
                         .Select(b => ToAvailability(date, b))
@@ -373,8 +376,14 @@ namespace DalnoZa.Views.User
                 DeskInfo = desk,
                 ItemStatus = pin.Status,
                 selectedDate = SelectedDate.Date,
-                OnBookDeskCommand = id => OnDeskTapped(id)
+                OnBookDeskCommand = id => OnDeskTapped(id),
+                OnMoreInfoCommand = OnDeskInformation
             });
+        }
+
+        private Task OnDeskInformation(int deskId)
+        {
+            return Navigator.Show<DeskInformationViewModel>(new DeskInformationViewModel.NavObject { DeskId = deskId });
         }
 
         private Task OnFloorplanSearch()

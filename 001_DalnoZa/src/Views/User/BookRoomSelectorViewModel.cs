@@ -40,6 +40,7 @@ namespace DalnoZa.Views.User
             PullToRefreshCommand = new Command(() => OnPullToRefresh());
             RoomTappedCommand = new Command<object>(item => OnRoomTapped((item as BookRoomSelectorItemViewModel)?.Id));
             PinTappedCommand = new Command<object>(item => OnPinTapped(item as FloorplanItem));
+            RoomInformationTappedCommand = new Command<BookRoomSelectorItemViewModel>(item => OnRoomInformation(item.Id));
             FloorplanSearchCommand = new Command(() => OnFloorplanSearch());
         }
 
@@ -82,6 +83,7 @@ namespace DalnoZa.Views.User
         public ICommand PullToRefreshCommand { get; }
         public ICommand RoomTappedCommand { get; }
         public ICommand PinTappedCommand { get; }
+        public ICommand RoomInformationTappedCommand { get; }
         public ICommand FloorplanSearchCommand { get; }
 
         /// <summary>
@@ -200,6 +202,7 @@ namespace DalnoZa.Views.User
                     AvailabilityEndTime = day?.End_MidnightSafe ?? BookingAssistant.WorkDayEnd,
                     SharedAvailabilityOffset = offset,
                     TappedCommand = RoomTappedCommand,
+                    InformationTappedCommand = RoomInformationTappedCommand,
                     AvailabilityItems = bookings
                         .Where(b => b.EntityId == r.Id)
                         .Select(b => ToAvailability(date, b))
@@ -377,8 +380,14 @@ namespace DalnoZa.Views.User
                 RoomInfo = room,
                 ItemStatus = pin.Status,
                 selectedDate = SelectedDate.Date,
-                OnBookRoomCommand = id => OnRoomTapped(id)
+                OnBookRoomCommand = id => OnRoomTapped(id),
+                OnMoreInfoCommand = OnRoomInformation
             });
+        }
+
+        private Task OnRoomInformation(int roomId)
+        {
+            return Navigator.Show<RoomInformationViewModel>(new RoomInformationViewModel.NavObject { RoomId = roomId });
         }
 
         private Task OnFloorplanSearch()
