@@ -26,7 +26,6 @@ namespace DalnoZa.Tests.Floor
             _server = server;
             Forms.Init(new global::Android.App.Activity(), null);
             new App().Resources = new DalnoZa.Styles.LegacyTheme();
-            DalnoZa.Android.Bootstrap.AndroidRegistrar.Register();
             ScreenTests.SignIn(server, "ground-floor@cbfloor", "Floor-1", AppMode.Floor);
             ScreenTests.OpenAllWeek();
             using (var db = new DaldeVik())
@@ -44,6 +43,9 @@ namespace DalnoZa.Tests.Floor
             ScreenTests.StopAll();
             ServiceLocator.Current.Resolve<IFloorApiPollingService>().Stop();
             ServiceLocator.Current.Resolve<IFloorNfcUserHandler>().Stop();
+            // Main-thread work left queued (the reset's return to the main page) is dropped.
+            global::Android.OS.Looper.MainLooper.Quit();
+            Forms.Init(new global::Android.App.Activity(), null);
         }
 
         private async Task SignInBadge(string tagId, string username, string password)
@@ -107,6 +109,7 @@ namespace DalnoZa.Tests.Floor
             {
                 reset.Pulse();
                 await ScreenTests.Until(() => { using (var db = new DaldeVik()) return !db.NfcUsers.Any(); });
+                await Task.Delay(500);
             }
             finally
             {

@@ -37,7 +37,6 @@ namespace DalnoZa.Tests.Floor
         {
             Xamarin.Forms.Forms.Init(new global::Android.App.Activity(), null);
             new App().Resources = new DalnoZa.Styles.LegacyTheme();
-            DalnoZa.Android.Bootstrap.AndroidRegistrar.Register();
             SignIn(server, "thames@cbscreen", "Screen-1", AppMode.Screen);
             OpenAllWeek();
         }

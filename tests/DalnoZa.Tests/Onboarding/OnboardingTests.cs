@@ -30,7 +30,6 @@ namespace DalnoZa.Tests.Onboarding
             _server = server;
             Forms.Init(new global::Android.App.Activity(), null);
             new App().Resources = new DalnoZa.Styles.LegacyTheme();
-            DalnoZa.Android.Bootstrap.AndroidRegistrar.Register();
             ServiceLocator.Current.Resolve<ISettingsService>().Set("apiBaseUri", server.Url.ToString());
         }
 
