@@ -60,6 +60,9 @@ namespace DalnoZa.Android.Bootstrap
                 .Register<IPrintService, PrintService>()
                 .AsMultiInstance();
             container
+                .Register<IPrinterDiscoveryService, PrinterDiscoveryService>()
+                .AsMultiInstance();
+            container
                 .Register<IScreenNotificationService, ScreenNotificationService>()
                 .AsSingleton();
             container

@@ -21,6 +21,7 @@ namespace Android.App
 		readonly AssetManager assets = new AssetManager ();
 		readonly ContentResolver contentResolver = new DeviceContentResolver ();
 		readonly JobScheduler jobScheduler = new JobScheduler ();
+		readonly Net.Nsd.NsdManager nsdManager = new Net.Nsd.NsdManager ();
 		string packageName;
 
 		public Application ()
@@ -45,7 +46,7 @@ namespace Android.App
 
 		public override string PackageName => packageName ??= (string) XDocument.Load (Path.Combine (AppContext.BaseDirectory, "AndroidManifest.xml")).Root.Attribute ("package");
 
-		public override Java.Lang.Object GetSystemService (string name) => name == JobSchedulerService ? jobScheduler : null;
+		public override Java.Lang.Object GetSystemService (string name) => name == JobSchedulerService ? jobScheduler : name == NsdService ? nsdManager : (Java.Lang.Object) null;
 
 		public override void StartActivity (Intent intent) => Log.Info ("ActivityManager", "START " + intent);
 
