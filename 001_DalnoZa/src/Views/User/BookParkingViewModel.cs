@@ -217,22 +217,7 @@ namespace DalnoZa.Views.User
                 ?? await _availabilityCache.GetRemote(ServiceType.ParkingSpace, _siteId.Value, dayStartUtc)
                 ?? Array.Empty<AvailabilityQuery.BookingModel>();
 
-            // The booking being edited is not in the way of itself.
-            AvailabilityItems = bookings
-                .Where(b => b.EntityId == _parkingSpaceId && b.Id != _bookingId)
-                .Select(b => new
-                {
-                    From = _dateTimeConverter.ConvertUtcToSite(_siteId.Value, b.FromUtc),
-                    To = _dateTimeConverter.ConvertUtcToSite(_siteId.Value, b.ToUtc)
-                })
-                .Where(b => b.To > Date && b.From < Date.AddDays(1))
-                .Select(b => new AvailabilityBookingModel
-                {
-                    StartTime = b.From < Date ? TimeSpan.Zero : b.From.TimeOfDay,
-                    EndTime = b.To >= Date.AddDays(1) ? TimeSpan.Zero : b.To.TimeOfDay
-                })
-                .OrderBy(b => b.StartTime)
-                .ToArray();
+            AvailabilityItems = BookingActions.DayAvailability(bookings, _parkingSpaceId, _bookingId, _siteId.Value, Date, _dateTimeConverter);
 
             var siteNow = _dateTimeConverter.ConvertUtcToSite(_siteId.Value, DateTime.UtcNow);
             TodayTime = siteNow.Date == Date ? siteNow.TimeOfDay : (TimeSpan?)null;
@@ -247,27 +232,12 @@ namespace DalnoZa.Views.User
             }
         }
 
-        /// <summary>
-        /// Check-in opens the space's early check-in minutes before the start and stays open
-        /// until the end; once checked in, checking out is offered until the end.
-        /// </summary>
         private void BindCheckIn()
         {
-            var now = DateTime.UtcNow;
-            var booking = _booking;
-            if (booking == null || now >= booking.ToUtc)
-            {
-                ShowCheckInButton = ShowCheckOutButton = false;
-                CheckInTimeDisplay = null;
-                return;
-            }
-
-            var checkInFromUtc = booking.FromUtc.AddMinutes(-(_space?.EarlyCheckInMins ?? 0));
-            ShowCheckInButton = !booking.CheckedIn && now >= checkInFromUtc;
-            ShowCheckOutButton = booking.CheckedIn && !booking.CheckedOut;
-            CheckInTimeDisplay = !booking.CheckedIn && now < checkInFromUtc
-                ? string.Format(Strings.BookParking_CheckInTimeMessage_FormatString, _dateTimeConverter.ConvertUtcToSite(_siteId ?? 0, checkInFromUtc).ToString("t"))
-                : null;
+            var (checkIn, checkOut, opensUtc) = BookingActions.CheckInState(_booking, _space?.EarlyCheckInMins);
+            ShowCheckInButton = checkIn;
+            ShowCheckOutButton = checkOut;
+            CheckInTimeDisplay = opensUtc == null ? null : string.Format(Strings.BookParking_CheckInTimeMessage_FormatString, _dateTimeConverter.ConvertUtcToSite(_siteId ?? 0, opensUtc.Value).ToString("t"));
         }
         #endregion
 
@@ -302,8 +272,7 @@ namespace DalnoZa.Views.User
                     return;
                 }
 
-                var command = ServiceLocator.Current.Resolve<BookingSaveCommand>();
-                command.Request = new BookingSaveCommand.RequestModel
+                var request = new BookingSaveCommand.RequestModel
                 {
                     BookingId = _bookingId,
                     SiteId = _siteId.Value,
@@ -321,28 +290,9 @@ namespace DalnoZa.Views.User
                         VehicleModel = VehicleModel
                     }
                 };
-                await command.Execute();
-                var response = command.Response;
-
-                if (response == null)
-                {
-                    AnalyticsService.TrackEvent(eventName, ("Result", "OtherFailure"), ("Service", ServiceType.ParkingSpace.ToString()));
-                    await _alertService.DisplayAlert(Strings.Dialog_ErrorTitle, Strings.Dialog_ErrorMessage_Connection, Strings.Dialog_OkButton);
+                if (!await BookingActions.Save(request, eventName, ServiceType.ParkingSpace.ToString(), _alertService, AnalyticsService))
                     return;
-                }
 
-                if (!response.Success)
-                {
-                    AnalyticsService.TrackEvent(eventName, ("Result", "ServerValidationFailure"), ("Service", ServiceType.ParkingSpace.ToString()));
-                    var message = Strings.Dialog_Error_UnableToSaveBooking;
-                    if (!string.IsNullOrEmpty(response.ErrorSummary))
-                        message += Environment.NewLine + response.ErrorSummary.Replace(",<br />", Environment.NewLine).Replace("<br />", Environment.NewLine);
-                    await _alertService.DisplayAlert(Strings.Dialog_ErrorTitle, message, Strings.Dialog_OkButton);
-                    return;
-                }
-
-                AnalyticsService.TrackEvent(eventName, ("Result", "Success"), ("Service", ServiceType.ParkingSpace.ToString()));
-                ServiceLocator.Current.Resolve<IRatingService>().InitializeAskForRatingAfterDate();
                 _availabilityCache.ClearCache();
                 await _syncManager.StartAndNotify();
                 await Navigator.Close();
@@ -417,24 +367,9 @@ namespace DalnoZa.Views.User
             IsCancelBusy = true;
             try
             {
-                var started = _booking != null && DateTime.UtcNow >= _booking.FromUtc;
-                var eventName = started ? "BookingCurtail" : "BookingDelete";
-                if (!await _alertService.DisplayAlert(Strings.Dialog_ConfirmTitle, started ? Strings.Dialog_CurtailConfirmMessage : Strings.Dialog_CancelConfirmMessage, Strings.Yes, Strings.No))
+                if (!await BookingActions.Cancel(_bookingId.Value, _booking, ServiceType.ParkingSpace.ToString(), _alertService, AnalyticsService))
                     return;
 
-                var command = ServiceLocator.Current.Resolve<BookingCancelCommand>();
-                command.Request = new BookingCancelCommand.RequestModel { BookingId = _bookingId.Value };
-                await command.Execute();
-                var response = command.Response;
-                if (response == null || !response.Success)
-                {
-                    AnalyticsService.TrackEvent(eventName, ("Result", response == null ? "OtherFailure" : "ServerValidationFailure"), ("Service", ServiceType.ParkingSpace.ToString()));
-                    var message = response == null ? Strings.Dialog_ErrorMessage_Connection : Strings.Dialog_CancelError + (string.IsNullOrEmpty(response.ErrorSummary) ? "" : Environment.NewLine + response.ErrorSummary);
-                    await _alertService.DisplayAlert(Strings.Dialog_ErrorTitle, message, Strings.Dialog_OkButton);
-                    return;
-                }
-
-                AnalyticsService.TrackEvent(eventName, ("Result", "Success"), ("Service", ServiceType.ParkingSpace.ToString()));
                 _availabilityCache.ClearCache();
                 await _syncManager.StartAndNotify();
                 await Navigator.Close();
@@ -455,14 +390,8 @@ namespace DalnoZa.Views.User
             IsCheckInBusy = true;
             try
             {
-                var command = ServiceLocator.Current.Resolve<BookingCheckInCommand>();
-                command.Request = new BookingCheckInCommand.RequestModel { BookingId = _bookingId.Value };
-                await command.Execute();
-                if (command.Response == null || command.Response.ErrorCode != null)
-                {
-                    await _alertService.DisplayAlert(Strings.Dialog_ErrorTitle, command.Response?.ErrorDesc ?? Strings.Dialog_Error_UnableToCheckIn, Strings.Dialog_OkButton);
+                if (!await BookingActions.CheckIn(_bookingId.Value, _alertService))
                     return;
-                }
 
                 await _syncManager.StartAndNotify();
                 _bookingLoaded = false;
@@ -484,14 +413,8 @@ namespace DalnoZa.Views.User
             IsCheckOutBusy = true;
             try
             {
-                var command = ServiceLocator.Current.Resolve<BookingCheckOutCommand>();
-                command.Request = new BookingCheckOutCommand.RequestModel { BookingId = _bookingId.Value };
-                await command.Execute();
-                if (command.Response == null || command.Response.ErrorCode != null)
-                {
-                    await _alertService.DisplayAlert(Strings.Dialog_ErrorTitle, command.Response?.ErrorDesc ?? Strings.Dialog_Error_UnableToCheckOut, Strings.Dialog_OkButton);
+                if (!await BookingActions.CheckOut(_bookingId.Value, _alertService))
                     return;
-                }
 
                 await _syncManager.StartAndNotify();
                 await Navigator.Close();

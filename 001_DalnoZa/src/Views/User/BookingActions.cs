@@ -12,7 +12,7 @@ using DalnoZa.Utilities;
 namespace DalnoZa.Views.User
 {
     /// <summary>
-    /// What the desk and room booking screens do alike: read one day's bookings of the entity,
+    /// What the desk, room and parking booking screens do alike: read one day's bookings of the entity,
     /// say when check-in opens, and save, cancel, check in to or check out of a booking with the
     /// service's answer shown to the user.
     /// </summary>
