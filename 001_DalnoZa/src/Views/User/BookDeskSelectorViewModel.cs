@@ -200,12 +200,7 @@ namespace DalnoZa.Views.User
                     SharedAvailabilityOffset = offset,
                     TappedCommand = DeskTappedCommand,
                     InformationTappedCommand = DeskInformationTappedCommand,
-                    AvailabilityItems = bookings
-                        .Where(b => b.EntityId == d.Id)
-                        .Select(b => ToAvailability(date, b))
-                        .Where(b => b != null)
-                        .OrderBy(b => b.StartTime)
-                        .ToArray()
+                    AvailabilityItems = BookingActions.DayAvailability(bookings, d.Id, null, _siteId ?? 0, date, _dateTimeConverter)
                 })
                 // A time filter keeps only the desks free for the whole of it.
                 .Where(d => _filter.StartTime == null || _filter.EndTime == null || d.IsAvailable(_filter.StartTime.Value, MidnightSafe(_filter.EndTime.Value)))
@@ -268,67 +263,24 @@ namespace DalnoZa.Views.User
             return _unavailabilities.Any(u => u.EntityId == deskId && u.From_DateOnly <= date && u.To_DateOnly >= date);
         }
 
-        /// <summary>
-        /// A booking's part of the given site day, as times of that day; null when it falls
-        /// outside the day.
-        /// </summary>
-        private AvailabilityBookingModel ToAvailability(DateTime date, AvailabilityQuery.BookingModel booking)
+        private Task OnFilter() => _busy.Run(() => Navigator.Show<BookDeskSelectorFilterViewModel>(new BookDeskSelectorFilterViewModel.InitObj
         {
-            var from = _dateTimeConverter.ConvertUtcToSite(_siteId.Value, booking.FromUtc);
-            var to = _dateTimeConverter.ConvertUtcToSite(_siteId.Value, booking.ToUtc);
-            if (to <= date || from >= date.AddDays(1))
-                return null;
-
-            return new AvailabilityBookingModel
+            CurrentFilter = _filter,
+            IsFloorView = IsFloorView,
+            OnFilterChanged = f =>
             {
-                StartTime = from < date ? TimeSpan.Zero : from.TimeOfDay,
-                EndTime = to >= date.AddDays(1) ? TimeSpan.Zero : to.TimeOfDay
-            };
-        }
+                _filter = f;
+                _filter.SiteId = _siteId;
+                WriteFilter();
+            }
+        }));
 
-        private async Task OnFilter()
+        private Task OnDatePicker() => _busy.Run(async () =>
         {
-            if (_isBusy)
-                return;
-
-            _isBusy = true;
-            try
-            {
-                await Navigator.Show<BookDeskSelectorFilterViewModel>(new BookDeskSelectorFilterViewModel.InitObj
-                {
-                    CurrentFilter = _filter,
-                    IsFloorView = IsFloorView,
-                    OnFilterChanged = f =>
-                    {
-                        _filter = f;
-                        _filter.SiteId = _siteId;
-                        WriteFilter();
-                    }
-                });
-            }
-            finally
-            {
-                _isBusy = false;
-            }
-        }
-
-        private async Task OnDatePicker()
-        {
-            if (_isBusy)
-                return;
-
-            _isBusy = true;
-            try
-            {
-                var date = await _datePickerDialogService.Show(MinimumDate, SelectedDate, MaximumDate, DisabledDays);
-                if (date != null)
-                    SelectedDate = date.Value.Date;
-            }
-            finally
-            {
-                _isBusy = false;
-            }
-        }
+            var date = await _datePickerDialogService.Show(MinimumDate, SelectedDate, MaximumDate, DisabledDays);
+            if (date != null)
+                SelectedDate = date.Value.Date;
+        });
 
         private void OnPullToRefresh()
         {
@@ -343,32 +295,24 @@ namespace DalnoZa.Views.User
             Refresh();
         }
 
-        private async Task OnDeskTapped(int? deskId)
+        private Task OnDeskTapped(int? deskId)
         {
-            if (deskId == null || _isBusy)
-                return;
+            if (deskId == null)
+                return Task.CompletedTask;
 
-            _isBusy = true;
-            try
+            return _busy.Run(() => Navigator.Show<BookDeskViewModel>(new BookDeskViewModel.NewBooking
             {
-                await Navigator.Show<BookDeskViewModel>(new BookDeskViewModel.NewBooking
-                {
-                    EntityId = deskId.Value,
-                    Date = SelectedDate.Date,
-                    StartTime = _filter.StartTime,
-                    EndTime = _filter.EndTime
-                });
-            }
-            finally
-            {
-                _isBusy = false;
-            }
+                EntityId = deskId.Value,
+                Date = SelectedDate.Date,
+                StartTime = _filter.StartTime,
+                EndTime = _filter.EndTime
+            }));
         }
 
         private Task OnPinTapped(FloorplanItem pin)
         {
             var desk = DesksFiltered.FirstOrDefault(d => d.Id == pin?.Id);
-            if (desk == null || _isBusy)
+            if (desk == null || _busy.IsBusy)
                 return Task.CompletedTask;
 
             return Navigator.Show<FloorplanDeskBasicInformationViewModel>(new FloorplanDeskBasicInformationViewModel.InitObj
@@ -435,6 +379,6 @@ namespace DalnoZa.Views.User
         private int? _siteId;
         private int? _myUserId;
         private bool _showDisabledAccess;
-        private bool _isBusy;
+        private readonly BusyGate _busy = new BusyGate();
     }
 }

@@ -152,12 +152,7 @@ namespace DalnoZa.Views.User
                     AvailabilityEndTime = day?.End_MidnightSafe ?? BookingAssistant.WorkDayEnd,
                     SharedAvailabilityOffset = offset,
                     TappedCommand = SpaceTappedCommand,
-                    AvailabilityItems = bookings
-                        .Where(b => b.EntityId == p.Id)
-                        .Select(b => ToAvailability(date, b))
-                        .Where(b => b != null)
-                        .OrderBy(b => b.StartTime)
-                        .ToArray()
+                    AvailabilityItems = BookingActions.DayAvailability(bookings, p.Id, null, _siteId ?? 0, date, _dateTimeConverter)
                 })
                 // A time filter keeps only the spaces free for the whole of it.
                 .Where(s => _filter.StartTime == null || _filter.EndTime == null || s.IsAvailable(_filter.StartTime.Value, _filter.EndTime_MidnightSafe.Value))
@@ -174,61 +169,18 @@ namespace DalnoZa.Views.User
             NoSpacesMessage = items.Count > 0 ? null : _filter.IsDefault ? Strings.BookParkingSelector_NoSpaces : Strings.BookParkingSelector_NoSpaces_Filtered;
         }
 
-        /// <summary>
-        /// A booking's part of the given site day, as times of that day; null when it falls
-        /// outside the day.
-        /// </summary>
-        private AvailabilityBookingModel ToAvailability(DateTime date, AvailabilityQuery.BookingModel booking)
+        private Task OnFilter() => _busy.Run(() => Navigator.Show<BookParkingSelectorFilterViewModel>(new BookParkingSelectorFilterViewModel.InitObj
         {
-            var from = _dateTimeConverter.ConvertUtcToSite(_siteId.Value, booking.FromUtc);
-            var to = _dateTimeConverter.ConvertUtcToSite(_siteId.Value, booking.ToUtc);
-            if (to <= date || from >= date.AddDays(1))
-                return null;
+            CurrentFilter = _filter,
+            OnFilterChanged = f => _filter = f
+        }));
 
-            return new AvailabilityBookingModel
-            {
-                StartTime = from < date ? TimeSpan.Zero : from.TimeOfDay,
-                EndTime = to >= date.AddDays(1) ? TimeSpan.Zero : to.TimeOfDay
-            };
-        }
-
-        private async Task OnFilter()
+        private Task OnDatePicker() => _busy.Run(async () =>
         {
-            if (_isBusy)
-                return;
-
-            _isBusy = true;
-            try
-            {
-                await Navigator.Show<BookParkingSelectorFilterViewModel>(new BookParkingSelectorFilterViewModel.InitObj
-                {
-                    CurrentFilter = _filter,
-                    OnFilterChanged = f => _filter = f
-                });
-            }
-            finally
-            {
-                _isBusy = false;
-            }
-        }
-
-        private async Task OnDatePicker()
-        {
-            if (_isBusy)
-                return;
-
-            _isBusy = true;
-            try
-            {
-                var date = await _datePickerDialogService.Show(MinimumDate, SelectedDate, MaximumDate, DisabledDays);
-                if (date != null)
-                    SelectedDate = date.Value.Date;
-            }
-            finally
-            {
-                _isBusy = false;
-            }
-        }
+            var date = await _datePickerDialogService.Show(MinimumDate, SelectedDate, MaximumDate, DisabledDays);
+            if (date != null)
+                SelectedDate = date.Value.Date;
+        });
 
         private void OnPullToRefresh()
         {
@@ -243,26 +195,18 @@ namespace DalnoZa.Views.User
             Refresh();
         }
 
-        private async Task OnSpaceTapped(ParkingSpaceItemViewModel space)
+        private Task OnSpaceTapped(ParkingSpaceItemViewModel space)
         {
-            if (space == null || _isBusy)
-                return;
+            if (space == null)
+                return Task.CompletedTask;
 
-            _isBusy = true;
-            try
+            return _busy.Run(() => Navigator.Show<BookParkingViewModel>(new BookParkingViewModel.NewBooking
             {
-                await Navigator.Show<BookParkingViewModel>(new BookParkingViewModel.NewBooking
-                {
-                    ParkingSpaceId = space.Id,
-                    Date = SelectedDate.Date,
-                    StartTime = _filter.StartTime,
-                    EndTime = _filter.EndTime
-                });
-            }
-            finally
-            {
-                _isBusy = false;
-            }
+                ParkingSpaceId = space.Id,
+                Date = SelectedDate.Date,
+                StartTime = _filter.StartTime,
+                EndTime = _filter.EndTime
+            }));
         }
         #endregion
 
@@ -275,6 +219,6 @@ namespace DalnoZa.Views.User
         private ServiceInfo _serviceInfo;
         private ParkingSpace[] _spaces = Array.Empty<ParkingSpace>();
         private int? _siteId;
-        private bool _isBusy;
+        private readonly BusyGate _busy = new BusyGate();
     }
 }

@@ -203,12 +203,7 @@ namespace DalnoZa.Views.User
                     SharedAvailabilityOffset = offset,
                     TappedCommand = RoomTappedCommand,
                     InformationTappedCommand = RoomInformationTappedCommand,
-                    AvailabilityItems = bookings
-                        .Where(b => b.EntityId == r.Id)
-                        .Select(b => ToAvailability(date, b))
-                        .Where(b => b != null)
-                        .OrderBy(b => b.StartTime)
-                        .ToArray()
+                    AvailabilityItems = BookingActions.DayAvailability(bookings, r.Id, null, _siteId ?? 0, date, _dateTimeConverter)
                 })
                 .ToArray();
 
@@ -272,66 +267,23 @@ namespace DalnoZa.Views.User
 
         private static TimeSpan MidnightSafe(TimeSpan time) => time == TimeSpan.Zero ? Constants.MidnightEnd : time;
 
-        /// <summary>
-        /// A booking's part of the given site day, as times of that day; null when it falls
-        /// outside the day.
-        /// </summary>
-        private AvailabilityBookingModel ToAvailability(DateTime date, AvailabilityQuery.BookingModel booking)
+        private Task OnFilter() => _busy.Run(() => Navigator.Show<BookRoomSelectorFilterViewModel>(new BookRoomSelectorFilterViewModel.InitObj
         {
-            var from = _dateTimeConverter.ConvertUtcToSite(_siteId.Value, booking.FromUtc);
-            var to = _dateTimeConverter.ConvertUtcToSite(_siteId.Value, booking.ToUtc);
-            if (to <= date || from >= date.AddDays(1))
-                return null;
-
-            return new AvailabilityBookingModel
+            CurrentFilter = _filter,
+            IsFloorView = IsFloorView,
+            OnFilterChanged = f =>
             {
-                StartTime = from < date ? TimeSpan.Zero : from.TimeOfDay,
-                EndTime = to >= date.AddDays(1) ? TimeSpan.Zero : to.TimeOfDay
-            };
-        }
+                _filter = f;
+                _filter.SiteId = _siteId;
+            }
+        }));
 
-        private async Task OnFilter()
+        private Task OnDatePicker() => _busy.Run(async () =>
         {
-            if (_isBusy)
-                return;
-
-            _isBusy = true;
-            try
-            {
-                await Navigator.Show<BookRoomSelectorFilterViewModel>(new BookRoomSelectorFilterViewModel.InitObj
-                {
-                    CurrentFilter = _filter,
-                    IsFloorView = IsFloorView,
-                    OnFilterChanged = f =>
-                    {
-                        _filter = f;
-                        _filter.SiteId = _siteId;
-                    }
-                });
-            }
-            finally
-            {
-                _isBusy = false;
-            }
-        }
-
-        private async Task OnDatePicker()
-        {
-            if (_isBusy)
-                return;
-
-            _isBusy = true;
-            try
-            {
-                var date = await _datePickerDialogService.Show(MinimumDate, SelectedDate, MaximumDate, DisabledDays);
-                if (date != null)
-                    SelectedDate = date.Value.Date;
-            }
-            finally
-            {
-                _isBusy = false;
-            }
-        }
+            var date = await _datePickerDialogService.Show(MinimumDate, SelectedDate, MaximumDate, DisabledDays);
+            if (date != null)
+                SelectedDate = date.Value.Date;
+        });
 
         private void OnPullToRefresh()
         {
@@ -346,33 +298,25 @@ namespace DalnoZa.Views.User
             Refresh();
         }
 
-        private async Task OnRoomTapped(int? roomId)
+        private Task OnRoomTapped(int? roomId)
         {
-            if (roomId == null || _isBusy)
-                return;
+            if (roomId == null)
+                return Task.CompletedTask;
 
-            _isBusy = true;
-            try
+            return _busy.Run(() => Navigator.Show<BookRoomViewModel>(new BookRoomViewModel.NewBooking
             {
-                await Navigator.Show<BookRoomViewModel>(new BookRoomViewModel.NewBooking
-                {
-                    EntityId = roomId.Value,
-                    Date = SelectedDate.Date,
-                    StartTime = _filter.StartTime,
-                    EndTime = _filter.EndTime,
-                    Attendees = _filter.Attendees
-                });
-            }
-            finally
-            {
-                _isBusy = false;
-            }
+                EntityId = roomId.Value,
+                Date = SelectedDate.Date,
+                StartTime = _filter.StartTime,
+                EndTime = _filter.EndTime,
+                Attendees = _filter.Attendees
+            }));
         }
 
         private Task OnPinTapped(FloorplanItem pin)
         {
             var room = ItemsSource.FirstOrDefault(r => r.Id == pin?.Id);
-            if (room == null || _isBusy)
+            if (room == null || _busy.IsBusy)
                 return Task.CompletedTask;
 
             return Navigator.Show<FloorplanRoomBasicInformationViewModel>(new FloorplanRoomBasicInformationViewModel.InitObj
@@ -419,6 +363,6 @@ namespace DalnoZa.Views.User
         private int? _siteId;
         private int? _myUserId;
         private bool _showDisabledAccess;
-        private bool _isBusy;
+        private readonly BusyGate _busy = new BusyGate();
     }
 }
