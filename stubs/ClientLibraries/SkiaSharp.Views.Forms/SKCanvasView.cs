@@ -25,8 +25,11 @@ namespace SkiaSharp.Views.Forms
             if (info.Width <= 0 || info.Height <= 0)
                 return;
 
-            using (var surface = SKSurface.Create(info))
-                OnPaintSurface(new SKPaintSurfaceEventArgs(surface, info));
+            // On a device paints run one at a time on the UI thread; here the caller's thread
+            // paints, so paints asked for from two threads take turns.
+            lock (this)
+                using (var surface = SKSurface.Create(info))
+                    OnPaintSurface(new SKPaintSurfaceEventArgs(surface, info));
         }
 
         protected virtual void OnPaintSurface(SKPaintSurfaceEventArgs e) => PaintSurface?.Invoke(this, e);

@@ -70,10 +70,17 @@ namespace DalnoZa.Tests.Floor
             messages.Unsubscribe(this, "AutoResetPulse");
         }
 
+        /// <summary>
+        /// The navigator holds its page weakly (on the device the main page holds it); a page
+        /// collected before it closes itself would throw on a pool thread.
+        /// </summary>
+        private static readonly System.Collections.Generic.List<NavigationPage> Pages = new System.Collections.Generic.List<NavigationPage>();
+
         private static T Show<T>(object parameter) where T : class
         {
             var page = PageFactory.Create<T>(parameter);
-            PageFactory.SetNavigator(page, new NavigationPageNavigator(new NavigationPage(page)));
+            Pages.Add(new NavigationPage(page));
+            PageFactory.SetNavigator(page, new NavigationPageNavigator(Pages[Pages.Count - 1]));
             return (T)page.BindingContext;
         }
 

@@ -242,9 +242,14 @@ namespace DalnoZa.Tests.User
             await WaitFor(() => _alerts.Shown.Count == 1);
             Assert.True(_settings.GetBool("isloggedin"));
 
+            // The logout runs on after isloggedin is cleared; it ends with the new database and
+            // this message, and the next test must not start its database before that.
+            var signedOut = new TaskCompletionSource<bool>();
+            ServiceLocator.Current.Resolve<IMessageService>().Subscribe(signedOut, "IdentityChanged", () => signedOut.TrySetResult(true));
             _alerts.Answer = true;
             menu.MenuItemTappedCommand.Execute(logout);
-            await WaitFor(() => _settings.GetBool("isloggedin") == false);
+            await WaitFor(() => signedOut.Task.IsCompleted);
+            Assert.False(_settings.GetBool("isloggedin"));
             Assert.Null(await _settings.GetSecure("auth.token"));
         }
 
