@@ -1,5 +1,6 @@
 using Android.App;
 using Android.Content;
+using Android.Content.PM;
 using Android.OS;
 using DalnoZa.Android.Bootstrap;
 using DalnoZa.Android.Services;
@@ -9,7 +10,7 @@ namespace DalnoZa.Android
 {
     /// <summary>
     /// The app's activity: registers the services, starts Forms and the app, shows its main page,
-    /// and hands NFC tags to NfcHandler.
+    /// hands NFC tags to NfcHandler and permission answers to HasPermissionService.
     /// </summary>
     [Activity(Label = "DalnoZa", MainLauncher = true)]
     public class MainActivity : FormsAppCompatActivity
@@ -53,6 +54,12 @@ namespace DalnoZa.Android
         {
             base.OnNewIntent(intent);
             _nfcHandler.OnNewIntent(intent);
+        }
+
+        public override void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults)
+        {
+            HasPermissionService.Instance.OnRequestPermissionsResult(requestCode, permissions, grantResults);
+            base.OnRequestPermissionsResult(requestCode, permissions, grantResults);
         }
     }
 }

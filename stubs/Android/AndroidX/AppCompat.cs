@@ -138,8 +138,8 @@ namespace AndroidX.Core.Content
 
 		public static int GetColor (Context context, int id) => context.Resources.GetColor (id);
 
-		/// <summary>The headless device grants no runtime permission: nobody is there to allow it.</summary>
-		public static Permission CheckSelfPermission (Context context, string permission) => Permission.Denied;
+		/// <summary>Granted once the device's user has allowed it (see ActivityCompat.RequestPermissions).</summary>
+		public static Permission CheckSelfPermission (Context context, string permission) => AndroidX.Core.App.ActivityCompat.Granted.Contains (permission) ? Permission.Granted : Permission.Denied;
 	}
 }
 
@@ -155,11 +155,14 @@ namespace AndroidX.Core.App
 {
 	public static partial class ActivityCompat
 	{
-		/// <summary>Asks for permissions; the headless device answers each Denied, on the main looper.</summary>
+		internal static readonly System.Collections.Generic.HashSet<string> Granted = new System.Collections.Generic.HashSet<string> ();
+
+		/// <summary>Asks for permissions; the headless device's user allows each, answered on the main looper.</summary>
 		public static void RequestPermissions (Activity activity, string [] permissions, int requestCode)
 		{
+			Granted.UnionWith (permissions);
 			var results = new Permission [permissions.Length];
-			Array.Fill (results, Permission.Denied);
+			Array.Fill (results, Permission.Granted);
 			new Handler (Looper.MainLooper).Post (() => activity.OnRequestPermissionsResult (requestCode, permissions, results));
 		}
 	}

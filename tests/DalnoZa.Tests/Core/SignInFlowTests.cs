@@ -69,9 +69,10 @@ namespace DalnoZa.Tests.Core
         }
 
         [Fact]
-        public void PasswordSignInStoresTheSessionSyncsAndShowsHome()
+        public void PasswordSignInStoresTheSessionSyncsAndShowsHomeWhoseQrCheckInStopsAtTheLicence()
         {
-            Forms.Init(new global::Android.App.Activity(), null);
+            // The app's activity, which hands the camera permission's answer on.
+            Forms.Init(new DalnoZa.Android.MainActivity(), null);
             DaldeVik.CreateNewDatabaseIfNotExists();
             Settings.SetBool("isloggedin", false);
             TinyIoCContainer.Current.Register<IHttpClientProvider>(_server.ClientProvider);
@@ -99,7 +100,14 @@ namespace DalnoZa.Tests.Core
 
                     var home = await Shown<MainMasterDetailPage>(() => app.MainPage);
                     Assert.IsType<MenuView>(home.Master);
-                    Assert.IsType<HomeView>(((NavigationPage)home.Detail).CurrentPage);
+                    var homeView = Assert.IsType<HomeView>(((NavigationPage)home.Detail).CurrentPage);
+
+                    // The QR check-in asks for the camera, then stops at the scanner SDK's licence check.
+                    var refused = new TaskCompletionSource<AlertMessage>();
+                    MessagingCenter.Subscribe<AlertMessage>(this, AlertMessage.ID, refused.SetResult);
+                    ((IMenuItemController)homeView.Resources["QrCodeToolbarItem"]).Activate();
+                    Assert.Same(refused.Task, await Task.WhenAny(refused.Task, Task.Delay(5000)));
+                    MessagingCenter.Unsubscribe<AlertMessage>(this, AlertMessage.ID);
                 });
 
                 Assert.True(Settings.GetBool("isloggedin"));
