@@ -1,4 +1,5 @@
 using System;
+using DalnoZa.Resources;
 using DalnoZa.Services;
 using DalnoZa.Services.Navigation;
 using DalnoZa.Styles;
@@ -61,7 +62,15 @@ namespace DalnoZa
             SetCurrentTheme();
             ClearLastSyncDateIfAppropriate();
 
+            // Each AlertMessage sent from here on is shown as an alert with an OK button.
+            MessagingCenter.Subscribe<AlertMessage>(this, AlertMessage.ID, OnAlertMessage);
+
             ServiceLocator.Current.Resolve<IMainPageNavigator>().Show();
+        }
+
+        private void OnAlertMessage(AlertMessage alert)
+        {
+            ServiceLocator.Current.Resolve<IAlertService>().DisplayAlert(alert.Title, alert.Message, Strings.Dialog_OkButton);
         }
 
         private void ClearLastSyncDateIfAppropriate()
