@@ -228,14 +228,14 @@ namespace ApiServer
 				: _store.EntityAssignments.FirstOrDefault(a => a.Id == model.Id && a.UserId == call.User.Id);
 
 			if (_store.Entity(Kind.ServiceOf(model.EntityTypeId), model.EntityId) == null)
-				return Error(1, "There is no such desk or room.");
+				return Error(3, "There is no such desk or room.");
 			if (assignment == null)
-				return Error(2, "The assignment was not found.");
+				return Error(1, "The assignment was not found.");
 			if (toDate < fromDate)
-				return Error(3, "The assignment must end after it starts.");
+				return Error(4, "The assignment must end after it starts.");
 			if (_store.EntityAssignments.Any(a => a != assignment && a.EntityTypeId == model.EntityTypeId && a.EntityId == model.EntityId
 				&& a.From_DateOnly <= (toDate ?? DateTime.MaxValue) && (a.To_DateOnly ?? DateTime.MaxValue) >= fromDate))
-				return Error(4, "It is already assigned to someone else then.");
+				return Error(5, "It is already assigned to someone else then.");
 
 			if (assignment.Id == 0)
 			{

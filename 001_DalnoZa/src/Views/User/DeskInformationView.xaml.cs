@@ -15,6 +15,7 @@ namespace DalnoZa.Views.User
         public DeskInformationView()
         {
             InitializeComponent();
+            BindableLayout.SetItemTemplate(AssignmentsLayout, new DataTemplate(new AssignmentItemTemplateLoader().LoadDataTemplate));
         }
 
         void CachedImage_Success(object sender, CachedImageEvents.SuccessEventArgs e)
