@@ -96,6 +96,9 @@ namespace DalnoZa.Views.Onboarding
 					case LoginResult.PasswordChangeRequired:
 						await _controller.OblatraLogin_PasswordChangeRequired (Password);
 						return;
+					case LoginResult.MigratedToV3:
+						await _alertService.DisplayAlert (Strings.OblatraLogin_LoginFailedTitle, Strings.MigratedToV3_Text, Strings.Dialog_OkButton);
+						return;
 					case LoginResult.Error:
 						await _alertService.DisplayAlert (Strings.Dialog_ErrorTitle, Strings.Dialog_ErrorMessage_Connection, Strings.Dialog_OkButton);
 						return;
