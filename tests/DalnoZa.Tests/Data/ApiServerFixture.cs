@@ -16,9 +16,13 @@ namespace DalnoZa.Tests.Data
     {
         private readonly WebApplication _server;
 
-        public ApiServerFixture()
+        public ApiServerFixture() : this("http://127.0.0.1:0")
         {
-            _server = ApiServer.ApiServerHost.Create(new string[0], "http://127.0.0.1:0");
+        }
+
+        protected ApiServerFixture(string url)
+        {
+            _server = ApiServer.ApiServerHost.Create(new string[0], url);
             _server.StartAsync().GetAwaiter().GetResult();
             Url = new Uri(_server.Urls.First());
         }

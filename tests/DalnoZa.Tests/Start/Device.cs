@@ -1,0 +1,138 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Android.App;
+using Android.OS;
+using DalnoZa.Android;
+using DalnoZa.Services;
+using DalnoZa.Tests.Core;
+using DalnoZa.Tests.Data;
+using DalnoZa.Views.Onboarding;
+using DalnoZa.Views.Shared;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+using Xunit;
+using Application = Xamarin.Forms.Application;
+
+namespace DalnoZa.Tests.Start
+{
+    /// <summary>
+    /// The service stand-in where the app's ".local" configuration points, so a user signed in as
+    /// "name.local" reaches it as on the machine README starts.
+    /// </summary>
+    public class DeviceFixture : ApiServerFixture
+    {
+        public DeviceFixture() : base(ApiServer.ApiServerHost.DefaultUrl)
+        {
+        }
+    }
+
+    /// <summary>
+    /// The program as the device runs it: MainActivity started as the launcher starts it, on a new
+    /// app-data folder, and the main thread pumped while a test's steps run on it.
+    /// </summary>
+    internal static class Device
+    {
+        /// <summary>
+        /// Starts MainActivity (create, start, resume), runs the steps on the main thread, then
+        /// pauses and stops the activity.
+        /// </summary>
+        public static void Run(DeviceFixture server, Func<MainActivity, Task> steps)
+        {
+            var previous = Environment.GetEnvironmentVariable(FileSystem.AppDataVariable);
+            Environment.SetEnvironmentVariable(FileSystem.AppDataVariable, Path.Combine(Path.GetTempPath(), "dalnoza-device-" + Guid.NewGuid().ToString("N")));
+            Looper.PrepareMainLooper();
+            var instrumentation = new Instrumentation();
+            var activity = new MainActivity();
+            Exception failure = null;
+            new Handler(Looper.MainLooper).Post(async () =>
+            {
+                try
+                {
+                    instrumentation.CallActivityOnCreate(activity, null);
+                    instrumentation.CallActivityOnStart(activity);
+                    instrumentation.CallActivityOnResume(activity);
+                    await steps(activity);
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
+                finally
+                {
+                    instrumentation.CallActivityOnPause(activity);
+                    instrumentation.CallActivityOnStop(activity);
+                    Looper.MainLooper.Quit();
+                }
+            });
+            Looper.Loop();
+            Looper.PrepareMainLooper();
+            AppService.Current = null;
+            AppTests.SyncEnded();
+            Environment.SetEnvironmentVariable(FileSystem.AppDataVariable, previous);
+            if (failure != null)
+                throw failure;
+        }
+
+        /// <summary>
+        /// Signs in through the pages the app shows (user name, password, the foreground sync and
+        /// its Next) as "username.local"; ends when the mode's first page is in view.
+        /// </summary>
+        public static async Task SignIn(string username, string password)
+        {
+            var provider = (GetLoginProviderViewModel)(await Shown<GetLoginProviderView>()).BindingContext;
+            provider.Username = username + ".local";
+            provider.NextCommand.Execute(null);
+
+            var login = (OblatraLoginViewModel)(await Shown<OblatraLoginView>()).BindingContext;
+            login.Password = password;
+            login.LoginCommand.Execute(null);
+
+            var sync = (ForegroundSyncViewModel)(await Shown<ForegroundSyncView>()).BindingContext;
+            await Until(() => sync.SyncSuccess);
+            sync.NextCommand.Execute(null);
+            await Until(() => !(InView is ForegroundSyncView));
+        }
+
+        /// <summary>
+        /// The page in view, as the launcher prints it: the top modal page, or the main page, down
+        /// to the current page of its containers.
+        /// </summary>
+        public static Page InView
+        {
+            get
+            {
+                var page = Application.Current?.MainPage?.Navigation.ModalStack.LastOrDefault() ?? Application.Current?.MainPage;
+                while (true)
+                {
+                    if (page is MasterDetailPage masterDetail)
+                        page = masterDetail.Detail;
+                    else if (page is IPageContainer<Page> container && container.CurrentPage != null)
+                        page = container.CurrentPage;
+                    else
+                        return page;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Waits, with the main thread running, until the page in view is a TPage.
+        /// </summary>
+        public static async Task<TPage> Shown<TPage>() where TPage : Page
+        {
+            await Until(() => InView is TPage);
+            return (TPage)InView;
+        }
+
+        /// <summary>
+        /// Waits up to 10 s, with the main thread running, for the condition.
+        /// </summary>
+        public static async Task Until(Func<bool> condition)
+        {
+            for (var i = 0; i < 200 && !condition(); i++)
+                await Task.Delay(50);
+            Assert.True(condition());
+        }
+    }
+}
