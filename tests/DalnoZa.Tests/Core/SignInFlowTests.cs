@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Android.OS;
 using DalnoZa.Data.Http;
 using DalnoZa.Data.Sql;
+using DalnoZa.Resources;
 using DalnoZa.Services;
 using DalnoZa.Tests.Data;
 using DalnoZa.Views;
@@ -14,6 +15,7 @@ using TinyIoC;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
+using Device = DalnoZa.Tests.Start.Device;
 
 namespace DalnoZa.Tests.Core
 {
@@ -76,6 +78,7 @@ namespace DalnoZa.Tests.Core
             DaldeVik.CreateNewDatabaseIfNotExists();
             Settings.SetBool("isloggedin", false);
             TinyIoCContainer.Current.Register<IHttpClientProvider>(_server.ClientProvider);
+            var alerts = Device.RecordAlerts();
             try
             {
                 OnMainThread(async () =>
@@ -85,12 +88,28 @@ namespace DalnoZa.Tests.Core
                     app.Initialize();
                     var login = (NavigationPage)app.MainPage;
                     var provider = (GetLoginProviderViewModel)login.CurrentPage.BindingContext;
-                    provider.Username = "anna.berg";
-                    provider.NextCommand.Execute(null);
 
-                    var password = (OblatraLoginViewModel)(await Shown<OblatraLoginView>(() => login.CurrentPage)).BindingContext;
-                    password.Password = "Dalnoza-1";
-                    password.LoginCommand.Execute(null);
+                    // A migrated account and one of a disabled portal are told why, and go back.
+                    async Task<OblatraLoginViewModel> Password(string username, string password)
+                    {
+                        provider.Username = username;
+                        provider.NextCommand.Execute(null);
+                        var page = (OblatraLoginViewModel)(await Shown<OblatraLoginView>(() => login.CurrentPage)).BindingContext;
+                        page.Password = password;
+                        page.LoginCommand.Execute(null);
+                        return page;
+                    }
+                    foreach (var (username, password, message) in new[] { ("eva.lind", "Dalnoza-5", Strings.MigratedToV3_Text), ("frank.moss", "Dalnoza-6", Strings.OblatraLogin_LoginFailedPortalDisabled) })
+                    {
+                        var refused = await Password(username, password);
+                        await Device.Until(() => alerts.Count > 0);
+                        Assert.Equal(message, alerts.Single());
+                        Assert.DoesNotContain("{", message);
+                        alerts.Clear();
+                        refused.BackCommand.Execute(null);
+                        await Shown<GetLoginProviderView>(() => login.CurrentPage);
+                    }
+                    await Password("anna.berg", "Dalnoza-1");
 
                     var sync = (ForegroundSyncViewModel)(await Shown<ForegroundSyncView>(() => app.MainPage.Navigation.ModalStack.LastOrDefault())).BindingContext;
                     for (var i = 0; i < 500 && !sync.SyncSuccess; i++)
@@ -102,12 +121,12 @@ namespace DalnoZa.Tests.Core
                     Assert.IsType<MenuView>(home.Master);
                     var homeView = Assert.IsType<HomeView>(((NavigationPage)home.Detail).CurrentPage);
 
-                    // The QR check-in asks for the camera, then stops at the scanner SDK's licence check.
-                    var refused = new TaskCompletionSource<AlertMessage>();
-                    MessagingCenter.Subscribe<AlertMessage>(this, AlertMessage.ID, refused.SetResult);
+                    // The QR check-in asks for the camera, then stops at the scanner SDK's licence
+                    // check, which the app shows as an alert.
                     ((IMenuItemController)homeView.Resources["QrCodeToolbarItem"]).Activate();
-                    Assert.Same(refused.Task, await Task.WhenAny(refused.Task, Task.Delay(5000)));
-                    MessagingCenter.Unsubscribe<AlertMessage>(this, AlertMessage.ID);
+                    await Device.Until(() => alerts.Count > 0);
+                    Assert.Equal("Scanbot SDK trial license has expired.", alerts.Single());
+                    Assert.Same(homeView, ((NavigationPage)home.Detail).CurrentPage);
                 });
 
                 Assert.True(Settings.GetBool("isloggedin"));

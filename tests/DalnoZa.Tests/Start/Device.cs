@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
@@ -123,6 +124,30 @@ namespace DalnoZa.Tests.Start
         {
             await Until(() => InView is TPage);
             return (TPage)InView;
+        }
+
+        /// <summary>
+        /// Puts in place of the program's alert service one that answers each question yes and
+        /// keeps each message it is asked to show; returns those messages.
+        /// </summary>
+        public static List<string> RecordAlerts()
+        {
+            var alerts = new Alerts();
+            TinyIoC.TinyIoCContainer.Current.Register<IAlertService>(alerts);
+            return alerts.Shown;
+        }
+
+        private class Alerts : IAlertService
+        {
+            public List<string> Shown { get; } = new List<string>();
+
+            public Task<bool> DisplayAlert(string title, string message, string accept, string cancel)
+            {
+                Shown.Add(message);
+                return Task.FromResult(true);
+            }
+
+            public Task DisplayAlert(string title, string message, string accept) => DisplayAlert(title, message, accept, null);
         }
 
         /// <summary>

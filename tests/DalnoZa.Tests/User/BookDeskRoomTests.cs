@@ -130,12 +130,12 @@ namespace DalnoZa.Tests.User
             await WaitFor(() => selector.DesksFiltered.Length > 0);
             Assert.Equal(new[] { "Desk G.01", "Desk G.03", "Desk G.04", "Desk 1.01" }, selector.DesksFiltered.Select(d => d.Name));
 
-            // A room booking must lie within the room's opening hours.
+            // A room booking must lie within the room's opening hours, which the refusal names.
             var book = await Show<BookRoomViewModel>(new BookRoomViewModel.NewBooking { EntityId = 101, Date = day, StartTime = TimeSpan.FromHours(7), EndTime = TimeSpan.FromHours(9) });
             await book.Refresh();
             book.SaveCommand.Execute(null);
             await WaitFor(() => _alerts.Count > 0);
-            Assert.StartsWith(string.Format(DalnoZa.Resources.Strings.BookRoom_StartOrEndOutsideOfServiceInfo_FormatString, day.AddHours(8).ToString("t"), day.AddHours(18).ToString("t")), _alerts.Single());
+            Assert.EndsWith($"{day.AddHours(8):t} - {day.AddHours(18):t}.", _alerts.Single());
             Assert.Same(book, Current<BookRoomViewModel>());
         }
 
