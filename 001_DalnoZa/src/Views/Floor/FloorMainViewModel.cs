@@ -172,6 +172,8 @@ namespace DalnoZa.Views.Floor
             ShowSeparateFloorplanFilter = ShowFloorplanFilter && separate;
             SetFilter(_config.ShowRooms && !(separate && _config.ShowDesks), _config.ShowDesks);
             _apiPollingService.SetFilter(area.Id, DateTime.Today);
+            // An area fetched before answers 304 and sends no update, so its items are shown here.
+            OnAvailabilityUpdated();
         }
 
         /// <summary>
