@@ -1,7 +1,8 @@
 namespace DalnoZa.Services
 {
     /// <summary>
-    /// What the app is used as; stored under "appMode". Normal is the user (booking) mode.
+    /// What the app is used as; stored under "appMode". Normal is the user (booking) mode; Scan is
+    /// the floor display, which reads badges, under the name NfcHandler serves.
     /// </summary>
     public enum AppMode
     {
@@ -9,8 +10,8 @@ namespace DalnoZa.Services
         Normal = User,
         CheckIn2,
         Floor,
+        Scan = Floor,
         Screen,
-        Activate,
-        Scan
+        Activate
     }
 }
