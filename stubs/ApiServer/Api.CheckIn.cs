@@ -9,7 +9,7 @@ namespace ApiServer
 	public partial class Api
 	{
 		private const int Due = 1, CheckedIn = 2, CheckedOut = 3;
-		private const int ApprovalWaiting = 0, ApprovalRejected = 3;
+		private const int ApprovalWaiting = 0, ApprovalApproved = 2, ApprovalRejected = 3;
 
 		private record VisitorSearchRequest(string VisitorSurname, int VisitorStatusId);
 
@@ -171,6 +171,7 @@ namespace ApiServer
 			return Ok;
 		}
 
+		/// <summary>Reception's approval of a waiting visitor, which checks them in.</summary>
 		private object SaveAdminActivity(Call call)
 		{
 			var request = call.Read<ActivityRequest>();
@@ -179,6 +180,8 @@ namespace ApiServer
 				return Status(404);
 
 			booking.ApprovalStatusId = request.ApprovalStatusId;
+			if (request.ApprovalStatusId == ApprovalApproved)
+				booking.StatusId = CheckedIn;
 			return Ok;
 		}
 
