@@ -1,9 +1,11 @@
 // Stand-in for android.hardware.Camera of Mono.Android, with its nested Size and Parameters: the
 // types that bound camera members take and return. Plain stand-in with no Java VM behind it: the
-// headless device has no camera.
+// headless device has one front camera, whose picture is a blank JPEG of its picture size.
 using System;
+using Android.OS;
 using Android.Runtime;
 using Android.Views;
+using SkiaSharp;
 
 namespace Android.Hardware
 {
@@ -42,15 +44,31 @@ namespace Android.Hardware
 
 	public partial class Camera
 	{
-		Camera ()
+		const int PictureWidth = 640, PictureHeight = 480;
+
+		readonly Looper looper;
+
+		Camera (Looper looper)
 		{
+			this.looper = looper;
 		}
 
-		public static int NumberOfCameras => 0;
+		public static int NumberOfCameras => 1;
 
-		public static void GetCameraInfo (int cameraId, CameraInfo cameraInfo) => throw new Java.Lang.Exception ("Unknown camera ID");
+		public static void GetCameraInfo (int cameraId, CameraInfo cameraInfo)
+		{
+			if (cameraId != 0)
+				throw new Java.Lang.Exception ("Unknown camera ID");
+			cameraInfo.Facing = CameraFacing.Front;
+		}
 
-		public static Camera Open (int cameraId) => throw new Java.Lang.Exception ("Fail to connect to camera service");
+		/// <summary>The callbacks come on the looper of the thread that opened the camera.</summary>
+		public static Camera Open (int cameraId)
+		{
+			if (cameraId != 0)
+				throw new Java.Lang.Exception ("Fail to connect to camera service");
+			return new Camera (Looper.MyLooper () ?? Looper.MainLooper);
+		}
 
 		public void EnableShutterSound (bool enabled)
 		{
@@ -78,6 +96,15 @@ namespace Android.Hardware
 
 		public void TakePicture (IShutterCallback shutter, IPictureCallback raw, IPictureCallback jpeg)
 		{
+			new Handler (looper).Post (() => {
+				shutter?.OnShutter ();
+				raw?.OnPictureTaken (null, this);
+				using (var bitmap = new SKBitmap (PictureWidth, PictureHeight)) {
+					bitmap.Erase (SKColors.White);
+					using (var data = bitmap.Encode (SKEncodedImageFormat.Jpeg, 90))
+						jpeg?.OnPictureTaken (data.ToArray (), this);
+				}
+			});
 		}
 
 		[Register ("android/hardware/Camera$CameraInfo", DoNotGenerateAcw = true)]
