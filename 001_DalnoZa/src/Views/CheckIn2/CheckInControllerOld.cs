@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Threading.Tasks;
 using DalnoZa.Data.Http;
 using DalnoZa.Data.Sql;
@@ -336,6 +337,33 @@ namespace DalnoZa.Views.CheckIn2
 
 			var visitorConfirmPage = CreatePage<VisitorConfirmViewModel>();
 			return _navigationPage.PushAsync(visitorConfirmPage);
+		}
+
+		public Task CheckInScaner_Back()
+		{
+			SendAutoResetPulse();
+			return _navigationPage.PopAsync();
+		}
+
+		/// <summary>
+		/// A code that names one booked visitor goes on as if that visitor had been found by search;
+		/// any other answer leaves the visitor on the scan step.
+		/// </summary>
+		public async Task CheckInScaner_Ok(string scanResult)
+		{
+			SendAutoResetPulse();
+
+			var command = ServiceLocator.Current.Resolve<CheckInQRCodeCommand>();
+			command.Request = new CheckInQRCodeCommand.RequestModel { QrCode = scanResult };
+			await command.Execute();
+
+			var visitors = command.Response?.Visitors;
+			if (command.ResponseStatusCode != HttpStatusCode.OK || visitors == null || visitors.Length != 1)
+				return;
+
+			var visitor = visitors[0];
+			await VisitorSearch_Ok(visitor.BookingVisitorId, visitor.VisitorFirstname, visitor.VisitorSurname,
+				visitor.VisitorCompany, visitor.VisitorType, visitor.VisitorLocation, visitor.DueUtc, visitor.HostName);
 		}
 
 		public Task VisitorConfirm_Back()

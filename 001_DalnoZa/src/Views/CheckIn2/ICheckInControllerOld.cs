@@ -47,6 +47,8 @@ namespace DalnoZa.Views.CheckIn2
 		Task SelfServiceBookingCreate_Success(int bookingVisitorId);
 		Task VisitorSearch_Back();
 		Task VisitorSearch_Ok(int bookingVisitorId, string visitorFirstname, string visitorSurname, string visitorCompany, string visitorType, string visitorLocation, DateTime visitorDueTimeUtc, string hostUserName);
+		Task CheckInScaner_Back();
+		Task CheckInScaner_Ok(string scanResult);
 		Task VisitorConfirm_Back();
 		Task VisitorConfirm_Yes();
 		Task VehicleReg_Back();
