@@ -126,6 +126,20 @@ namespace DalnoZa.Tests.Start
         }
 
         /// <summary>
+        /// Taps the first button on the page in view that the condition picks, as a touch does.
+        /// </summary>
+        public static void Tap(Func<Button, bool> which)
+        {
+            ((IButtonController)Elements(InView).OfType<Button>().First(which)).SendClicked();
+        }
+
+        /// <summary>
+        /// The element and everything within it.
+        /// </summary>
+        public static System.Collections.Generic.IEnumerable<Element> Elements(Element element) =>
+            new[] { element }.Concat(((IElementController)element).LogicalChildren.SelectMany(Elements));
+
+        /// <summary>
         /// Waits up to 10 s, with the main thread running, for the condition.
         /// </summary>
         public static async Task Until(Func<bool> condition)
