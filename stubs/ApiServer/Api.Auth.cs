@@ -1,4 +1,4 @@
-// Part of the booking service stand-in (see Program.cs): password sign-in (auth/*.ashx).
+// Part of the booking service stand-in (see Program.cs): sign-in (auth/*.ashx): portals, providers, passwords.
 using System;
 using System.Linq;
 using System.Security.Cryptography;
@@ -16,7 +16,7 @@ namespace ApiServer
 		/// <summary>PortalResult's values: UserDoesNotExist, NoPortalsAssociated, NoUsernameProvided.</summary>
 		private const int UserDoesNotExist = 1, NoPortalsAssociated = 2, NoUsernameProvided = 3;
 
-		/// <summary>The portals the named user belongs to (one here), or why there are none.</summary>
+		/// <summary>The portals the named user belongs to, the user's own the default, or why there are none.</summary>
 		private object PortalList(Call call)
 		{
 			var username = call.Read<ProviderRequest>().Username;
@@ -24,18 +24,19 @@ namespace ApiServer
 				return new { PortalResult = NoUsernameProvided };
 
 			var user = _store.UserNamed(username);
-			var portal = _store.Portals.FirstOrDefault(p => p.Id == user?.PortalId);
 			if (user == null)
 				return new { PortalResult = UserDoesNotExist };
-			if (portal == null)
+			var portals = _store.Portals.Where(p => user.BelongsTo(p.Id)).ToArray();
+			if (portals.Length == 0)
 				return new { PortalResult = NoPortalsAssociated };
 
-			return new { PortalList = new[] { new { portal.Id, portal.Name, IsDefault = true } } };
+			return new { PortalList = portals.Select(p => new { p.Id, p.Name, IsDefault = p.Id == user.PortalId }) };
 		}
 
 		/// <summary>
 		/// The sign-in provider of the named portal, else of the user's portal; an unknown user is
-		/// offered password sign-in, which then fails.
+		/// offered password sign-in, which then fails. A single sign-on portal's authority is a path
+		/// on this service, which runs no sign-in service.
 		/// </summary>
 		private object Provider(Call call)
 		{
@@ -45,7 +46,14 @@ namespace ApiServer
 			if (request.PortalId != null && portal == null)
 				return Status(404);
 
-			return new { Provider = portal?.Provider ?? "cb" };
+			return new
+			{
+				Provider = portal?.Provider ?? "cb",
+				Authority = portal?.Authority == null ? null : $"{call.Request.Scheme}://{call.Request.Host}/{portal.Authority}",
+				ClientAppClientId = portal?.ClientAppClientId,
+				ClientTenantId = portal?.ClientTenantId,
+				ClientCustomLoginScopes = portal?.ClientCustomLoginScopes,
+			};
 		}
 
 		/// <summary>
@@ -61,7 +69,7 @@ namespace ApiServer
 				return Status(400);
 
 			var portal = _store.Portals.FirstOrDefault(p => p.Id == (request.PortalId ?? user.PortalId));
-			if (portal == null || portal.Id != user.PortalId)
+			if (portal == null || !user.BelongsTo(portal.Id))
 				return Status(403, "InvalidPortal");
 			if (!portal.Enabled)
 				return Status(403, "PortalNotEnabled");

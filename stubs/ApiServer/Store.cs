@@ -27,6 +27,11 @@ namespace ApiServer
 		public string Style { get; set; }
 		public bool Enabled { get; set; } = true;
 		public string Provider { get; set; }
+		/// <summary>Single sign-on: the authority, as a path on this service, and the app's client.</summary>
+		public string Authority { get; set; }
+		public string ClientAppClientId { get; set; }
+		public string ClientTenantId { get; set; }
+		public string[] ClientCustomLoginScopes { get; set; }
 	}
 
 	public record SiteGroup(int Id, string Name, int PortalId);
@@ -118,6 +123,8 @@ namespace ApiServer
 		public string LastName { get; set; }
 		public string Email { get; set; }
 		public int PortalId { get; set; }
+		/// <summary>Further portals the user belongs to; PortalId is the default.</summary>
+		public int[] OtherPortalIds { get; set; } = new int[0];
 		public string Company { get; set; }
 		public int CompanyId { get; set; }
 		public string Department { get; set; }
@@ -135,6 +142,8 @@ namespace ApiServer
 		public Device Device { get; set; }
 
 		public string FullName => (FirstName + " " + LastName).Trim();
+
+		public bool BelongsTo(int portalId) => portalId == PortalId || OtherPortalIds.Contains(portalId);
 	}
 
 	public class Visitor
