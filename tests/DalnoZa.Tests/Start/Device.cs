@@ -46,6 +46,16 @@ namespace DalnoZa.Tests.Start
             var instrumentation = new Instrumentation();
             var activity = new MainActivity();
             Exception failure = null;
+            var stopped = false;
+            void Stop()
+            {
+                if (stopped)
+                    return;
+                stopped = true;
+                instrumentation.CallActivityOnPause(activity);
+                instrumentation.CallActivityOnStop(activity);
+            }
+
             new Handler(Looper.MainLooper).Post(async () =>
             {
                 try
@@ -61,16 +71,23 @@ namespace DalnoZa.Tests.Start
                 }
                 finally
                 {
-                    instrumentation.CallActivityOnPause(activity);
-                    instrumentation.CallActivityOnStop(activity);
+                    Stop();
                     Looper.MainLooper.Quit();
                 }
             });
-            Looper.Loop();
-            Looper.PrepareMainLooper();
-            AppService.Current = null;
-            AppTests.SyncEnded();
-            Environment.SetEnvironmentVariable(FileSystem.AppDataVariable, previous);
+            try
+            {
+                Looper.Loop();
+            }
+            finally
+            {
+                // A crash on the main thread ends the loop before the steps end.
+                Stop();
+                Looper.PrepareMainLooper();
+                AppService.Current = null;
+                AppTests.SyncEnded();
+                Environment.SetEnvironmentVariable(FileSystem.AppDataVariable, previous);
+            }
             if (failure != null)
                 throw failure;
         }
