@@ -47,6 +47,16 @@ namespace DalnoZa.Tests.Start
             var instrumentation = new Instrumentation();
             var activity = new MainActivity();
             Exception failure = null;
+            var stopped = false;
+            void Stop()
+            {
+                if (stopped)
+                    return;
+                stopped = true;
+                instrumentation.CallActivityOnPause(activity);
+                instrumentation.CallActivityOnStop(activity);
+            }
+
             new Handler(Looper.MainLooper).Post(async () =>
             {
                 try
@@ -62,16 +72,23 @@ namespace DalnoZa.Tests.Start
                 }
                 finally
                 {
-                    instrumentation.CallActivityOnPause(activity);
-                    instrumentation.CallActivityOnStop(activity);
+                    Stop();
                     Looper.MainLooper.Quit();
                 }
             });
-            Looper.Loop();
-            Looper.PrepareMainLooper();
-            AppService.Current = null;
-            AppTests.SyncEnded();
-            Environment.SetEnvironmentVariable(FileSystem.AppDataVariable, previous);
+            try
+            {
+                Looper.Loop();
+            }
+            finally
+            {
+                // A crash on the main thread ends the loop before the steps end.
+                Stop();
+                Looper.PrepareMainLooper();
+                AppService.Current = null;
+                AppTests.SyncEnded();
+                Environment.SetEnvironmentVariable(FileSystem.AppDataVariable, previous);
+            }
             if (failure != null)
                 throw failure;
         }
@@ -149,6 +166,20 @@ namespace DalnoZa.Tests.Start
 
             public Task DisplayAlert(string title, string message, string accept) => DisplayAlert(title, message, accept, null);
         }
+
+        /// <summary>
+        /// Taps the first button on the page in view that the condition picks, as a touch does.
+        /// </summary>
+        public static void Tap(Func<Button, bool> which)
+        {
+            ((IButtonController)Elements(InView).OfType<Button>().First(which)).SendClicked();
+        }
+
+        /// <summary>
+        /// The element and everything within it.
+        /// </summary>
+        public static System.Collections.Generic.IEnumerable<Element> Elements(Element element) =>
+            new[] { element }.Concat(((IElementController)element).LogicalChildren.SelectMany(Elements));
 
         /// <summary>
         /// Waits up to 10 s, with the main thread running, for the condition.
