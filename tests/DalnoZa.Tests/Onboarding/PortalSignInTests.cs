@@ -2,12 +2,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using DalnoZa.Resources;
-using DalnoZa.Services;
 using DalnoZa.Tests.Start;
 using DalnoZa.Views.Onboarding;
 using DalnoZa.Views.Shared;
 using DalnoZa.Views.User;
-using TinyIoC;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
@@ -36,10 +34,9 @@ namespace DalnoZa.Tests.Onboarding
             {
                 Device.Run(_server, async activity =>
                 {
-                    var alerts = new Alerts();
-                    var provider = await UserName(username, alerts);
-                    await Device.Until(() => alerts.Shown.Count == 1);
-                    Assert.Equal(Strings.SsoAccountError_ProviderError, alerts.Shown[0]);
+                    var (provider, alerts) = await UserName(username);
+                    await Device.Until(() => alerts.Count == 1);
+                    Assert.Equal(Strings.SsoAccountError_ProviderError, alerts[0]);
                     Assert.IsType<GetLoginProviderView>(Device.InView);
                 });
             }
@@ -47,32 +44,31 @@ namespace DalnoZa.Tests.Onboarding
             // Gita's portals: her own, with a password, offered first, and an OpenID one.
             Device.Run(_server, async activity =>
             {
-                var alerts = new Alerts();
-                var provider = await UserName("gita.rao", alerts);
+                var (provider, alerts) = await UserName("gita.rao");
                 await Device.Until(() => provider.ShowPortalButton);
                 Assert.Equal("Dalnoza Demo", provider.DefaultPortalDisplay);
 
                 await Choose(activity, provider, "Dalnoza Labs");
                 provider.NextCommand.Execute(null);
-                await Device.Until(() => alerts.Shown.Count == 1);
-                Assert.Equal(Strings.SsoAccountError_ProviderError, alerts.Shown[0]);
+                await Device.Until(() => alerts.Count == 1);
+                Assert.Equal(Strings.SsoAccountError_ProviderError, alerts[0]);
 
                 // Her own portal asks for her password.
                 await Choose(activity, provider, "Dalnoza Demo");
                 await Device.SignIn("gita.rao", "Dalnoza-7");
                 Assert.IsType<HomeView>(Device.InView);
-                Assert.Single(alerts.Shown);
+                Assert.Single(alerts);
             });
         }
 
         /// <summary>Types the name on the first page and taps Next; alerts are recorded from then on.</summary>
-        private static async Task<GetLoginProviderViewModel> UserName(string username, Alerts alerts)
+        private static async Task<(GetLoginProviderViewModel, List<string>)> UserName(string username)
         {
             var provider = (GetLoginProviderViewModel)(await Device.Shown<GetLoginProviderView>()).BindingContext;
-            TinyIoCContainer.Current.Register<IAlertService>(alerts);
+            var alerts = Device.RecordAlerts();
             provider.Username = username + ".local";
             provider.NextCommand.Execute(null);
-            return provider;
+            return (provider, alerts);
         }
 
         /// <summary>Taps the portal button, then the portal's row in the popup the window shows.</summary>
@@ -87,19 +83,6 @@ namespace DalnoZa.Tests.Onboarding
             var list = Popup().FindByName<ListView>("MobileDialogListView");
             list.NotifyRowTapped(((MobileDialogItemsViewModel[])list.ItemsSource).ToList().FindIndex(i => i.Name == portal));
             await Device.Until(() => Popup() == null && provider.DefaultPortalDisplay == portal);
-        }
-
-        private class Alerts : IAlertService
-        {
-            public List<string> Shown { get; } = new List<string>();
-
-            public Task<bool> DisplayAlert(string title, string message, string accept, string cancel)
-            {
-                Shown.Add(message);
-                return Task.FromResult(true);
-            }
-
-            public Task DisplayAlert(string title, string message, string accept) => DisplayAlert(title, message, accept, null);
         }
     }
 }
