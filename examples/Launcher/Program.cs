@@ -41,7 +41,7 @@ namespace DalnoZa.Launcher
                 Print(output, Shown(Application.Current));
                 Application.Current.PageAppearing += (sender, page) =>
                 {
-                    if (!(page is IPageContainer<Page>))
+                    if (!(page is IPageContainer<Page> || page is MasterDetailPage))
                         Print(output, page);
                 };
             });
@@ -63,13 +63,19 @@ namespace DalnoZa.Launcher
             Looper.Loop();
         }
 
-        /// <summary>The page in view: the top modal page, or the main page, down to the current page of its containers.</summary>
-        private static Page Shown(Application application)
+        /// <summary>The page in view: the top modal page, or the main page, down to the current page of its containers (a master-detail page's detail).</summary>
+        public static Page Shown(Application application)
         {
             var page = application?.MainPage?.Navigation.ModalStack.LastOrDefault() ?? application?.MainPage;
-            while (page is IPageContainer<Page> container && container.CurrentPage != null)
-                page = container.CurrentPage;
-            return page;
+            while (true)
+            {
+                if (page is MasterDetailPage masterDetail)
+                    page = masterDetail.Detail;
+                else if (page is IPageContainer<Page> container && container.CurrentPage != null)
+                    page = container.CurrentPage;
+                else
+                    return page;
+            }
         }
 
         private static void Print(TextWriter output, Page page)

@@ -22,6 +22,8 @@ namespace Xamarin.Forms
 
 			var metrics = activity.Resources.DisplayMetrics;
 			Device.PlatformServices = new AndroidPlatformServices ();
+			// Animation frames come from this main looper; a ticker left running on a looper that has quit never ticks again.
+			Ticker.SetDefault (new LooperTicker ());
 			Device.Info = new AndroidDeviceInfo (metrics);
 			// As on Android: a display at least 600 dp wide in both directions is a tablet's.
 			var smallestWidthDp = Math.Min (metrics.WidthPixels, metrics.HeightPixels) / metrics.Density;

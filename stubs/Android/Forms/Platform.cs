@@ -1,7 +1,8 @@
 // Stand-in for the Platform of Xamarin.Forms' Android backend, headless: it shows the application's
-// main page and modal pages, and the pages that navigation and multi pages make current, by sending
-// Appearing to the page that comes into view and Disappearing to the one that leaves it, as the
-// renderers do on a device when their views are attached and detached. Nothing is drawn.
+// main page and modal pages, the pages that navigation and multi pages make current, and a flyout
+// page's flyout and detail, by sending Appearing to the page that comes into view and Disappearing
+// to the one that leaves it, as the renderers do on a device when their views are attached and
+// detached. Nothing is drawn.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -39,8 +40,19 @@ namespace Xamarin.Forms.Platform.Android
 			application.PageAppearing += (sender, page) => {
 				shown.Add (page);
 				Watch (page);
+				// Both panes of a flyout page are attached with it (MasterDetailPage is one).
+				if (page is FlyoutPage flyout) {
+					flyout.Flyout?.SendAppearing ();
+					flyout.Detail?.SendAppearing ();
+				}
 			};
-			application.PageDisappearing += (sender, page) => shown.Remove (page);
+			application.PageDisappearing += (sender, page) => {
+				shown.Remove (page);
+				if (page is FlyoutPage flyout) {
+					flyout.Flyout?.SendDisappearing ();
+					flyout.Detail?.SendDisappearing ();
+				}
+			};
 			application.PropertyChanged += (sender, e) => {
 				if (e.PropertyName == nameof (Application.MainPage))
 					SetPage (application.MainPage);
@@ -69,6 +81,21 @@ namespace Xamarin.Forms.Platform.Android
 				navigation.PoppedToRoot += (sender, e) => ShowCurrent (navigation, ((PoppedToRootEventArgs) e).PoppedPages.ToArray ());
 			} else if (page is MultiPage<Page> multi) {
 				multi.CurrentPageChanged += (sender, e) => ShowCurrent (multi);
+			} else if (page is CarouselPage carousel) {
+				carousel.CurrentPageChanged += (sender, e) => ShowCurrent (carousel);
+			} else if (page is FlyoutPage flyout) {
+				// A new flyout or detail comes into view in place of the one it replaces.
+				flyout.ChildRemoved += (sender, e) => {
+					if (shown.Contains (flyout) && e.Element is Page removed) {
+						removed.SendDisappearing ();
+						// A page let go no longer reaches the application's PageDisappearing; it is forgotten here.
+						shown.RemoveWhere (page => page == removed || page.Parent == removed);
+					}
+				};
+				flyout.ChildAdded += (sender, e) => {
+					if (shown.Contains (flyout) && e.Element is Page added)
+						added.SendAppearing ();
+				};
 			}
 		}
 

@@ -99,22 +99,7 @@ namespace DalnoZa.Tests.Start
         /// The page in view, as the launcher prints it: the top modal page, or the main page, down
         /// to the current page of its containers.
         /// </summary>
-        public static Page InView
-        {
-            get
-            {
-                var page = Application.Current?.MainPage?.Navigation.ModalStack.LastOrDefault() ?? Application.Current?.MainPage;
-                while (true)
-                {
-                    if (page is MasterDetailPage masterDetail)
-                        page = masterDetail.Detail;
-                    else if (page is IPageContainer<Page> container && container.CurrentPage != null)
-                        page = container.CurrentPage;
-                    else
-                        return page;
-                }
-            }
-        }
+        public static Page InView => Launcher.Program.Shown(Application.Current);
 
         /// <summary>
         /// Waits, with the main thread running, until the page in view is a TPage.

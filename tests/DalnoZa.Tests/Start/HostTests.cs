@@ -1,0 +1,71 @@
+using System;
+using System.Linq;
+using DalnoZa.Controls;
+using DalnoZa.Tests.Floor;
+using DalnoZa.Views;
+using DalnoZa.Views.User;
+using Xunit;
+using FloorBookDeskView = DalnoZa.Views.Floor.BookDeskView;
+using FloorBookDeskViewModel = DalnoZa.Views.Floor.BookDeskViewModel;
+using FloorMainView = DalnoZa.Views.Floor.FloorMainView;
+using FloorMainViewModel = DalnoZa.Views.Floor.FloorMainViewModel;
+using DeskInformationView = DalnoZa.Views.Floor.DeskInformationView;
+using DeskInformationViewModel = DalnoZa.Views.Floor.DeskInformationViewModel;
+
+namespace DalnoZa.Tests.Start
+{
+    /// <summary>
+    /// The Android host plays its part for the program started as the launcher starts it: the
+    /// pages it shows load, whatever holds them.
+    /// </summary>
+    [Collection("Forms")]
+    public class HostTests : IClassFixture<DeviceFixture>
+    {
+        private readonly DeviceFixture _server;
+
+        public HostTests(DeviceFixture server)
+        {
+            _server = server;
+        }
+
+        /// <summary>Home and the menu are a master-detail page's detail and master; the menu puts each page it opens in the detail.</summary>
+        [Fact]
+        public void HomeAndTheMenuLoadOnSignInAndTheMenuOpensALoadedBookingPage() => Device.Run(_server, async activity =>
+        {
+            await Device.SignIn("anna.berg", "Dalnoza-1");
+            var home = (HomeViewModel)(await Device.Shown<HomeView>()).BindingContext;
+            await Device.Until(() => home.Items.Length > 0);
+            Assert.Equal("Anna", home.CurrentUserFirstName);
+            Assert.Equal("London HQ", home.CurrentSiteDisplay);
+            Assert.IsType<HomeUpcomingBookingsItemViewModel>(home.Items[0]);
+
+            var menu = (MenuViewModel)((MainMasterDetailPage)Xamarin.Forms.Application.Current.MainPage).Master.BindingContext;
+            await Device.Until(() => menu.MenuItems.Length > 0);
+            menu.MenuItemTappedCommand.Execute(menu.MenuItems.Single(i => i.ViewModelType == typeof(BookDeskSelectorViewModel)));
+            var desks = (BookDeskSelectorViewModel)(await Device.Shown<BookDeskSelectorView>()).BindingContext;
+            await Device.Until(() => desks.DesksFiltered.Length > 0);
+            Assert.Equal("London HQ", desks.CurrentSiteDisplay);
+        });
+
+        /// <summary>The floor display's booking page comes into view as the current page of the carousel that holds the desk's information.</summary>
+        [Fact]
+        public void DeskBookedFromTheFloorPlanLoadsItsDeskAndSaves() => Device.Run(_server, async activity =>
+        {
+            await Device.SignIn("ground-floor@cbfloor", "Floor-1");
+            ScreenTests.OpenAllWeek();
+            var floor = (FloorMainViewModel)(await Device.Shown<FloorMainView>()).BindingContext;
+            await Device.Until(() => floor.Items?.Length > 0);
+            floor.ItemTappedCommand.Execute(floor.Items.Single(i => i.Id == 111 && !i.IsRoom));
+            var information = (DeskInformationViewModel)(await Device.Shown<DeskInformationView>()).BindingContext;
+            information.BookCommand.Execute(null);
+
+            var booking = (FloorBookDeskViewModel)(await Device.Shown<FloorBookDeskView>()).BindingContext;
+            await Device.Until(() => booking.CostCodeLabel != null);
+            booking.StartTime = TimeSpan.FromHours(DateTime.Now.Hour);
+            booking.EndTime = TimeSpan.Zero;
+            booking.SaveCommand.Execute(null);
+            await Device.Shown<FloorMainView>();
+            await Device.Until(() => floor.Items.Single(i => i.Id == 111 && !i.IsRoom).Status == ItemStatus.Booked);
+        });
+    }
+}
