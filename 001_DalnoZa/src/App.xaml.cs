@@ -62,13 +62,15 @@ namespace DalnoZa
             SetCurrentTheme();
             ClearLastSyncDateIfAppropriate();
 
-            // Each AlertMessage sent from here on is shown as an alert with an OK button.
-            MessagingCenter.Subscribe<AlertMessage>(this, AlertMessage.ID, OnAlertMessage);
+            // Each AlertMessage sent from here on is shown as an alert with an OK button, once
+            // however often the activity makes the app anew.
+            MessagingCenter.Unsubscribe<AlertMessage>(typeof(App), AlertMessage.ID);
+            MessagingCenter.Subscribe<AlertMessage>(typeof(App), AlertMessage.ID, OnAlertMessage);
 
             ServiceLocator.Current.Resolve<IMainPageNavigator>().Show();
         }
 
-        private void OnAlertMessage(AlertMessage alert)
+        private static void OnAlertMessage(AlertMessage alert)
         {
             ServiceLocator.Current.Resolve<IAlertService>().DisplayAlert(alert.Title, alert.Message, Strings.Dialog_OkButton);
         }

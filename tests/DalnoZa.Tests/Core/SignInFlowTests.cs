@@ -122,10 +122,10 @@ namespace DalnoZa.Tests.Core
                     var homeView = Assert.IsType<HomeView>(((NavigationPage)home.Detail).CurrentPage);
 
                     // The QR check-in asks for the camera, then stops at the scanner SDK's licence
-                    // check, which the app shows as an alert (as do the apps earlier tests started).
+                    // check, which the app shows as an alert.
                     ((IMenuItemController)homeView.Resources["QrCodeToolbarItem"]).Activate();
                     await Device.Until(() => alerts.Count > 0);
-                    Assert.Equal("Scanbot SDK trial license has expired.", alerts.Distinct().Single());
+                    Assert.Equal("Scanbot SDK trial license has expired.", alerts.Single());
                     Assert.Same(homeView, ((NavigationPage)home.Detail).CurrentPage);
                 });
 
