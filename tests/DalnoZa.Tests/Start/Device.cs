@@ -90,7 +90,7 @@ namespace DalnoZa.Tests.Start
                 Environment.SetEnvironmentVariable(FileSystem.AppDataVariable, previous);
             }
             if (failure != null)
-                throw failure;
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
         }
 
         /// <summary>
