@@ -10,9 +10,14 @@ namespace DalnoZa.Android
 {
     /// <summary>
     /// The app's activity: registers the services, starts Forms and the app, shows its main page,
-    /// hands NFC tags to NfcHandler and permission answers to HasPermissionService.
+    /// hands NFC tags to NfcHandler and permission answers to HasPermissionService. Android routes
+    /// the app links AppLinkHandler opens to it.
     /// </summary>
     [Activity(Label = "DalnoZa", MainLauncher = true)]
+    [IntentFilter(new[] { Intent.ActionView },
+        Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable },
+        DataScheme = "https",
+        DataHost = "applink.oblatra.example")]
     public class MainActivity : FormsAppCompatActivity
     {
         private NfcHandler _nfcHandler;

@@ -1,7 +1,6 @@
 // Stand-in for the AndroidX libraries of Xamarin (Xamarin.AndroidX.AppCompat, .Core,
 // .RecyclerView) that the Android head names: the support activity, toolbar and compat helpers
-// hand on to the framework stand-in; a RecyclerView keeps its adapter and layout manager, and the
-// headless device never lays it out.
+// hand on to the framework stand-in; a RecyclerView lays out the items in view (RecyclerView.cs).
 using System;
 using System.Collections.Generic;
 using Android.App;

@@ -88,6 +88,21 @@ namespace Android.App
 		public bool MainLauncher { get; set; }
 	}
 
+	/// <summary>Declares in the manifest which intents (action, categories, data) the activity is started for.</summary>
+	[AttributeUsage (AttributeTargets.Class, AllowMultiple = true)]
+	public sealed partial class IntentFilterAttribute : Attribute
+	{
+		public IntentFilterAttribute (string [] actions)
+		{
+			Actions = actions;
+		}
+
+		public string [] Actions { get; }
+		public string [] Categories { get; set; }
+		public string DataScheme { get; set; }
+		public string DataHost { get; set; }
+	}
+
 	/// <summary>Runs an activity's lifecycle steps, as the system does on a device.</summary>
 	[Register ("android/app/Instrumentation", DoNotGenerateAcw = true)]
 	public partial class Instrumentation : Java.Lang.Object

@@ -1,8 +1,13 @@
 // Stand-in for android.app.Service and android.app.job of Mono.Android: the job scheduler of the
-// headless device keeps the jobs the app schedules; the device runs none of them.
+// headless device runs each periodic job the app schedules once in each period, the first run at
+// the start of the period, on the main looper. A run starts the JobService that the job names and
+// ends when the service calls JobFinished. Jobs are not persisted: they end with the run of the
+// device (its main looper) that scheduled them.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
+using Android.OS;
 using Android.Runtime;
 
 namespace Android.App
@@ -42,14 +47,17 @@ namespace Android.App.Job
 	[Register ("android/app/job/JobInfo", DoNotGenerateAcw = true)]
 	public partial class JobInfo : Java.Lang.Object
 	{
-		JobInfo (int id, long intervalMillis, NetworkType networkType)
+		JobInfo (int id, ComponentName service, long intervalMillis, NetworkType networkType)
 		{
 			Id = id;
+			Service = service;
 			IntervalMillis = intervalMillis;
 			NetworkType = networkType;
 		}
 
 		public int Id { get; }
+
+		internal ComponentName Service { get; }
 
 		public long IntervalMillis { get; }
 
@@ -59,12 +67,14 @@ namespace Android.App.Job
 		public partial class Builder : Java.Lang.Object
 		{
 			readonly int id;
+			readonly ComponentName service;
 			long intervalMillis;
 			NetworkType networkType;
 
 			public Builder (int jobId, ComponentName jobService)
 			{
 				id = jobId;
+				service = jobService;
 			}
 
 			public Builder SetPeriodic (long intervalMillis)
@@ -79,7 +89,7 @@ namespace Android.App.Job
 				return this;
 			}
 
-			public JobInfo Build () => new JobInfo (id, intervalMillis, networkType);
+			public JobInfo Build () => new JobInfo (id, service, intervalMillis, networkType);
 		}
 	}
 
@@ -88,28 +98,72 @@ namespace Android.App.Job
 	{
 		public const int ResultSuccess = 1;
 
-		readonly List<JobInfo> pending = new List<JobInfo> ();
+		readonly List<Scheduled> pending = new List<Scheduled> ();
 
 		internal JobScheduler ()
 		{
 		}
 
-		public IList<JobInfo> AllPendingJobs => pending.AsReadOnly ();
+		public IList<JobInfo> AllPendingJobs {
+			get {
+				pending.RemoveAll (s => s.Looper?.HasQuit == true);
+				return pending.Select (s => s.Job).ToList ().AsReadOnly ();
+			}
+		}
 
+		/// <summary>Keeps the job in place of one with its id; its first run comes after the work in hand.</summary>
 		public int Schedule (JobInfo job)
 		{
-			pending.RemoveAll (j => j.Id == job.Id);
-			pending.Add (job);
+			var scheduled = new Scheduled (job, Looper.MainLooper);
+			pending.RemoveAll (s => s.Job.Id == job.Id);
+			pending.Add (scheduled);
+			scheduled.Looper?.Post (() => RunPeriod (scheduled));
 			return ResultSuccess;
+		}
+
+		/// <summary>Starts the job's run for this period, unless the last one is still going, and waits for the next period.</summary>
+		void RunPeriod (Scheduled scheduled)
+		{
+			if (!pending.Contains (scheduled))
+				return;
+			if (scheduled.Job.IntervalMillis > 0)
+				scheduled.Looper.Post (() => RunPeriod (scheduled), scheduled.Job.IntervalMillis);
+			if (scheduled.Running != null)
+				return;
+			var service = (JobService) Activator.CreateInstance (scheduled.Job.Service.Class.Type);
+			var parameters = new JobParameters (() => scheduled.Running = null);
+			scheduled.Running = service;
+			if (!service.OnStartJob (parameters))
+				scheduled.Running = null;
+		}
+
+		sealed class Scheduled
+		{
+			public Scheduled (JobInfo job, Looper looper)
+			{
+				Job = job;
+				Looper = looper;
+			}
+
+			public JobInfo Job { get; }
+
+			public Looper Looper { get; }
+
+			/// <summary>The service of the run in progress.</summary>
+			public JobService Running { get; set; }
 		}
 	}
 
 	[Register ("android/app/job/JobParameters", DoNotGenerateAcw = true)]
 	public partial class JobParameters : Java.Lang.Object
 	{
-		internal JobParameters ()
+		internal JobParameters (Action finished)
 		{
+			Finished = finished;
 		}
+
+		/// <summary>Ends the run these parameters were given to.</summary>
+		internal Action Finished { get; }
 	}
 
 	[Register ("android/app/job/JobService", DoNotGenerateAcw = true)]
@@ -128,8 +182,6 @@ namespace Android.App.Job
 
 		public abstract bool OnStopJob (JobParameters @params);
 
-		public void JobFinished (JobParameters @params, bool wantsReschedule)
-		{
-		}
+		public void JobFinished (JobParameters @params, bool wantsReschedule) => @params?.Finished ();
 	}
 }

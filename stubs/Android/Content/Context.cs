@@ -77,8 +77,12 @@ namespace Android.Content
 		public ComponentName (Context pkg, Java.Lang.Class cls)
 		{
 			PackageName = pkg.PackageName;
+			Class = cls;
 		}
 
 		public string PackageName { get; }
+
+		/// <summary>The class of the component (a service to start, for the job scheduler).</summary>
+		internal Java.Lang.Class Class { get; }
 	}
 }

@@ -11,6 +11,8 @@ namespace Android.Content
 	public partial class Intent : Java.Lang.Object
 	{
 		public const string ActionView = "android.intent.action.VIEW";
+		public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
+		public const string CategoryDefault = "android.intent.category.DEFAULT";
 
 		readonly Dictionary<string, object> extras = new Dictionary<string, object> ();
 

@@ -76,6 +76,13 @@ namespace Android.OS
 			}
 		}
 
+		internal bool HasQuit {
+			get {
+				lock (queue)
+					return quitting;
+			}
+		}
+
 		internal static long UptimeMillis => clock.ElapsedMilliseconds;
 
 		/// <summary>Queues an action to run on this looper's thread after the delay; false once it has quit.</summary>

@@ -38,15 +38,19 @@ namespace Java.Lang
 	[Register ("java/lang/Class", DoNotGenerateAcw = true)]
 	public sealed class Class : Object
 	{
-		Class ()
+		Class (Type type)
 		{
+			Type = type;
 		}
+
+		/// <summary>The managed type the class stands for.</summary>
+		internal Type Type { get; }
 
 		public static Class FromType (Type type)
 		{
 			if (type == null)
 				throw new ArgumentNullException (nameof (type));
-			return new Class ();
+			return new Class (type);
 		}
 
 		/// <summary>The Java fields of the class: none can be read without a VM.</summary>
