@@ -36,12 +36,13 @@ namespace DalnoZa.Tests.Start
     {
         /// <summary>
         /// Starts MainActivity (create, start, resume), runs the steps on the main thread, then
-        /// pauses and stops the activity.
+        /// pauses and stops the activity. The app-data folder is a new one unless one is given
+        /// (the app started again).
         /// </summary>
-        public static void Run(DeviceFixture server, Func<MainActivity, Task> steps)
+        public static void Run(DeviceFixture server, Func<MainActivity, Task> steps, string appData = null)
         {
             var previous = Environment.GetEnvironmentVariable(FileSystem.AppDataVariable);
-            Environment.SetEnvironmentVariable(FileSystem.AppDataVariable, Path.Combine(Path.GetTempPath(), "dalnoza-device-" + Guid.NewGuid().ToString("N")));
+            Environment.SetEnvironmentVariable(FileSystem.AppDataVariable, appData ?? Path.Combine(Path.GetTempPath(), "dalnoza-device-" + Guid.NewGuid().ToString("N")));
             Looper.PrepareMainLooper();
             var instrumentation = new Instrumentation();
             var activity = new MainActivity();
