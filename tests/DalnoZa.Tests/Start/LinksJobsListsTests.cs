@@ -10,11 +10,11 @@ namespace DalnoZa.Tests.Start
     /// lays out its lists.
     /// </summary>
     [Collection("Forms")]
-    public class HostTests : IClassFixture<DeviceFixture>
+    public class LinksJobsListsTests : IClassFixture<DeviceFixture>
     {
         private readonly DeviceFixture _server;
 
-        public HostTests(DeviceFixture server)
+        public LinksJobsListsTests(DeviceFixture server)
         {
             _server = server;
         }
