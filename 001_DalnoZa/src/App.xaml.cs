@@ -1,4 +1,5 @@
 using System;
+using DalnoZa.Resources;
 using DalnoZa.Services;
 using DalnoZa.Services.Navigation;
 using DalnoZa.Styles;
@@ -61,7 +62,17 @@ namespace DalnoZa
             SetCurrentTheme();
             ClearLastSyncDateIfAppropriate();
 
+            // Each AlertMessage sent from here on is shown as an alert with an OK button, once
+            // however often the activity makes the app anew.
+            MessagingCenter.Unsubscribe<AlertMessage>(typeof(App), AlertMessage.ID);
+            MessagingCenter.Subscribe<AlertMessage>(typeof(App), AlertMessage.ID, OnAlertMessage);
+
             ServiceLocator.Current.Resolve<IMainPageNavigator>().Show();
+        }
+
+        private static void OnAlertMessage(AlertMessage alert)
+        {
+            ServiceLocator.Current.Resolve<IAlertService>().DisplayAlert(alert.Title, alert.Message, Strings.Dialog_OkButton);
         }
 
         private void ClearLastSyncDateIfAppropriate()

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
@@ -117,22 +118,7 @@ namespace DalnoZa.Tests.Start
         /// The page in view, as the launcher prints it: the top modal page, or the main page, down
         /// to the current page of its containers.
         /// </summary>
-        public static Page InView
-        {
-            get
-            {
-                var page = Application.Current?.MainPage?.Navigation.ModalStack.LastOrDefault() ?? Application.Current?.MainPage;
-                while (true)
-                {
-                    if (page is MasterDetailPage masterDetail)
-                        page = masterDetail.Detail;
-                    else if (page is IPageContainer<Page> container && container.CurrentPage != null)
-                        page = container.CurrentPage;
-                    else
-                        return page;
-                }
-            }
-        }
+        public static Page InView => Launcher.Program.Shown(Application.Current);
 
         /// <summary>
         /// Waits, with the main thread running, until the page in view is a TPage.
@@ -141,6 +127,30 @@ namespace DalnoZa.Tests.Start
         {
             await Until(() => InView is TPage);
             return (TPage)InView;
+        }
+
+        /// <summary>
+        /// Puts in place of the program's alert service one that answers each question yes and
+        /// keeps each message it is asked to show; returns those messages.
+        /// </summary>
+        public static List<string> RecordAlerts()
+        {
+            var alerts = new Alerts();
+            TinyIoC.TinyIoCContainer.Current.Register<IAlertService>(alerts);
+            return alerts.Shown;
+        }
+
+        private class Alerts : IAlertService
+        {
+            public List<string> Shown { get; } = new List<string>();
+
+            public Task<bool> DisplayAlert(string title, string message, string accept, string cancel)
+            {
+                Shown.Add(message);
+                return Task.FromResult(true);
+            }
+
+            public Task DisplayAlert(string title, string message, string accept) => DisplayAlert(title, message, accept, null);
         }
 
         /// <summary>
