@@ -1,7 +1,17 @@
 using System;
 using System.IO;
+using System.Linq;
+using Android.App;
+using Android.Content;
+using Android.Views;
+using AndroidX.RecyclerView.Widget;
+using DalnoZa.Android;
+using DalnoZa.Views;
 using DalnoZa.Views.User;
 using Xunit;
+using Button = Android.Widget.Button;
+using MonthView = DalnoZa.Android.Services.DatePickerDialogService.DatePickerAdapter.MonthView;
+using Uri = Android.Net.Uri;
 
 namespace DalnoZa.Tests.Start
 {
@@ -17,6 +27,21 @@ namespace DalnoZa.Tests.Start
         public LinksJobsListsTests(DeviceFixture server)
         {
             _server = server;
+        }
+
+        [Fact]
+        public void ADeskLinkHandedToTheRunningActivityOpensTheDesksBookingPage()
+        {
+            Device.Run(_server, async activity =>
+            {
+                await Device.SignIn("anna.berg", "Dalnoza-1");
+
+                var link = Uri.Parse("https://applink.oblatra.example/desk?portal=1&site=1&id=111");
+                new Instrumentation().CallActivityOnNewIntent(activity, new Intent(Intent.ActionView, link));
+
+                var booking = (BookDeskViewModel)(await Device.Shown<BookDeskView>()).BindingContext;
+                await Device.Until(() => booking.Name == "Desk G.01");
+            });
         }
 
         [Fact]
@@ -43,6 +68,37 @@ namespace DalnoZa.Tests.Start
 
             Assert.Contains("D/DalnoZa.Android.Services.SyncJobService: Starting job...", log.ToString());
             Assert.Contains("D/DalnoZa.Android.Services.SyncJobService: Job finished, success: True", log.ToString());
+        }
+
+        [Fact]
+        public void TheDeskSelectorsDateDialogShowsTheMonthsDaysAndTakesATappedDay()
+        {
+            Device.Run(_server, async activity =>
+            {
+                await Device.SignIn("anna.berg", "Dalnoza-1");
+                var menu = (MenuViewModel)((MainMasterDetailPage)Xamarin.Forms.Application.Current.MainPage).Master.BindingContext;
+                await Device.Until(() => menu.MenuItems.Any(i => i.ViewModelType == typeof(BookDeskSelectorViewModel) && i.IsVisible));
+                menu.MenuItemTappedCommand.Execute(menu.MenuItems.Single(i => i.ViewModelType == typeof(BookDeskSelectorViewModel)));
+                var selector = (BookDeskSelectorViewModel)(await Device.Shown<BookDeskSelectorView>()).BindingContext;
+
+                Device.Tap(button => button.Command == selector.DatePickerCommand);
+                var dialog = Dialog.Showing.Last();
+                var months = dialog.FindViewById<RecyclerView>(Resource.Id.recyclerView);
+                var month = (MonthView)months.GetChildAt(0);
+                Assert.Equal(DateTime.Today.ToString("MMMM yyyy"), month.MonthLabel.Text);
+                var days = month.Weeks.SelectMany(week => week).Where(day => day.Visibility == ViewStates.Visible);
+                Assert.Equal(Enumerable.Range(1, DateTime.DaysInMonth(DateTime.Today.Year, DateTime.Today.Month)).Select(d => d.ToString()), days.Select(day => day.Text));
+
+                // The user pages on to next month and taps its first day open for booking.
+                var nextMonth = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1);
+                months.ScrollToPosition(1);
+                await Device.Until(() => ((MonthView)months.GetChildAt(0)).MonthLabel.Text == nextMonth.ToString("MMMM yyyy"));
+                var open = ((MonthView)months.GetChildAt(0)).Weeks.SelectMany(week => week).First(day => (int)day.Tag != -1);
+                open.PerformClick();
+                dialog.FindViewById<Button>(Resource.Id.okButton).PerformClick();
+
+                await Device.Until(() => selector.SelectedDate == nextMonth.AddDays(int.Parse(open.Text) - 1));
+            });
         }
     }
 }
