@@ -2,7 +2,8 @@
 // main page and modal pages, the pages that navigation and multi pages make current, and a flyout
 // page's flyout and detail, by sending Appearing to the page that comes into view and Disappearing
 // to the one that leaves it, as the renderers do on a device when their views are attached and
-// detached. Nothing is drawn.
+// detached. A page gets its renderer (and its elements theirs) before it is shown. Nothing is
+// drawn.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,9 +18,12 @@ namespace Xamarin.Forms.Platform.Android
 		readonly List<Page> modals = new List<Page> ();
 		readonly HashSet<Page> shown = new HashSet<Page> ();
 		readonly HashSet<Page> watched = new HashSet<Page> ();
+		readonly Context context;
 		Page root;
 
-		static readonly BindableProperty RendererProperty = BindableProperty.CreateAttached ("Renderer", typeof (IVisualElementRenderer), typeof (Platform), null);
+		// An element with a renderer is platform-enabled: its page's alerts and action sheets reach the platform.
+		static readonly BindableProperty RendererProperty = BindableProperty.CreateAttached ("Renderer", typeof (IVisualElementRenderer), typeof (Platform), null,
+			propertyChanged: (bindable, oldValue, newValue) => ((VisualElement) bindable).IsPlatformEnabled = newValue != null);
 
 		public static IVisualElementRenderer GetRenderer (VisualElement bindable) => (IVisualElementRenderer) bindable.GetValue (RendererProperty);
 
@@ -34,8 +38,22 @@ namespace Xamarin.Forms.Platform.Android
 			return renderer;
 		}
 
+		/// <summary>The element's renderer is taken off and disposed; its effects detach.</summary>
+		internal static void DisposeRenderer (VisualElement element)
+		{
+			var renderer = GetRenderer (element);
+			if (renderer == null)
+				return;
+			renderer.View.RemoveFromParent ();
+			if (element.EffectControlProvider == renderer)
+				element.EffectControlProvider = null;
+			renderer.Dispose ();
+			SetRenderer (element, null);
+		}
+
 		internal Platform (Application application)
 		{
+			context = Forms.Context;
 			application.NavigationProxy.Inner = this;
 			application.PageAppearing += (sender, page) => {
 				shown.Add (page);
@@ -66,9 +84,20 @@ namespace Xamarin.Forms.Platform.Android
 		void SetPage (Page page)
 		{
 			Top?.SendDisappearing ();
+			foreach (var shownPage in modals.Append (root))
+				if (shownPage != null && shownPage != page)
+					DisposeRenderer (shownPage);
 			modals.Clear ();
 			root = page;
+			Render (root);
 			root?.SendAppearing ();
+		}
+
+		/// <summary>The page gets its renderer, its elements theirs, before it is shown.</summary>
+		void Render (Page page)
+		{
+			if (page != null && GetRenderer (page) == null)
+				SetRenderer (page, CreateRendererWithContext (page, context));
 		}
 
 		void Watch (Page page)
@@ -123,6 +152,7 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			Top?.SendDisappearing ();
 			modals.Add (modal);
+			Render (modal);
 			modal.SendAppearing ();
 			return Task.CompletedTask;
 		}
@@ -136,6 +166,7 @@ namespace Xamarin.Forms.Platform.Android
 			var modal = modals [modals.Count - 1];
 			modals.RemoveAt (modals.Count - 1);
 			modal.SendDisappearing ();
+			DisposeRenderer (modal);
 			Top?.SendAppearing ();
 			return Task.FromResult (modal);
 		}

@@ -1,10 +1,15 @@
 // Stand-in for the renderer side of Xamarin.Forms' Android backend: the interfaces, base classes
-// and extension helpers that the app's renderers and effects build on. A renderer here is a view
-// of the headless device that holds its Forms element: SetElement hooks the element's property
-// changes and calls OnElementChanged, as on a device; a page renderer attached to a window makes
-// its page appear. Nothing is measured or drawn, and no child renderers are made.
+// and extension helpers that the app's renderers and effects build on, and the backend's own
+// renderers of the core elements (registered below; the app's ExportRenderer ones take their
+// place). A renderer here is a view of the headless device that holds its Forms element:
+// SetElement hooks the element's property changes and calls OnElementChanged, packages the
+// element's children (each gets its renderer, its view in the renderer's view group, as children
+// come and go), and makes the renderer the element's effect control provider, so its effects
+// attach, as on a device; a page renderer attached to a window makes its page appear. Nothing is
+// measured or drawn.
 using System;
 using System.ComponentModel;
+using System.Linq;
 using Android.Content;
 using Android.Graphics.Drawables;
 using Android.Views;
@@ -13,6 +18,18 @@ using Xamarin.Forms.Internals;
 using AColor = Android.Graphics.Color;
 using AView = Android.Views.View;
 using Typeface = Android.Graphics.Typeface;
+
+[assembly: Xamarin.Forms.ExportRenderer (typeof (Xamarin.Forms.Page), typeof (Xamarin.Forms.Platform.Android.PageRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer (typeof (Xamarin.Forms.Entry), typeof (Xamarin.Forms.Platform.Android.EntryRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer (typeof (Xamarin.Forms.Editor), typeof (Xamarin.Forms.Platform.Android.EditorRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer (typeof (Xamarin.Forms.Picker), typeof (Xamarin.Forms.Platform.Android.PickerRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer (typeof (Xamarin.Forms.Switch), typeof (Xamarin.Forms.Platform.Android.SwitchRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer (typeof (Xamarin.Forms.ScrollView), typeof (Xamarin.Forms.Platform.Android.ScrollViewRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer (typeof (Xamarin.Forms.NavigationPage), typeof (Xamarin.Forms.Platform.Android.AppCompat.NavigationPageRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer (typeof (Xamarin.Forms.CarouselPage), typeof (Xamarin.Forms.Platform.Android.AppCompat.CarouselPageRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer (typeof (Xamarin.Forms.Button), typeof (Xamarin.Forms.Platform.Android.FastRenderers.ButtonRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer (typeof (Xamarin.Forms.Label), typeof (Xamarin.Forms.Platform.Android.FastRenderers.LabelRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer (typeof (Xamarin.Forms.Image), typeof (Xamarin.Forms.Platform.Android.FastRenderers.ImageRenderer))]
 
 namespace Xamarin.Forms.Platform.Android
 {
@@ -87,22 +104,45 @@ namespace Xamarin.Forms.Platform.Android
 	/// <summary>The element side that every renderer shares: the element, its change events, and their hooks.</summary>
 	sealed class RendererElement<TElement> where TElement : VisualElement
 	{
+		VisualElementPackager packager;
+
 		public TElement Element { get; private set; }
 
 		public EventHandler<VisualElementChangedEventArgs> ElementChanged;
 
 		public EventHandler<PropertyChangedEventArgs> ElementPropertyChanged;
 
-		/// <summary>Takes the new element and hands both to onChanged; the old one's property changes are unhooked.</summary>
-		public void Set (VisualElement element, PropertyChangedEventHandler onPropertyChanged, Action<ElementChangedEventArgs<TElement>> onChanged)
+		/// <summary>
+		/// Takes the new element and hands both to onChanged; the old one's property changes are
+		/// unhooked. Then the element's children are packaged (unless autoPackage is off) and the
+		/// renderer becomes its effect control provider.
+		/// </summary>
+		public void Set (IVisualElementRenderer renderer, VisualElement element, PropertyChangedEventHandler onPropertyChanged, Action<ElementChangedEventArgs<TElement>> onChanged, bool autoPackage = false)
 		{
 			var old = Element;
 			if (old != null)
 				old.PropertyChanged -= onPropertyChanged;
+			packager?.Dispose ();
+			packager = null;
 			Element = (TElement) element;
 			if (Element != null)
 				Element.PropertyChanged += onPropertyChanged;
 			onChanged (new ElementChangedEventArgs<TElement> (old, Element));
+			if (autoPackage && Element != null)
+				packager = new VisualElementPackager (renderer);
+			if (old != null && old.EffectControlProvider == renderer)
+				old.EffectControlProvider = null;
+			if (Element != null)
+				Element.EffectControlProvider = (IEffectControlProvider) renderer;
+		}
+
+		/// <summary>The disposed renderer lets its element go: its property changes are unhooked and its children's renderers disposed.</summary>
+		public void Release (PropertyChangedEventHandler onPropertyChanged)
+		{
+			packager?.Dispose ();
+			packager = null;
+			if (Element != null)
+				Element.PropertyChanged -= onPropertyChanged;
 		}
 
 		public void RaiseChanged (object sender, ElementChangedEventArgs<TElement> e) => ElementChanged?.Invoke (sender, new VisualElementChangedEventArgs (e.OldElement, e.NewElement));
@@ -110,7 +150,67 @@ namespace Xamarin.Forms.Platform.Android
 		public void RaisePropertyChanged (object sender, PropertyChangedEventArgs e) => ElementPropertyChanged?.Invoke (sender, e);
 	}
 
-	public abstract class VisualElementRenderer<TElement> : ViewGroup, IVisualElementRenderer where TElement : VisualElement
+	static class EffectUtilities
+	{
+		/// <summary>A platform effect of a renderer that is a view of its own (a fast one is its own control) gets the container and control it works on.</summary>
+		public static void RegisterEffect (Effect effect, ViewGroup container, AView control)
+		{
+			if (effect is PlatformEffect platformEffect) {
+				platformEffect.SetContainer (container);
+				platformEffect.SetControl (control);
+			}
+		}
+	}
+
+	/// <summary>Gives each visual child of a renderer's element its renderer, the child's view in the renderer's view group, as children come and go.</summary>
+	sealed class VisualElementPackager : IDisposable
+	{
+		readonly IVisualElementRenderer renderer;
+		readonly VisualElement element;
+
+		public VisualElementPackager (IVisualElementRenderer renderer)
+		{
+			this.renderer = renderer;
+			element = renderer.Element;
+			element.ChildAdded += OnChildAdded;
+			element.ChildRemoved += OnChildRemoved;
+			foreach (var child in element.LogicalChildren.OfType<VisualElement> ().ToArray ())
+				AddChild (child);
+		}
+
+		void OnChildAdded (object sender, ElementEventArgs e)
+		{
+			if (e.Element is VisualElement child)
+				AddChild (child);
+		}
+
+		void OnChildRemoved (object sender, ElementEventArgs e)
+		{
+			if (e.Element is VisualElement child)
+				Platform.DisposeRenderer (child);
+		}
+
+		void AddChild (VisualElement child)
+		{
+			var childRenderer = Platform.GetRenderer (child);
+			if (childRenderer == null) {
+				childRenderer = Platform.CreateRendererWithContext (child, renderer.View.Context);
+				Platform.SetRenderer (child, childRenderer);
+			}
+			if (childRenderer.View.Parent == null)
+				renderer.ViewGroup?.AddView (childRenderer.View);
+		}
+
+		public void Dispose ()
+		{
+			element.ChildAdded -= OnChildAdded;
+			element.ChildRemoved -= OnChildRemoved;
+			foreach (var child in element.LogicalChildren.OfType<VisualElement> ().ToArray ())
+				Platform.DisposeRenderer (child);
+		}
+	}
+
+	public abstract class VisualElementRenderer<TElement> : ViewGroup, IVisualElementRenderer, IEffectControlProvider where TElement : VisualElement
 	{
 		readonly RendererElement<TElement> element = new RendererElement<TElement> ();
 
@@ -142,11 +242,19 @@ namespace Xamarin.Forms.Platform.Android
 			remove => element.ElementPropertyChanged -= value;
 		}
 
-		public void SetElement (VisualElement element) => this.element.Set (element, OnElementPropertyChanged, e => {
+		public void SetElement (VisualElement element) => this.element.Set (this, element, OnElementPropertyChanged, e => {
 			OnElementChanged (e);
 			SetContentDescription ();
 			SetFocusable ();
-		});
+		}, AutoPackage);
+
+		void IEffectControlProvider.RegisterEffect (Effect effect)
+		{
+			if (effect is PlatformEffect platformEffect)
+				OnRegisterEffect (platformEffect);
+		}
+
+		protected virtual void OnRegisterEffect (PlatformEffect effect) => effect.SetContainer (this);
 
 		public SizeRequest GetDesiredSize (int widthConstraint, int heightConstraint) => new SizeRequest (Size.Zero);
 
@@ -168,8 +276,8 @@ namespace Xamarin.Forms.Platform.Android
 
 		protected override void Dispose (bool disposing)
 		{
-			if (disposing && Element != null)
-				Element.PropertyChanged -= OnElementPropertyChanged;
+			if (disposing)
+				element.Release (OnElementPropertyChanged);
 			base.Dispose (disposing);
 		}
 	}
@@ -186,6 +294,12 @@ namespace Xamarin.Forms.Platform.Android
 		protected virtual AView ControlUsedForAutomation => Control;
 
 		protected virtual TNativeView CreateNativeControl () => default;
+
+		protected override void OnRegisterEffect (PlatformEffect effect)
+		{
+			base.OnRegisterEffect (effect);
+			effect.SetControl (Control);
+		}
 
 		protected void SetNativeControl (TNativeView control)
 		{
@@ -331,7 +445,7 @@ namespace Xamarin.Forms.Platform.Android
 		}
 	}
 
-	public class ScrollViewRenderer : FrameLayout, IVisualElementRenderer
+	public class ScrollViewRenderer : FrameLayout, IVisualElementRenderer, IEffectControlProvider
 	{
 		readonly RendererElement<ScrollView> element = new RendererElement<ScrollView> ();
 		AHorizontalScrollView _hScrollView;
@@ -360,10 +474,19 @@ namespace Xamarin.Forms.Platform.Android
 			remove => element.ElementPropertyChanged -= value;
 		}
 
-		public void SetElement (VisualElement element) => this.element.Set (element, OnElementPropertyChanged, e => {
+		public void SetElement (VisualElement element) => this.element.Set (this, element, OnElementPropertyChanged, e => {
 			UpdateOrientation ();
 			this.element.RaiseChanged (this, e);
-		});
+		}, true);
+
+		void IEffectControlProvider.RegisterEffect (Effect effect) => EffectUtilities.RegisterEffect (effect, this, this);
+
+		protected override void Dispose (bool disposing)
+		{
+			if (disposing)
+				element.Release (OnElementPropertyChanged);
+			base.Dispose (disposing);
+		}
 
 		void OnElementPropertyChanged (object sender, PropertyChangedEventArgs e)
 		{
@@ -508,7 +631,7 @@ namespace Xamarin.Forms.Platform.Android.AppCompat
 
 namespace Xamarin.Forms.Platform.Android.FastRenderers
 {
-	public class ButtonRenderer : global::Android.Widget.Button, IVisualElementRenderer
+	public class ButtonRenderer : global::Android.Widget.Button, IVisualElementRenderer, IEffectControlProvider
 	{
 		readonly RendererElement<Button> element = new RendererElement<Button> ();
 		readonly ButtonLayoutManager _buttonLayoutManager = new ButtonLayoutManager ();
@@ -541,7 +664,9 @@ namespace Xamarin.Forms.Platform.Android.FastRenderers
 			remove => element.ElementPropertyChanged -= value;
 		}
 
-		public void SetElement (VisualElement element) => this.element.Set (element, OnElementPropertyChanged, OnElementChanged);
+		public void SetElement (VisualElement element) => this.element.Set (this, element, OnElementPropertyChanged, OnElementChanged);
+
+		void IEffectControlProvider.RegisterEffect (Effect effect) => EffectUtilities.RegisterEffect (effect, Parent as ViewGroup, this);
 
 		protected virtual void OnElementChanged (ElementChangedEventArgs<Button> e)
 		{
@@ -564,7 +689,7 @@ namespace Xamarin.Forms.Platform.Android.FastRenderers
 		void IVisualElementRenderer.UpdateLayout () => Tracker.UpdateLayout ();
 	}
 
-	public class LabelRenderer : FormsTextView, IVisualElementRenderer
+	public class LabelRenderer : FormsTextView, IVisualElementRenderer, IEffectControlProvider
 	{
 		readonly RendererElement<Label> element = new RendererElement<Label> ();
 
@@ -596,7 +721,9 @@ namespace Xamarin.Forms.Platform.Android.FastRenderers
 			remove => element.ElementPropertyChanged -= value;
 		}
 
-		public void SetElement (VisualElement element) => this.element.Set (element, OnElementPropertyChanged, OnElementChanged);
+		public void SetElement (VisualElement element) => this.element.Set (this, element, OnElementPropertyChanged, OnElementChanged);
+
+		void IEffectControlProvider.RegisterEffect (Effect effect) => EffectUtilities.RegisterEffect (effect, Parent as ViewGroup, this);
 
 		protected virtual void OnElementChanged (ElementChangedEventArgs<Label> e)
 		{
@@ -619,7 +746,7 @@ namespace Xamarin.Forms.Platform.Android.FastRenderers
 		void IVisualElementRenderer.UpdateLayout () => Tracker.UpdateLayout ();
 	}
 
-	public class ImageRenderer : AndroidX.AppCompat.Widget.AppCompatImageView, IVisualElementRenderer
+	public class ImageRenderer : AndroidX.AppCompat.Widget.AppCompatImageView, IVisualElementRenderer, IEffectControlProvider
 	{
 		readonly RendererElement<Image> element = new RendererElement<Image> ();
 
@@ -651,7 +778,9 @@ namespace Xamarin.Forms.Platform.Android.FastRenderers
 			remove => element.ElementPropertyChanged -= value;
 		}
 
-		public void SetElement (VisualElement element) => this.element.Set (element, OnElementPropertyChanged, OnElementChanged);
+		public void SetElement (VisualElement element) => this.element.Set (this, element, OnElementPropertyChanged, OnElementChanged);
+
+		void IEffectControlProvider.RegisterEffect (Effect effect) => EffectUtilities.RegisterEffect (effect, Parent as ViewGroup, this);
 
 		protected virtual void OnElementChanged (ElementChangedEventArgs<Image> e) => element.RaiseChanged (this, e);
 

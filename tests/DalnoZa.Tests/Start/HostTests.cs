@@ -4,7 +4,11 @@ using DalnoZa.Controls;
 using DalnoZa.Tests.Floor;
 using DalnoZa.Views;
 using DalnoZa.Views.User;
+using DalnoZa.Android.Renderers;
+using DalnoZa.Resources;
+using Xamarin.Forms.Platform.Android;
 using Xunit;
+using CheckInStartView = DalnoZa.Views.CheckIn.StartView;
 using FloorBookDeskView = DalnoZa.Views.Floor.BookDeskView;
 using FloorBookDeskViewModel = DalnoZa.Views.Floor.BookDeskViewModel;
 using FloorMainView = DalnoZa.Views.Floor.FloorMainView;
@@ -66,6 +70,17 @@ namespace DalnoZa.Tests.Start
             booking.SaveCommand.Execute(null);
             await Device.Shown<FloorMainView>();
             await Device.Until(() => floor.Items.Single(i => i.Id == 111 && !i.IsRoom).Status == ItemStatus.Booked);
+        });
+
+        /// <summary>The kiosk's assistance button gets the button renderer the app registers, and the tint effect its XAML attaches tints the native button's image.</summary>
+        [Fact]
+        public void ShownPageGetsTheAppsRenderersAndItsEffectsAttach() => Device.Run(_server, async activity =>
+        {
+            await Device.SignIn("reception@syvavel2", "Reception-1");
+            var assistance = Device.Elements(await Device.Shown<CheckInStartView>()).OfType<Xamarin.Forms.Button>().Single(b => b.Text == Strings.CheckInAssistanceButton);
+            var renderer = Assert.IsType<CustomButtonRenderer>(Platform.GetRenderer(assistance));
+            Assert.Same(assistance, renderer.Element);
+            Assert.NotNull(renderer.CompoundDrawableTintList);
         });
     }
 }
