@@ -30,7 +30,13 @@ namespace Xamarin.Forms
 			Device.SetIdiom (smallestWidthDp >= 600 ? TargetIdiom.Tablet : TargetIdiom.Phone);
 
 			Registrar.RegisterAll (new [] { typeof (ExportRendererAttribute) });
+			// The backend's types, found by name in the assembly that holds them on a device.
+			AppDomain.CurrentDomain.AssemblyResolve -= ResolveBackend;
+			AppDomain.CurrentDomain.AssemblyResolve += ResolveBackend;
 		}
+
+		static System.Reflection.Assembly ResolveBackend (object sender, ResolveEventArgs args) =>
+			new System.Reflection.AssemblyName (args.Name).Name == "Xamarin.Forms.Platform.Android" ? typeof (Forms).Assembly : null;
 	}
 
 	[AttributeUsage (AttributeTargets.Assembly, AllowMultiple = true)]

@@ -537,6 +537,16 @@ namespace Xamarin.Forms.Platform.Android
 	{
 	}
 
+	static class FlowDirectionExtensions
+	{
+		/// <summary>The text's horizontal gravity from the element's alignment, with the gravity in orMask.</summary>
+		internal static void UpdateHorizontalAlignment (this EditText view, TextAlignment alignment, bool hasRtlSupport, GravityFlags orMask = GravityFlags.NoGravity)
+		{
+			var horizontal = alignment == TextAlignment.Center ? GravityFlags.CenterHorizontal : alignment == TextAlignment.End ? GravityFlags.End : GravityFlags.Start;
+			view.Gravity = horizontal | orMask;
+		}
+	}
+
 	public static class ColorExtensions
 	{
 		public static AColor ToAndroid (this Color self) => new AColor ((byte) (byte.MaxValue * self.R), (byte) (byte.MaxValue * self.G), (byte) (byte.MaxValue * self.B), (byte) (byte.MaxValue * self.A));
@@ -622,10 +632,25 @@ namespace Xamarin.Forms.Platform.Android.AppCompat
 
 	public class CarouselPageRenderer : VisualElementRenderer<CarouselPage>
 	{
+		readonly FormsViewPager _viewPager;
+
 		public CarouselPageRenderer (Context context)
 			: base (context)
 		{
+			_viewPager = new FormsViewPager (context);
+			AddView (_viewPager);
 		}
+	}
+
+	/// <summary>The pager that holds a carousel's pages; whether a swipe turns them.</summary>
+	class FormsViewPager : FrameLayout
+	{
+		public FormsViewPager (Context context)
+			: base (context)
+		{
+		}
+
+		public bool EnableGesture { get; set; } = true;
 	}
 }
 
