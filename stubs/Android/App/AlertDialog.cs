@@ -1,5 +1,6 @@
 // Stand-in for android.app.Dialog and AlertDialog of Mono.Android. A dialog shown on the headless
-// device is attached to a window of its own, and its texts are written to the device log.
+// device is attached to a window of its own, and its texts are written to the device log; the
+// dialogs in view are listed for whoever plays the device's user.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,6 +15,7 @@ namespace Android.App
 	[Register ("android/app/Dialog", DoNotGenerateAcw = true)]
 	public partial class Dialog : Java.Lang.Object
 	{
+		static readonly List<Dialog> showing = new List<Dialog> ();
 		readonly View view;
 
 		internal Dialog (Context context, View view)
@@ -28,11 +30,17 @@ namespace Android.App
 
 		public event EventHandler DismissEvent;
 
+		/// <summary>The dialogs in view on the headless device, the top one last.</summary>
+		public static IReadOnlyList<Dialog> Showing => showing.ToArray ();
+
+		public T FindViewById<T> (int id) where T : View => view?.FindViewById<T> (id);
+
 		public void Show ()
 		{
 			if (IsShowing)
 				return;
 			IsShowing = true;
+			showing.Add (this);
 			if (view != null && !view.IsAttachedToWindow)
 				view.DispatchAttachedToWindow ();
 			Log.Info (GetType ().Name, string.Join (" | ", Texts (view).Where (t => !string.IsNullOrEmpty (t))));
@@ -40,6 +48,7 @@ namespace Android.App
 
 		public void Hide ()
 		{
+			showing.Remove (this);
 			if (view != null && view.IsAttachedToWindow)
 				view.DispatchDetachedFromWindow ();
 		}

@@ -225,6 +225,15 @@ namespace Android
 		{
 			public const int Transparent = 17170445;
 		}
+
+		public sealed partial class Id
+		{
+			public const int Button1 = 16908313;
+			public const int Button2 = 16908314;
+			public const int List = 16908298;
+			public const int Message = 16908299;
+			public const int Title = 16908310;
+		}
 	}
 
 	public sealed partial class Manifest

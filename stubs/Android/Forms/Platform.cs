@@ -2,14 +2,19 @@
 // main page and modal pages, the pages that navigation and multi pages make current, and a flyout
 // page's flyout and detail, by sending Appearing to the page that comes into view and Disappearing
 // to the one that leaves it, as the renderers do on a device when their views are attached and
-// detached. A page gets its renderer (and its elements theirs) before it is shown. Nothing is
-// drawn.
+// detached. A page gets its renderer (and its elements theirs) before it is shown. A shown page's
+// alerts and action sheets are dialogs of the headless device, answered with the button pressed.
+// Nothing is drawn.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Android.App;
 using Android.Content;
+using Android.Widget;
 using Xamarin.Forms.Internals;
+using AButton = Android.Widget.Button;
+using ViewGroup = Android.Views.ViewGroup;
 
 namespace Xamarin.Forms.Platform.Android
 {
@@ -54,6 +59,8 @@ namespace Xamarin.Forms.Platform.Android
 		internal Platform (Application application)
 		{
 			context = Forms.Context;
+			MessagingCenter.Subscribe<Page, AlertArguments> (this, Page.AlertSignalName, OnAlertRequested);
+			MessagingCenter.Subscribe<Page, ActionSheetArguments> (this, Page.ActionSheetSignalName, OnActionSheetRequested);
 			application.NavigationProxy.Inner = this;
 			application.PageAppearing += (sender, page) => {
 				shown.Add (page);
@@ -140,6 +147,61 @@ namespace Xamarin.Forms.Platform.Android
 					shown.Remove (page);
 				}
 			current?.SendAppearing ();
+		}
+
+		bool PageIsInThisContext (Page page) => GetRenderer (page)?.View.Context == context;
+
+		void OnAlertRequested (Page sender, AlertArguments arguments)
+		{
+			if (!PageIsInThisContext (sender))
+				return;
+			var dialog = Dialog (arguments.Title, out var layout);
+			AddText (layout, global::Android.Resource.Id.Message, arguments.Message);
+			AddButton (dialog, layout, arguments.Cancel, () => arguments.SetResult (false), global::Android.Resource.Id.Button2);
+			AddButton (dialog, layout, arguments.Accept, () => arguments.SetResult (true), global::Android.Resource.Id.Button1);
+			dialog.Show ();
+		}
+
+		/// <summary>An action sheet lists its items, then its destruction (negative) and cancel (positive) buttons.</summary>
+		void OnActionSheetRequested (Page sender, ActionSheetArguments arguments)
+		{
+			if (!PageIsInThisContext (sender))
+				return;
+			var dialog = Dialog (arguments.Title, out var layout);
+			var list = new LinearLayout (context) { Id = global::Android.Resource.Id.List };
+			layout.AddView (list);
+			foreach (var item in arguments.Buttons)
+				AddButton (dialog, list, item, () => arguments.SetResult (item));
+			AddButton (dialog, layout, arguments.Destruction, () => arguments.SetResult (arguments.Destruction), global::Android.Resource.Id.Button2);
+			AddButton (dialog, layout, arguments.Cancel, () => arguments.SetResult (arguments.Cancel), global::Android.Resource.Id.Button1);
+			dialog.Show ();
+		}
+
+		/// <summary>A dialog of the headless device (laid out as Android's alert dialog, with its ids) and its layout, with the title.</summary>
+		AlertDialog Dialog (string title, out LinearLayout layout)
+		{
+			layout = new LinearLayout (context);
+			AddText (layout, global::Android.Resource.Id.Title, title);
+			return new AlertDialog.Builder (context).SetView (layout).Create ();
+		}
+
+		void AddText (ViewGroup layout, int id, string text)
+		{
+			if (!string.IsNullOrEmpty (text))
+				layout.AddView (new TextView (context) { Id = id, Text = text });
+		}
+
+		/// <summary>Pressing the button dismisses the dialog and answers with its choice.</summary>
+		void AddButton (AlertDialog dialog, ViewGroup layout, string text, Action pressed, int id = -1)
+		{
+			if (text == null)
+				return;
+			var button = new AButton (context) { Id = id, Text = text };
+			button.Click += (sender, e) => {
+				dialog.Dismiss ();
+				pressed ();
+			};
+			layout.AddView (button);
 		}
 
 		IReadOnlyList<Page> INavigation.ModalStack => modals;

@@ -2,7 +2,11 @@ using System;
 using System.Linq;
 using DalnoZa.Controls;
 using DalnoZa.Tests.Floor;
+using Android.App;
+using Android.Views;
+using Android.Widget;
 using DalnoZa.Views;
+using DalnoZa.Views.CheckIn;
 using DalnoZa.Views.User;
 using DalnoZa.Android.Renderers;
 using DalnoZa.Resources;
@@ -81,6 +85,24 @@ namespace DalnoZa.Tests.Start
             var renderer = Assert.IsType<CustomButtonRenderer>(Platform.GetRenderer(assistance));
             Assert.Same(assistance, renderer.Element);
             Assert.NotNull(renderer.CompoundDrawableTintList);
+        });
+
+        /// <summary>A shown page's action sheet is a dialog of the device, and the item pressed on it is the page's answer.</summary>
+        [Fact]
+        public void KioskVisitorTypePickerOpensAndTakesTheChoice() => Device.Run(_server, async activity =>
+        {
+            await Device.SignIn("reception@syvavel2", "Reception-1");
+            ((StartViewModel)(await Device.Shown<CheckInStartView>()).BindingContext).CheckInCommand.Execute(null);
+            ((CheckInQrPromptViewModel)(await Device.Shown<CheckInQrPromptView>()).BindingContext).NoCommand.Execute(null);
+            ((SelfServicePromptViewModel)(await Device.Shown<SelfServicePromptView>()).BindingContext).YesCommand.Execute(null);
+            var details = (SelfServiceVisitorDetailsViewModel)(await Device.Shown<SelfServiceVisitorDetailsView>()).BindingContext;
+
+            details.VisitorTypeCommand.Execute(null);
+            await Device.Until(() => Dialog.Showing.Any());
+            var items = Dialog.Showing.Last().FindViewById<ViewGroup>(global::Android.Resource.Id.List);
+            Enumerable.Range(0, items.ChildCount).Select(items.GetChildAt).OfType<TextView>().Single(i => i.Text == "Contractor").PerformClick();
+            await Device.Until(() => details.VisitorTypeDisplay == "Contractor");
+            Assert.Empty(Dialog.Showing);
         });
     }
 }
