@@ -2,13 +2,19 @@
 // main page and modal pages, the pages that navigation and multi pages make current, and a flyout
 // page's flyout and detail, by sending Appearing to the page that comes into view and Disappearing
 // to the one that leaves it, as the renderers do on a device when their views are attached and
-// detached. Nothing is drawn.
+// detached. A page gets its renderer (and its elements theirs) before it is shown. A shown page's
+// alerts and action sheets are dialogs of the headless device, answered with the button pressed.
+// Nothing is drawn.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Android.App;
 using Android.Content;
+using Android.Widget;
 using Xamarin.Forms.Internals;
+using AButton = Android.Widget.Button;
+using ViewGroup = Android.Views.ViewGroup;
 
 namespace Xamarin.Forms.Platform.Android
 {
@@ -17,9 +23,12 @@ namespace Xamarin.Forms.Platform.Android
 		readonly List<Page> modals = new List<Page> ();
 		readonly HashSet<Page> shown = new HashSet<Page> ();
 		readonly HashSet<Page> watched = new HashSet<Page> ();
+		readonly Context context;
 		Page root;
 
-		static readonly BindableProperty RendererProperty = BindableProperty.CreateAttached ("Renderer", typeof (IVisualElementRenderer), typeof (Platform), null);
+		// An element with a renderer is platform-enabled: its page's alerts and action sheets reach the platform.
+		static readonly BindableProperty RendererProperty = BindableProperty.CreateAttached ("Renderer", typeof (IVisualElementRenderer), typeof (Platform), null,
+			propertyChanged: (bindable, oldValue, newValue) => ((VisualElement) bindable).IsPlatformEnabled = newValue != null);
 
 		public static IVisualElementRenderer GetRenderer (VisualElement bindable) => (IVisualElementRenderer) bindable.GetValue (RendererProperty);
 
@@ -34,8 +43,24 @@ namespace Xamarin.Forms.Platform.Android
 			return renderer;
 		}
 
+		/// <summary>The element's renderer is taken off and disposed; its effects detach.</summary>
+		internal static void DisposeRenderer (VisualElement element)
+		{
+			var renderer = GetRenderer (element);
+			if (renderer == null)
+				return;
+			renderer.View.RemoveFromParent ();
+			if (element.EffectControlProvider == renderer)
+				element.EffectControlProvider = null;
+			renderer.Dispose ();
+			SetRenderer (element, null);
+		}
+
 		internal Platform (Application application)
 		{
+			context = Forms.Context;
+			MessagingCenter.Subscribe<Page, AlertArguments> (this, Page.AlertSignalName, OnAlertRequested);
+			MessagingCenter.Subscribe<Page, ActionSheetArguments> (this, Page.ActionSheetSignalName, OnActionSheetRequested);
 			application.NavigationProxy.Inner = this;
 			application.PageAppearing += (sender, page) => {
 				shown.Add (page);
@@ -66,9 +91,20 @@ namespace Xamarin.Forms.Platform.Android
 		void SetPage (Page page)
 		{
 			Top?.SendDisappearing ();
+			foreach (var shownPage in modals.Append (root))
+				if (shownPage != null && shownPage != page)
+					DisposeRenderer (shownPage);
 			modals.Clear ();
 			root = page;
+			Render (root);
 			root?.SendAppearing ();
+		}
+
+		/// <summary>The page gets its renderer, its elements theirs, before it is shown.</summary>
+		void Render (Page page)
+		{
+			if (page != null && GetRenderer (page) == null)
+				SetRenderer (page, CreateRendererWithContext (page, context));
 		}
 
 		void Watch (Page page)
@@ -113,6 +149,61 @@ namespace Xamarin.Forms.Platform.Android
 			current?.SendAppearing ();
 		}
 
+		bool PageIsInThisContext (Page page) => GetRenderer (page)?.View.Context == context;
+
+		void OnAlertRequested (Page sender, AlertArguments arguments)
+		{
+			if (!PageIsInThisContext (sender))
+				return;
+			var dialog = Dialog (arguments.Title, out var layout);
+			AddText (layout, global::Android.Resource.Id.Message, arguments.Message);
+			AddButton (dialog, layout, arguments.Cancel, () => arguments.SetResult (false), global::Android.Resource.Id.Button2);
+			AddButton (dialog, layout, arguments.Accept, () => arguments.SetResult (true), global::Android.Resource.Id.Button1);
+			dialog.Show ();
+		}
+
+		/// <summary>An action sheet lists its items, then its destruction (negative) and cancel (positive) buttons.</summary>
+		void OnActionSheetRequested (Page sender, ActionSheetArguments arguments)
+		{
+			if (!PageIsInThisContext (sender))
+				return;
+			var dialog = Dialog (arguments.Title, out var layout);
+			var list = new LinearLayout (context) { Id = global::Android.Resource.Id.List };
+			layout.AddView (list);
+			foreach (var item in arguments.Buttons)
+				AddButton (dialog, list, item, () => arguments.SetResult (item));
+			AddButton (dialog, layout, arguments.Destruction, () => arguments.SetResult (arguments.Destruction), global::Android.Resource.Id.Button2);
+			AddButton (dialog, layout, arguments.Cancel, () => arguments.SetResult (arguments.Cancel), global::Android.Resource.Id.Button1);
+			dialog.Show ();
+		}
+
+		/// <summary>A dialog of the headless device (laid out as Android's alert dialog, with its ids) and its layout, with the title.</summary>
+		AlertDialog Dialog (string title, out LinearLayout layout)
+		{
+			layout = new LinearLayout (context);
+			AddText (layout, global::Android.Resource.Id.Title, title);
+			return new AlertDialog.Builder (context).SetView (layout).Create ();
+		}
+
+		void AddText (ViewGroup layout, int id, string text)
+		{
+			if (!string.IsNullOrEmpty (text))
+				layout.AddView (new TextView (context) { Id = id, Text = text });
+		}
+
+		/// <summary>Pressing the button dismisses the dialog and answers with its choice.</summary>
+		void AddButton (AlertDialog dialog, ViewGroup layout, string text, Action pressed, int id = -1)
+		{
+			if (text == null)
+				return;
+			var button = new AButton (context) { Id = id, Text = text };
+			button.Click += (sender, e) => {
+				dialog.Dismiss ();
+				pressed ();
+			};
+			layout.AddView (button);
+		}
+
 		IReadOnlyList<Page> INavigation.ModalStack => modals;
 
 		IReadOnlyList<Page> INavigation.NavigationStack => Array.Empty<Page> ();
@@ -123,6 +214,7 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			Top?.SendDisappearing ();
 			modals.Add (modal);
+			Render (modal);
 			modal.SendAppearing ();
 			return Task.CompletedTask;
 		}
@@ -136,6 +228,7 @@ namespace Xamarin.Forms.Platform.Android
 			var modal = modals [modals.Count - 1];
 			modals.RemoveAt (modals.Count - 1);
 			modal.SendDisappearing ();
+			DisposeRenderer (modal);
 			Top?.SendAppearing ();
 			return Task.FromResult (modal);
 		}
