@@ -110,24 +110,32 @@ namespace DalnoZa.Views.Floor
     }
 
     /// <summary>
-    /// A group header row or a result row, by the item's type.
+    /// A group header row or a result row, by the item's type; the list recycles by template,
+    /// which takes only templates made from a type.
     /// </summary>
     public class SearchDataTemplateSelector : DataTemplateSelector
     {
-        private readonly DataTemplate _group = new DataTemplate(() =>
-        {
-            var label = new Label { FontAttributes = FontAttributes.Bold, Margin = new Thickness(20, 10, 20, 0) };
-            label.SetBinding(Label.TextProperty, nameof(SearchGroupViewModel.Name));
-            return new ViewCell { View = label };
-        });
+        private readonly DataTemplate _group = new DataTemplate(typeof(GroupCell));
+        private readonly DataTemplate _item = new DataTemplate(typeof(ItemCell));
 
-        private readonly DataTemplate _item = new DataTemplate(() =>
+        private class GroupCell : ViewCell
         {
-            var cell = new TextCell();
-            cell.SetBinding(TextCell.TextProperty, nameof(SearchItemViewModel.Name));
-            cell.SetBinding(TextCell.DetailProperty, nameof(SearchItemViewModel.Hint));
-            return cell;
-        });
+            public GroupCell()
+            {
+                var label = new Label { FontAttributes = FontAttributes.Bold, Margin = new Thickness(20, 10, 20, 0) };
+                label.SetBinding(Label.TextProperty, nameof(SearchGroupViewModel.Name));
+                View = label;
+            }
+        }
+
+        private class ItemCell : TextCell
+        {
+            public ItemCell()
+            {
+                this.SetBinding(TextProperty, nameof(SearchItemViewModel.Name));
+                this.SetBinding(DetailProperty, nameof(SearchItemViewModel.Hint));
+            }
+        }
 
         protected override DataTemplate OnSelectTemplate(object item, BindableObject container)
         {
