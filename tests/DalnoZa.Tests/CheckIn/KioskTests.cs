@@ -1,5 +1,4 @@
 using System.Linq;
-using Android.App;
 using DalnoZa.Data.Sql;
 using DalnoZa.Tests.Start;
 using DalnoZa.Views.CheckIn;
@@ -35,11 +34,7 @@ namespace DalnoZa.Tests.CheckIn
                     db.CheckInConfigs.Single().TimeoutSeconds = 4;
                     db.SaveChanges();
                 }
-                var device = new Instrumentation();
-                device.CallActivityOnPause(activity);
-                device.CallActivityOnStop(activity);
-                device.CallActivityOnStart(activity);
-                device.CallActivityOnResume(activity);
+                Device.OffAndOn(activity);
 
                 ((StartViewModel)start.BindingContext).CheckInCommand.Execute(null);
                 await Device.Shown<CheckInQrPromptView>();

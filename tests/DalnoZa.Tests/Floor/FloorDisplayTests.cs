@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Android.App;
 using Android.Content;
@@ -5,6 +6,7 @@ using Android.Nfc;
 using DalnoZa.Android;
 using DalnoZa.Controls;
 using DalnoZa.Data.Http;
+using DalnoZa.Data.Sql;
 using DalnoZa.Services;
 using DalnoZa.Tests.Start;
 using DalnoZa.Views.Floor;
@@ -47,7 +49,7 @@ namespace DalnoZa.Tests.Floor
         }
 
         [Fact]
-        public void BadgeTagDeliveredToTheActivitySignsItsUserIn()
+        public void BadgeTagDeliveredToTheActivitySignsItsUserInToBookUntilTheDisplayIsLeftIdle()
         {
             var annasToken = ScreenTests.Login(_server, "anna.berg", "Dalnoza-1");
             Device.Run(_server, async activity =>
@@ -64,6 +66,32 @@ namespace DalnoZa.Tests.Floor
                 new Instrumentation().CallActivityOnNewIntent(activity, tag);
 
                 await Device.Until(() => floor.NfcUser == "Anna Berg");
+
+                // The desk she books is saved as hers, and the plan shows it so.
+                ScreenTests.OpenAllWeek();
+                floor.ItemTappedCommand.Execute(floor.Items.Single(i => i.Id == 111 && !i.IsRoom));
+                ((DeskInformationViewModel)(await Device.Shown<DeskInformationView>()).BindingContext).BookCommand.Execute(null);
+                var booking = (BookDeskViewModel)(await Device.Shown<BookDeskView>()).BindingContext;
+                await Device.Until(() => booking.HasNfcUser && booking.CostCodeLabel != null);
+                booking.StartTime = TimeSpan.FromHours(DateTime.Now.Hour);
+                booking.EndTime = TimeSpan.Zero;
+                booking.SaveCommand.Execute(null);
+                await Device.Shown<FloorMainView>();
+                await Device.Until(() => floor.Items.Single(i => i.Id == 111 && !i.IsRoom).Status == ItemStatus.BookedForMe);
+
+                // Left idle (a short reset in the stored config, read again when the display comes
+                // back to the foreground), the display signs her out and starts again.
+                using (var db = new DaldeVik())
+                {
+                    db.FloorConfigs.Single().AutoResetSecs = 2;
+                    db.SaveChanges();
+                }
+                Device.OffAndOn(activity);
+                var shown = Device.InView;
+                await Device.Until(() => Device.InView is FloorMainView && Device.InView != shown);
+                floor = (FloorMainViewModel)Device.InView.BindingContext;
+                Assert.Null(floor.NfcUser);
+                await Device.Until(() => floor.Items?.Single(i => i.Id == 111 && !i.IsRoom).Status == ItemStatus.Booked);
             });
         }
     }

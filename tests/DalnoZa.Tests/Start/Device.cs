@@ -95,6 +95,19 @@ namespace DalnoZa.Tests.Start
         }
 
         /// <summary>
+        /// The activity goes to the background and comes back (paused and stopped, then started and
+        /// resumed), as when the device's screen is turned off and on.
+        /// </summary>
+        public static void OffAndOn(MainActivity activity)
+        {
+            var device = new Instrumentation();
+            device.CallActivityOnPause(activity);
+            device.CallActivityOnStop(activity);
+            device.CallActivityOnStart(activity);
+            device.CallActivityOnResume(activity);
+        }
+
+        /// <summary>
         /// Signs in through the pages the app shows (user name, password, the foreground sync and
         /// its Next) as "username.local"; ends when the mode's first page is in view.
         /// </summary>
