@@ -1,9 +1,11 @@
 // Stand-in for android.graphics of Mono.Android: colours, geometry, paints, typefaces and bitmaps
 // as values the code can build and read back. The headless device has no screen, so a canvas
-// draws nothing; a bitmap keeps its size and format, a typeface the font it was made from.
+// draws nothing; a bitmap keeps its pixels in a SkiaSharp bitmap, which decodes, transforms and
+// encodes them, a typeface the font it was made from.
 using System;
 using System.IO;
 using Android.Runtime;
+using SkiaSharp;
 
 namespace Android.Graphics
 {
@@ -374,16 +376,17 @@ namespace Android.Graphics
 		{
 		}
 
-		Bitmap (int width, int height, Config config)
+		internal Bitmap (SKBitmap pixels, Config config)
 		{
-			Width = width;
-			Height = height;
+			Pixels = pixels;
 			BitmapConfig = config;
 		}
 
-		public int Width { get; }
+		SKBitmap Pixels { get; }
 
-		public int Height { get; }
+		public int Width => Pixels.Width;
+
+		public int Height => Pixels.Height;
 
 		Config BitmapConfig { get; }
 
@@ -391,16 +394,25 @@ namespace Android.Graphics
 		{
 			if (width <= 0 || height <= 0)
 				throw new ArgumentException ("width and height must be > 0");
-			return new Bitmap (width, height, config);
+			return new Bitmap (new SKBitmap (width, height), config);
 		}
 
+		/// <summary>The source's area drawn through the matrix, its bounds moved to the origin as on Android.</summary>
 		public static Bitmap CreateBitmap (Bitmap source, int x, int y, int width, int height, Matrix m, bool filter)
 		{
-			var size = System.Numerics.Vector2.Abs (System.Numerics.Vector2.TransformNormal (new System.Numerics.Vector2 (width, height), m?.Value ?? System.Numerics.Matrix3x2.Identity));
-			return new Bitmap ((int) Math.Round (size.X), (int) Math.Round (size.Y), source.BitmapConfig);
+			var v = m?.Value ?? System.Numerics.Matrix3x2.Identity;
+			var matrix = new SKMatrix (v.M11, v.M21, v.M31, v.M12, v.M22, v.M32, 0, 0, 1);
+			var bounds = matrix.MapRect (SKRect.Create (width, height));
+			var pixels = new SKBitmap ((int) Math.Round (bounds.Width), (int) Math.Round (bounds.Height));
+			using (var canvas = new SKCanvas (pixels)) {
+				canvas.Translate (-bounds.Left, -bounds.Top);
+				canvas.Concat (ref matrix);
+				canvas.DrawBitmap (source.Pixels, SKRect.Create (x, y, width, height), SKRect.Create (width, height));
+			}
+			return new Bitmap (pixels, source.BitmapConfig);
 		}
 
-		public bool Compress (CompressFormat format, int quality, Stream stream) => false;
+		public bool Compress (CompressFormat format, int quality, Stream stream) => Pixels.Encode (stream, format.Format, quality);
 
 		[Register ("android/graphics/Bitmap$Config", DoNotGenerateAcw = true)]
 		public sealed partial class Config : Java.Lang.Enum
@@ -416,20 +428,27 @@ namespace Android.Graphics
 		[Register ("android/graphics/Bitmap$CompressFormat", DoNotGenerateAcw = true)]
 		public sealed partial class CompressFormat : Java.Lang.Enum
 		{
-			public static readonly CompressFormat Jpeg = new CompressFormat ();
+			public static readonly CompressFormat Jpeg = new CompressFormat (SKEncodedImageFormat.Jpeg);
 
-			CompressFormat ()
+			CompressFormat (SKEncodedImageFormat format)
 				: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
+				Format = format;
 			}
+
+			internal SKEncodedImageFormat Format { get; }
 		}
 	}
 
 	[Register ("android/graphics/BitmapFactory", DoNotGenerateAcw = true)]
 	public partial class BitmapFactory : Java.Lang.Object
 	{
-		/// <summary>No image decoder on the headless device: as for an undecodable file, null.</summary>
-		public static Bitmap DecodeFile (string pathName) => null;
+		/// <summary>The file's image, decoded by SkiaSharp; null where it is none it decodes.</summary>
+		public static Bitmap DecodeFile (string pathName)
+		{
+			var pixels = SKBitmap.Decode (pathName);
+			return pixels == null ? null : new Bitmap (pixels, Bitmap.Config.Argb8888);
+		}
 	}
 
 	/// <summary>A font face, loaded from a font file.</summary>
