@@ -2,9 +2,10 @@
 // main page and modal pages, the pages that navigation and multi pages make current, and a flyout
 // page's flyout and detail, by sending Appearing to the page that comes into view and Disappearing
 // to the one that leaves it, as the renderers do on a device when their views are attached and
-// detached. A page gets its renderer (and its elements theirs) before it is shown. A shown page's
-// alerts and action sheets are dialogs of the headless device, answered with the button pressed.
-// Nothing is drawn.
+// detached. A page gets its renderer (and its elements theirs) before it is shown, and the
+// renderer's view goes into the activity's window (a modal's in a container of its own), attached
+// with it, until the page goes. A shown page's alerts and action sheets are dialogs of the headless
+// device, answered with the button pressed. Nothing is drawn.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -49,7 +50,7 @@ namespace Xamarin.Forms.Platform.Android
 			var renderer = GetRenderer (element);
 			if (renderer == null)
 				return;
-			renderer.View.RemoveFromParent ();
+			(renderer.View.Parent as AppCompat.Platform.ModalContainer ?? renderer.View).RemoveFromParent ();
 			if (element.EffectControlProvider == renderer)
 				element.EffectControlProvider = null;
 			renderer.Dispose ();
@@ -100,11 +101,16 @@ namespace Xamarin.Forms.Platform.Android
 			root?.SendAppearing ();
 		}
 
-		/// <summary>The page gets its renderer, its elements theirs, before it is shown.</summary>
-		void Render (Page page)
+		/// <summary>The page gets its renderer, its elements theirs, before it is shown; its view goes into the window.</summary>
+		void Render (Page page, bool modal = false)
 		{
-			if (page != null && GetRenderer (page) == null)
+			if (page == null)
+				return;
+			if (GetRenderer (page) == null)
 				SetRenderer (page, CreateRendererWithContext (page, context));
+			var view = GetRenderer (page).View;
+			if (view.Parent == null)
+				((context as Activity)?.Window.DecorView as ViewGroup)?.AddView (modal ? new AppCompat.Platform.ModalContainer (context, view) : view);
 		}
 
 		void Watch (Page page)
@@ -214,7 +220,7 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			Top?.SendDisappearing ();
 			modals.Add (modal);
-			Render (modal);
+			Render (modal, true);
 			modal.SendAppearing ();
 			return Task.CompletedTask;
 		}
@@ -250,5 +256,26 @@ namespace Xamarin.Forms.Platform.Android
 		Task INavigation.PushAsync (Page page) => throw Unsupported (nameof (INavigation.PushAsync));
 
 		Task INavigation.PushAsync (Page page, bool animated) => throw Unsupported (nameof (INavigation.PushAsync));
+	}
+}
+
+namespace Xamarin.Forms.Platform.Android.AppCompat
+{
+	/// <summary>The part of the AppCompat platform that the app's renderers reach by name.</summary>
+	static class Platform
+	{
+		/// <summary>The view a modal page is shown in, over a background view of its own.</summary>
+		internal sealed class ModalContainer : ViewGroup
+		{
+			readonly global::Android.Views.View _backgroundView;
+
+			public ModalContainer (Context context, global::Android.Views.View modal)
+				: base (context)
+			{
+				_backgroundView = new global::Android.Views.View (context);
+				AddView (_backgroundView);
+				AddView (modal);
+			}
+		}
 	}
 }

@@ -331,7 +331,7 @@ namespace Xamarin.Forms.Platform.Android
 		}
 	}
 
-	/// <summary>A page's renderer: the page appears when the renderer is attached to a window and disappears when it is detached.</summary>
+	/// <summary>A page's renderer: the page appears when the renderer is attached to a window (unless its container shows another) and disappears when it is detached.</summary>
 	public class PageRenderer : VisualElementRenderer<Page>
 	{
 		public PageRenderer (Context context)
@@ -342,7 +342,8 @@ namespace Xamarin.Forms.Platform.Android
 		protected override void OnAttachedToWindow ()
 		{
 			base.OnAttachedToWindow ();
-			Element?.SendAppearing ();
+			if (!(Element?.Parent is IPageContainer<Page> container && container.CurrentPage != Element))
+				Element?.SendAppearing ();
 		}
 
 		protected override void OnDetachedFromWindow ()

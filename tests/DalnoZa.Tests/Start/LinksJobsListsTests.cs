@@ -6,8 +6,11 @@ using Android.Content;
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
 using DalnoZa.Android;
+using DalnoZa.Android.Renderers;
+using DalnoZa.Controls;
 using DalnoZa.Views;
 using DalnoZa.Views.User;
+using Xamarin.Forms.Platform.Android;
 using Xunit;
 using Button = Android.Widget.Button;
 using MonthView = DalnoZa.Android.Services.DatePickerDialogService.DatePickerAdapter.MonthView;
@@ -79,7 +82,11 @@ namespace DalnoZa.Tests.Start
                 var menu = (MenuViewModel)((MainMasterDetailPage)Xamarin.Forms.Application.Current.MainPage).Master.BindingContext;
                 await Device.Until(() => menu.MenuItems.Any(i => i.ViewModelType == typeof(BookDeskSelectorViewModel) && i.IsVisible));
                 menu.MenuItemTappedCommand.Execute(menu.MenuItems.Single(i => i.ViewModelType == typeof(BookDeskSelectorViewModel)));
-                var selector = (BookDeskSelectorViewModel)(await Device.Shown<BookDeskSelectorView>()).BindingContext;
+                var page = await Device.Shown<BookDeskSelectorView>();
+                var selector = (BookDeskSelectorViewModel)page.BindingContext;
+                // The strip under the month shows its days, the selected one among them.
+                var strip = ((HorizontalDatePickerRenderer)Platform.GetRenderer(Device.Elements(page).OfType<HorizontalDatePicker>().Single())).Control;
+                await Device.Until(() => Enumerable.Range(0, strip.ChildCount).Any(i => ((HorizontalDatePickerItem)((IVisualElementRenderer)strip.GetChildAt(i)).Element).Date == selector.SelectedDate));
 
                 Device.Tap(button => button.Command == selector.DatePickerCommand);
                 var dialog = Dialog.Showing.Last();
