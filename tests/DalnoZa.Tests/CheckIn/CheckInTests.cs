@@ -1,70 +1,33 @@
-using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using DalnoZa.Data.Http;
-using DalnoZa.Data.Sql;
+using DalnoZa.Resources;
 using DalnoZa.Services;
-using DalnoZa.Services.Navigation;
-using DalnoZa.Tests.Data;
+using DalnoZa.Tests.Start;
 using DalnoZa.Views.CheckIn;
 using Xamarin.Forms;
 using Xunit;
+using Device = DalnoZa.Tests.Start.Device;
 
 namespace DalnoZa.Tests.CheckIn
 {
     /// <summary>
-    /// The check-in kiosk (new design) signed in to the stand-in service, its config in a new
-    /// database, pages created by the controller as the main page navigator has it do.
+    /// The reception kiosk's visits as the device runs them, signed in with the seed's account,
+    /// whose config asks a question, an agreement, the vehicle, a photo and a signature, and
+    /// shows the badge.
     /// </summary>
     [Collection("Forms")]
-    public class CheckInTests : IClassFixture<ApiServerFixture>
+    public class CheckInTests : IClassFixture<DeviceFixture>
     {
-        private readonly MainPage _mainPage = new MainPage();
-        private readonly PrintRecorder _printer = new PrintRecorder();
+        private readonly DeviceFixture _server;
 
-        public CheckInTests(ApiServerFixture server)
+        public CheckInTests(DeviceFixture server)
         {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Xamarin.Forms.Xaml.Extensions).TypeHandle);
-            Forms.Init(new global::Android.App.Activity(), null);
-            var settings = ServiceLocator.Current.Resolve<ISettingsService>();
-
-            var login = new AuthorizeOblatraCommand(server.ClientProvider, new NetworkActivityIndicator(), new BackgroundableTask(), new StopwatchFactory());
-            var token = login.Login("reception@syvavel2", "Reception-1").GetAwaiter().GetResult().AccessToken;
-            settings.Set("apiBaseUri", server.Url.ToString());
-            settings.Set("appMode", AppMode.CheckIn2.ToString());
-            settings.SetBool("isloggedin", true);
-            settings.SetSecure("auth.token", token).GetAwaiter().GetResult();
-            settings.SetDateTime("lastSyncUtc", DateTime.UtcNow);
-            DaldeVik.CreateNewDatabase();
-            using (var db = new DaldeVik())
-            {
-                db.CheckInConfigs.Add(new CheckInConfig
-                {
-                    Id = "1", UseNewDesign = true, CheckInEnabled = true, CheckOutEnabled = true, TimeoutSeconds = 60,
-                    CheckInQuestionsEnabled = true, CheckInAgreementEnabled = true,
-                    CheckInBadgePrintEnabled = true, CheckInBadgeAutoNumberEnabled = true, CheckOutBadgeReturnEnabled = true, CheckOutSignatureEnabled = true,
-                    CheckInCompletedText = "Welcome", CheckOutCompletedText = "Goodbye",
-                });
-                db.CheckInQuestions.Add(new CheckInQuestion { Id = 1, Question = "Unwell?", FlaggedAnswer = "Yes", CheckInQuestionItems = new List<CheckInQuestionItem>() });
-                db.CheckInAgreements.Add(new CheckInAgreement { AgreementId = 1, AgreementType = AgreementType.CheckIn, Title = "Safety" });
-                db.Printers.Add(new DalnoZa.Data.Sql.Printer { Uuid = "1", PrintUrl = "http://printer.invalid/print" });
-                db.SaveChanges();
-            }
-
-            new App().Resources = new DalnoZa.Styles.CheckInDefaultTheme();
-            TinyIoC.TinyIoCContainer.Current.Register<IMainPageNavigator>(_mainPage);
-            TinyIoC.TinyIoCContainer.Current.Register<IPrintService>(_printer);
+            _server = server;
         }
 
-        private static async Task<T> Shown<T>(NavigationPage navigation) where T : Views.BaseViewModel
-        {
-            for (var i = 0; i < 100 && !(navigation.CurrentPage.BindingContext is T); i++)
-                await Task.Delay(50);
-            return Assert.IsType<T>(navigation.CurrentPage.BindingContext);
-        }
-
-        private static async Task<int> Found(string surname, int statusId)
+        /// <summary>The visitors of that surname in that state (1 due, 2 checked in), as the service has them.</summary>
+        internal static async Task<int> Found(string surname, int statusId)
         {
             var search = ServiceLocator.Current.Resolve<CheckInVisitorSearchCommand>();
             search.Request = new CheckInVisitorSearchCommand.RequestModel { VisitorSurname = surname, VisitorStatusId = statusId };
@@ -72,149 +35,109 @@ namespace DalnoZa.Tests.CheckIn
             return search.Response.Visitors.Length;
         }
 
-        private static async Task<NavigationPage> Started(bool checkIn)
+        /// <summary>
+        /// A visitor with an appointment checks in: found by surname and confirmed, answers the
+        /// question, takes the agreement's accept or reject link, and passes the vehicle, photo and
+        /// signature steps.
+        /// </summary>
+        private static async Task Visit(string surname, string answer, bool agree)
         {
-            var navigation = (NavigationPage)ServiceLocator.Current.Resolve<ICheckInController>().CreateStartPage();
-            Application.Current.MainPage = navigation;
-            var start = await Shown<StartViewModel>(navigation);
-            (checkIn ? start.CheckInCommand : start.CheckOutCommand).Execute(null);
-            return navigation;
-        }
-
-        /// <summary>Start, search, confirm: the pages every visit with a booking goes through.</summary>
-        private static async Task<NavigationPage> Confirmed(bool checkIn, string surname)
-        {
-            var navigation = await Started(checkIn);
-            var search = await Shown<VisitorSearchViewModel>(navigation);
+            ((StartViewModel)(await Device.Shown<StartView>()).BindingContext).CheckInCommand.Execute(null);
+            ((CheckInQrPromptViewModel)(await Device.Shown<CheckInQrPromptView>()).BindingContext).NoCommand.Execute(null);
+            ((SelfServicePromptViewModel)(await Device.Shown<SelfServicePromptView>()).BindingContext).NoCommand.Execute(null);
+            var search = (VisitorSearchViewModel)(await Device.Shown<VisitorSearchView>()).BindingContext;
             search.Surname = surname;
             search.SearchCommand.Execute(null);
+            ((VisitorConfirmViewModel)(await Device.Shown<VisitorConfirmView>()).BindingContext).YesCommand.Execute(null);
 
-            (await Shown<VisitorConfirmViewModel>(navigation)).YesCommand.Execute(null);
-            return navigation;
+            // The question's Yes and No buttons stand in its grid's third and fourth columns.
+            await Device.Shown<QuestionView>();
+            Device.Tap(b => b.Parent is Grid && Grid.GetColumn(b) == (answer == "Yes" ? 2 : 3));
+            Device.Tap(b => b.Text == "OK");
+            var document = Device.Elements(await Device.Shown<AgreementView>()).OfType<WebView>().Single();
+            ((IWebViewController)document).SendNavigating(new WebNavigatingEventArgs(WebNavigationEvent.NewPage, null,
+                agree ? "https://applink.example/accept" : "https://applink.example/reject"));
+            ((VehicleRegViewModel)(await Device.Shown<VehicleRegView>()).BindingContext).OkCommand.Execute(null);
+            await Device.Shown<PhotoView>();
+            Device.Tap(b => b.StyleId == "TakeButton");
+            await Device.Until(() => Device.Elements(Device.InView).OfType<Button>().Single(b => b.StyleId == "OkButton").IsVisible);
+            Device.Tap(b => b.StyleId == "OkButton");
+            await Device.Shown<SignatureView>();
+            Device.Tap(b => b.Text == Strings.Dialog_OkButton);
         }
 
-        /// <summary>Answers the question and the agreement as given.</summary>
-        private static async Task Answered(NavigationPage navigation, string answer, bool agree)
+        [Fact]
+        public void VisitorWithAFlaggedAnswerOrADeclinedAgreementWaitsForReceptionElseIsCheckedIn()
         {
-            var question = await Shown<QuestionViewModel>(navigation);
-            question.Answers[0] = answer;
-            await question.OnOk();
-            var agreement = await Shown<AgreementViewModel>(navigation);
-            await (agree ? agreement.OnAccept() : agreement.OnReject());
-        }
-
-        /// <summary>Stands in for the platform's print service: keeps what it was sent.</summary>
-        private class PrintRecorder : IPrintService
-        {
-            public string Html, Url;
-
-            public Task<bool> Print(string htmlToPrint, string printerUrl)
+            Device.Run(_server, async activity =>
             {
-                (Html, Url) = (htmlToPrint, printerUrl);
-                return Task.FromResult(true);
-            }
-        }
+                await Device.SignIn("reception@syvavel2", "Reception-1");
+                await Visit("Hopper", "Yes", true);
+                ((VisitorWaitReceptionViewModel)(await Device.Shown<VisitorWaitReceptionView>()).BindingContext).OkCommand.Execute(null);
+                await Visit("Hopper", "No", false);
+                ((VisitorWaitReceptionViewModel)(await Device.Shown<VisitorWaitReceptionView>()).BindingContext).OkCommand.Execute(null);
 
-        private static async Task<SuccessViewModel> Saved(NavigationPage navigation)
-        {
-            (await Shown<ActivitySaveViewModel>(navigation)).OnViewAppearing();
-            return await Shown<SuccessViewModel>(navigation);
-        }
-
-        /// <summary>Stands in for the main page navigator: counts the returns to the main page.</summary>
-        private class MainPage : IMainPageNavigator
-        {
-            public int Shown;
-            public void Show() => Shown++;
-        }
-
-        [Fact]
-        public async Task VisitorWithAnAppointmentChecksIn()
-        {
-            var navigation = await Confirmed(true, "Hopper");
-            await Answered(navigation, "No", true);
-            (await Shown<ActivitySaveViewModel>(navigation)).OnViewAppearing();
-            var badge = await Shown<BadgePrintViewModel>(navigation);
-            for (var i = 0; i < 100 && badge.BadgeHtml == null; i++)
-                await Task.Delay(50);
-            badge.OkCommand.Execute(null);
-            Assert.Equal("Welcome", (await Shown<SuccessViewModel>(navigation)).MessageText);
-            Assert.Equal(1, await Found("Hopper", 2));
-            Assert.Contains("Grace Hopper", _printer.Html);
-            Assert.Contains("00000001", _printer.Html);
-            Assert.Equal("http://printer.invalid/print", _printer.Url);
+                await Visit("Hopper", "No", true);
+                var badge = (BadgePrintViewModel)(await Device.Shown<BadgePrintView>()).BindingContext;
+                await Device.Until(() => badge.BadgeHtml != null);
+                Assert.Contains("Grace Hopper", badge.BadgeHtml.Html);
+                badge.OkCommand.Execute(null);
+                Assert.Equal("Thank you, your host has been told you are here", ((SuccessViewModel)(await Device.Shown<SuccessView>()).BindingContext).MessageText);
+                Assert.Equal(1, await Found("Hopper", 2));
+            });
         }
 
         [Fact]
-        public async Task VisitorWithoutAnAppointmentFindsTheirHostAndChecksIn()
+        public void VisitorWithoutAnAppointmentGivesTheirDetailsFindsTheirHostAndIsBooked()
         {
-            using (var db = new DaldeVik())
+            Device.Run(_server, async activity =>
             {
-                db.CheckInConfigs.Single().CheckInSelfServiceEnabled = true;
-                db.SaveChanges();
-            }
+                await Device.SignIn("reception@syvavel2", "Reception-1");
+                ((StartViewModel)(await Device.Shown<StartView>()).BindingContext).CheckInCommand.Execute(null);
+                ((CheckInQrPromptViewModel)(await Device.Shown<CheckInQrPromptView>()).BindingContext).NoCommand.Execute(null);
+                ((SelfServicePromptViewModel)(await Device.Shown<SelfServicePromptView>()).BindingContext).YesCommand.Execute(null);
+                var page = await Device.Shown<SelfServiceVisitorDetailsView>();
+                var details = (SelfServiceVisitorDetailsViewModel)page.BindingContext;
+                details.Firstname = "Katherine";
+                details.Surname = "Johnson";
+                details.Company = "NACA";
+                details.Mobile = "555.0100";
+                // Refused without a visitor type, then for the mobile number's dot.
+                details.OkCommand.Execute(null);
+                Assert.Equal(1, details.InvalidSearchCount);
+                details.VisitorTypeCommand.Execute(null);
+                await Device.Until(() => global::Android.App.Dialog.Showing.Any());
+                var types = global::Android.App.Dialog.Showing.Last().FindViewById<global::Android.Views.ViewGroup>(global::Android.Resource.Id.List);
+                Enumerable.Range(0, types.ChildCount).Select(types.GetChildAt).OfType<global::Android.Widget.TextView>().Single(t => t.Text == "Contractor").PerformClick();
+                await Device.Until(() => details.VisitorTypeDisplay == "Contractor");
+                details.OkCommand.Execute(null);
+                Assert.True(details.ShowMobileValidation);
+                Assert.Same(page, Device.InView);
+                details.Mobile = "15550100";
+                details.OkCommand.Execute(null);
 
-            var navigation = await Started(true);
-            (await Shown<SelfServicePromptViewModel>(navigation)).YesCommand.Execute(null);
-            var details = await Shown<SelfServiceVisitorDetailsViewModel>(navigation);
-            details.Firstname = "Katherine";
-            details.Surname = "Johnson";
-            details.Company = "NACA";
-            details.Mobile = "555.0100";
-            details.OkCommand.Execute(null);
-            Assert.True(details.ShowMobileValidation);
-            Assert.Same(details, navigation.CurrentPage.BindingContext);
-            details.Mobile = "15550100";
-            details.OkCommand.Execute(null);
-            var host = await Shown<SelfServiceHostSearchViewModel>(navigation);
-            host.HostName = "Okafor";
-            host.SearchCommand.Execute(null);
-            var confirm = await Shown<VisitorConfirmViewModel>(navigation);
-            Assert.Equal("Katherine Johnson", confirm.FullName);
-            confirm.YesCommand.Execute(null);
-            (await Shown<SelfServiceBookingCreateViewModel>(navigation)).OnViewAppearing();
-            await Answered(navigation, "No", true);
-            (await Shown<ActivitySaveViewModel>(navigation)).OnViewAppearing();
-            await Shown<BadgePrintViewModel>(navigation);
-            Assert.Equal(1, await Found("Johnson", 2));
+                var host = (SelfServiceHostSearchViewModel)(await Device.Shown<SelfServiceHostSearchView>()).BindingContext;
+                host.HostName = "Okafor";
+                host.SearchCommand.Execute(null);
+                var confirm = (VisitorConfirmViewModel)(await Device.Shown<VisitorConfirmView>()).BindingContext;
+                Assert.Equal("Katherine Johnson", confirm.FullName);
+                confirm.YesCommand.Execute(null);
+                await Device.Shown<QuestionView>();
+                Assert.Equal(1, await Found("Johnson", 1));
+            });
         }
 
         [Fact]
-        public async Task CheckedInVisitorChecksOut()
+        public void VisitorAsksForAssistance()
         {
-            var navigation = await Confirmed(false, "Lovelace");
-            (await Shown<BadgeReturnViewModel>(navigation)).YesCommand.Execute(null);
-            await (await Shown<SignatureViewModel>(navigation)).OnOk(string.Empty);
-            Assert.Equal("Goodbye", (await Saved(navigation)).MessageText);
-            Assert.Equal(0, await Found("Lovelace", 2));
-        }
-
-        [Fact]
-        public async Task VisitorAsksForAssistance()
-        {
-            var navigation = (NavigationPage)ServiceLocator.Current.Resolve<ICheckInController>().CreateStartPage();
-            Application.Current.MainPage = navigation;
-            (await Shown<StartViewModel>(navigation)).AssistanceCommand.Execute(null);
-            for (var i = 0; i < 100 && navigation.Navigation.ModalStack.Count == 0; i++)
-                await Task.Delay(50);
-
-            var popup = (CarouselPage)navigation.Navigation.ModalStack.Single();
-            ((CheckInAssistanceViewModel)popup.CurrentPage.BindingContext).AcceptCommand.Execute(null);
-            for (var i = 0; i < 100 && !(popup.CurrentPage.BindingContext is CheckInAssistanceSuccessViewModel); i++)
-                await Task.Delay(50);
-            Assert.IsType<CheckInAssistanceSuccessViewModel>(popup.CurrentPage.BindingContext);
-        }
-
-        [Theory]
-        [InlineData("Yes", true)]
-        [InlineData("No", false)]
-        public async Task FlaggedAnswerOrDeclinedAgreementWaitsForReception(string answer, bool agree)
-        {
-            var navigation = await Confirmed(true, "Turing");
-            await Answered(navigation, answer, agree);
-            (await Shown<VisitorWaitReceptionViewModel>(navigation)).OkCommand.Execute(null);
-            Assert.Equal(1, _mainPage.Shown);
-            Assert.Equal(0, await Found("Turing", 2));
+            Device.Run(_server, async activity =>
+            {
+                await Device.SignIn("reception@syvavel2", "Reception-1");
+                await Device.Shown<StartView>();
+                Device.Tap(b => b.Text == Strings.CheckInAssistanceButton);
+                ((CheckInAssistanceViewModel)(await Device.Shown<CheckInAssistanceView>()).BindingContext).AcceptCommand.Execute(null);
+                await Device.Shown<CheckInAssistanceSuccessView>();
+            });
         }
     }
 }

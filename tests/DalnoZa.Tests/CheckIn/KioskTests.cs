@@ -44,7 +44,7 @@ namespace DalnoZa.Tests.CheckIn
         }
 
         [Fact]
-        public void ApprovedVisitorIsCheckedInAndCanSignOut()
+        public void ApprovedVisitorIsCheckedInAndSignsOut()
         {
             Device.Run(_server, async activity =>
             {
@@ -69,7 +69,11 @@ namespace DalnoZa.Tests.CheckIn
                 var signOut = (VisitorSearchViewModel)(await Device.Shown<VisitorSearchView>()).BindingContext;
                 signOut.Surname = "Turing";
                 signOut.SearchCommand.Execute(null);
-                Assert.Equal("Alan Turing", ((VisitorConfirmViewModel)(await Device.Shown<VisitorConfirmView>()).BindingContext).FullName);
+                var confirm = (VisitorConfirmViewModel)(await Device.Shown<VisitorConfirmView>()).BindingContext;
+                Assert.Equal("Alan Turing", confirm.FullName);
+                confirm.YesCommand.Execute(null);
+                Assert.Equal("Goodbye", ((SuccessViewModel)(await Device.Shown<SuccessView>()).BindingContext).MessageText);
+                Assert.Equal(0, await CheckInTests.Found("Turing", 2));
             });
         }
     }
