@@ -29,7 +29,13 @@ namespace ApiServer
 		private object CheckInConfig(Call call)
 		{
 			var device = DeviceOf(call, "CheckIn");
-			return device == null ? Status(404) : ConfigOf(device, _store.CheckInConfig);
+			if (device == null)
+				return Status(404);
+			// A kiosk's own settings, where it has any, over those the kiosks share.
+			var config = ConfigOf(device, _store.CheckInConfig);
+			foreach (var (key, value) in device.Config ?? new JsonObject())
+				config[key] = value?.DeepClone();
+			return config;
 		}
 
 		/// <summary>An entry of one of the check-in config's lists, e.g. the name of a visitor type.</summary>
