@@ -85,6 +85,9 @@ namespace DalnoZa.Tests.Start
             {
                 // A crash on the main thread ends the loop before the steps end.
                 Stop();
+                // Work the stopped app began on other threads (a floor display's refresh) ends on
+                // its own app-data folder.
+                System.Threading.Thread.Sleep(500);
                 Looper.PrepareMainLooper();
                 AppService.Current = null;
                 AppTests.SyncEnded();
