@@ -27,7 +27,7 @@ namespace DalnoZa.Tests.User
         }
 
         /// <summary>Taps the menu's item for the page and waits until that page is in view.</summary>
-        private static async Task<TModel> FromMenu<TModel, TPage>() where TPage : Page
+        internal static async Task<TModel> FromMenu<TModel, TPage>() where TPage : Page
         {
             var menu = (MenuViewModel)((MasterDetailPage)Application.Current.MainPage).Master.BindingContext;
             await Device.Until(() => menu.MenuItems.Any(i => i.ViewModelType == typeof(TModel)));
@@ -56,7 +56,9 @@ namespace DalnoZa.Tests.User
 
             var home = await FromMenu<HomeViewModel, HomeView>();
             await Device.Until(() => home.Items.OfType<HomeBookingItemViewModel>().Any());
-            home.ItemTappedCommand.Execute(new ItemTappedEventArgs(null, home.Items.OfType<HomeBookingItemViewModel>().Single(), 0));
+            var booking = home.Items.OfType<HomeBookingItemViewModel>().Single();
+            Assert.Equal(("P1", "London HQ", Strings.Date_Tomorrow), (booking.EntityName, booking.Site, booking.Date));
+            home.ItemTappedCommand.Execute(new ItemTappedEventArgs(null, booking, 0));
             var edit = (BookParkingViewModel)(await Device.Shown<BookParkingView>()).BindingContext;
             await Device.Until(() => edit.VehicleReg == "AB12 CDE");
             edit.VehicleReg = "XY34 FGH";
@@ -69,7 +71,7 @@ namespace DalnoZa.Tests.User
         });
 
         [Fact]
-        public void OverlappingDeskAssignmentIsRefusedAndASavedOneIsListedOnItsDesksPage() => Device.Run(_server, async activity =>
+        public void OverlappingDeskAssignmentOrOneWithAnExceptionOutsideItIsRefusedAndASavedOneIsListedOnItsDesksPage() => Device.Run(_server, async activity =>
         {
             await Device.SignIn("anna.berg", "Dalnoza-1");
             var alerts = Device.RecordAlerts();
@@ -85,14 +87,14 @@ namespace DalnoZa.Tests.User
                 Assert.Equal(desk + " Information", page.Title);
                 return page;
             }
-            async Task AssignToHer(DeskInformationView page)
+            async Task<AssignedEntityViewModel> AddAssignment(DeskInformationView page)
             {
                 await Device.Until(() => ((DeskInformationViewModel)page.BindingContext).AllAssignments != null || ((DeskInformationViewModel)page.BindingContext).NoAssignments);
                 ((DeskInformationViewModel)page.BindingContext).AddAssignmentCommand.Execute(null);
-                ((AssignedEntityViewModel)(await Device.Shown<AssignedEntityView>()).BindingContext).SaveAssignmentCommand.Execute(null);
+                return (AssignedEntityViewModel)(await Device.Shown<AssignedEntityView>()).BindingContext;
             }
 
-            await AssignToHer(await Information("Desk G.02"));
+            (await AddAssignment(await Information("Desk G.02"))).SaveAssignmentCommand.Execute(null);
             await Device.Until(() => alerts.Count > 0);
             Assert.Equal(Strings.DeskAssignmentSave_Error_5, alerts.Single());
 
@@ -102,13 +104,25 @@ namespace DalnoZa.Tests.User
             Application.Current.MainPage.SendBackButtonPressed();
             await Device.Shown<BookDeskSelectorView>();
             var free = await Information("Desk G.03");
-            await AssignToHer(free);
+            var assignment = await AddAssignment(free);
+            // An exception to it must lie within it.
+            assignment.AddExceptionCommand.Execute(null);
+            var exception = assignment.AssignmentExceptions.Single();
+            exception.DateFrom = assignment.DateFrom.AddDays(-1);
+            exception.DateTo = assignment.DateFrom.AddDays(1);
+            assignment.SaveAssignmentCommand.Execute(null);
+            await Device.Until(() => alerts.Count > 1);
+            Assert.Equal(Strings.EntityAssignmentSaveValidate_Error3, alerts[1]);
+            exception.DateFrom = assignment.DateFrom.AddDays(1);
+            exception.DateTo = assignment.DateFrom.AddDays(2);
+            assignment.SaveAssignmentCommand.Execute(null);
             await Device.Shown<DeskInformationView>();
             var information = (DeskInformationViewModel)free.BindingContext;
             await Device.Until(() => information.AllAssignments?.Any(a => a.IsMine) == true);
             var mine = information.AllAssignments.Single();
             await Device.Until(() => Device.Elements(free).OfType<Label>().Any(l => l.Text == mine.Display));
-            Assert.Single(alerts);
+            Assert.True(mine.ShowExceptionsNote);
+            Assert.Equal(2, alerts.Count);
         });
     }
 }
