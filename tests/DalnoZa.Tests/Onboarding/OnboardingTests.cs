@@ -1,116 +1,132 @@
 using System;
-using System.Collections.Generic;
-using System.Reflection;
-using System.Threading;
+using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
-using Android.OS;
 using DalnoZa.Data.Http;
-using DalnoZa.Services;
-using DalnoZa.Services.Navigation;
-using DalnoZa.Tests.Data;
-using DalnoZa.Tests.Floor;
+using DalnoZa.Resources;
+using DalnoZa.Tests.Start;
+using DalnoZa.Tests.User;
 using DalnoZa.Views.Onboarding;
-using TinyIoC;
+using DalnoZa.Views.Screen;
+using DalnoZa.Views.Shared;
+using DalnoZa.Views.User;
 using Xamarin.Forms;
 using Xunit;
+using Device = DalnoZa.Tests.Start.Device;
 
 namespace DalnoZa.Tests.Onboarding
 {
     /// <summary>
-    /// Onboarding pages as the login flow creates them, reporting to a controller that records
-    /// what it is told, against the service stand-in.
+    /// Sign-in at the app's start that goes on past the password: a password to change, a device
+    /// that an administrator provisions by the code it shows.
     /// </summary>
     [Collection("Forms")]
-    public class OnboardingTests : IClassFixture<ApiServerFixture>
+    public class OnboardingTests : IClassFixture<DeviceFixture>
     {
-        private readonly ApiServerFixture _server;
+        private readonly DeviceFixture _server;
 
-        public OnboardingTests(ApiServerFixture server)
+        public OnboardingTests(DeviceFixture server)
         {
             _server = server;
-            Forms.Init(new global::Android.App.Activity(), null);
-            new App().Resources = new DalnoZa.Styles.LegacyTheme();
-            ServiceLocator.Current.Resolve<ISettingsService>().Set("apiBaseUri", server.Url.ToString());
-        }
-
-        public class Controller : DispatchProxy
-        {
-            public readonly Dictionary<string, object> Values = new Dictionary<string, object>();
-            public string Calls = "";
-
-            protected override object Invoke(MethodInfo method, object[] args)
-            {
-                if (method.Name.StartsWith("get_", StringComparison.Ordinal))
-                    return Values.TryGetValue(method.Name.Substring(4), out var value) ? value : method.ReturnType == typeof(bool) ? (object)false : null;
-                Calls += method.Name + ";";
-                return method.ReturnType == typeof(Task<bool>) ? Task.FromResult(true) : Task.CompletedTask;
-            }
-        }
-
-        private static (ILoginController, Controller) NewController(string username, string password)
-        {
-            var controller = DispatchProxy.Create<ILoginController, Controller>();
-            var recorder = (Controller)(object)controller;
-            recorder.Values["Username"] = username;
-            recorder.Values["OblatraPassword"] = password;
-            recorder.Values["Provider"] = "cb";
-            return (controller, recorder);
-        }
-
-        private void WithServer(Action steps)
-        {
-            TinyIoCContainer.Current.Register<IHttpClientProvider>(_server.ClientProvider);
-            try { steps(); }
-            finally { TinyIoCContainer.Current.Register<IHttpClientProvider, HttpClientProvider>().AsSingleton(); }
         }
 
         [Fact]
-        public void PasswordIsChangedAndSignsIn()
+        public void PasswordThatMustBeChangedIsChangedAndSignsIn() => Device.Run(_server, async activity =>
         {
-            var (controller, recorder) = NewController("carla.diaz", "Dalnoza-3");
-            WithServer(() =>
+            var provider = (GetLoginProviderViewModel)(await Device.Shown<GetLoginProviderView>()).BindingContext;
+            var alerts = Device.RecordAlerts();
+            provider.Username = "carla.diaz.local";
+            provider.NextCommand.Execute(null);
+            var login = (OblatraLoginViewModel)(await Device.Shown<OblatraLoginView>()).BindingContext;
+            login.Password = "Dalnoza-3";
+            login.LoginCommand.Execute(null);
+
+            var change = (ChangePasswordViewModel)(await Device.Shown<ChangePasswordView>()).BindingContext;
+            (change.Password, change.ReEnterPassword) = ("Changed-44", "Changed-45");
+            change.ChangePasswordCommand.Execute(null);
+            await Device.Until(() => alerts.Count > 0);
+            Assert.Equal(Strings.ChangePassword_PasswordsDoNotMatchMessage, alerts.Single());
+
+            (change.Password, change.ReEnterPassword) = ("Changed-44", "Changed-44");
+            change.ChangePasswordCommand.Execute(null);
+            var sync = (ForegroundSyncViewModel)(await Device.Shown<ForegroundSyncView>()).BindingContext;
+            await Device.Until(() => sync.SyncSuccess);
+            sync.NextCommand.Execute(null);
+            var home = (HomeViewModel)(await Device.Shown<HomeView>()).BindingContext;
+            await Device.Until(() => home.CurrentSiteDisplay != null);
+            Assert.Equal(("Carla", "Manchester"), (home.CurrentUserFirstName, home.CurrentSiteDisplay));
+            Assert.Single(alerts);
+        });
+
+        [Fact]
+        public void TabletShowsACodeThatAnAdministratorProvisionsAndThenSignsInAsTheRoomScreen()
+        {
+            // The room screen's device is a tablet (600 dp wide at the least), with data of its own.
+            var screenData = Path.Combine(Path.GetTempPath(), "dalnoza-device-" + Guid.NewGuid().ToString("N"));
+            void OnTheTablet(Func<Task> steps)
             {
-                var page = (ChangePasswordViewModel)PageFactory.Create<ChangePasswordViewModel>(new ChangePasswordViewModel.InitObj { Controller = controller }).BindingContext;
-                page.Password = page.ReEnterPassword = "Changed-44";
-                page.ChangePasswordCommand.Execute(null);
-                ScreenTests.Until(() => recorder.Calls != "").GetAwaiter().GetResult();
+                var display = global::Android.App.Application.Context.Resources.DisplayMetrics;
+                var phone = (display.WidthPixels, display.HeightPixels);
+                (display.WidthPixels, display.HeightPixels) = (1800, 2880);
+                try
+                {
+                    Device.Run(_server, activity => steps(), screenData);
+                }
+                finally
+                {
+                    (display.WidthPixels, display.HeightPixels) = phone;
+                }
+            }
+            async Task<DeviceCodeViewModel> ShowCode()
+            {
+                var provider = (GetLoginProviderViewModel)(await Device.Shown<GetLoginProviderView>()).BindingContext;
+                Assert.True(provider.ShowDeviceCodeButton);
+                provider.ShowDeviceCodeCommand.Execute(null);
+                return (DeviceCodeViewModel)(await Device.Shown<DeviceCodeView>()).BindingContext;
+            }
+
+            // Anna starts to sign in on it, which points it at this machine, then goes back for its code.
+            string code = null;
+            OnTheTablet(async () =>
+            {
+                var provider = (GetLoginProviderViewModel)(await Device.Shown<GetLoginProviderView>()).BindingContext;
+                provider.Username = "anna.berg.local";
+                provider.NextCommand.Execute(null);
+                ((OblatraLoginViewModel)(await Device.Shown<OblatraLoginView>()).BindingContext).BackCommand.Execute(null);
+                var page = await ShowCode();
+                await Device.Until(() => page.HasCode);
+                code = page.Code;
             });
 
-            Assert.Equal("ChangePassword_Success;", recorder.Calls);
-        }
-
-        [Fact]
-        public void DeviceIsProvisionedByItsCode()
-        {
-            Forms.Init(new global::Android.App.Activity(), null);
-            var (controller, recorder) = NewController(null, null);
-            DeviceCodeViewModel page = null;
-            WithServer(() => page = (DeviceCodeViewModel)PageFactory.Create<DeviceCodeViewModel>(new DeviceCodeViewModel.InitObj { Controller = controller }).BindingContext);
-            page.OnViewAppearing();
-            ScreenTests.Until(() => page.HasCode).GetAwaiter().GetResult();
-
-            // An administrator binds the code shown to the meeting room Severn.
-            var provision = new DeviceProvisionCommand
+            // On her phone, from the device administration, she gives the code to the room Severn's screen.
+            Device.Run(_server, async activity =>
             {
-                OverrideAccessToken = ScreenTests.Login(_server, "anna.berg", "Dalnoza-1"),
-                Request = new DeviceProvisionCommand.RequestModel { PortalId = 1, EntityId = 102, EntityType = DeviceEntityType.Screen, ProvisioningCode = page.Code.Replace(" ", "") },
-            };
-            provision.Execute().GetAwaiter().GetResult();
-            Assert.Equal(System.Net.HttpStatusCode.OK, provision.ResponseStatusCode);
+                await Device.SignIn("anna.berg", "Dalnoza-1");
+                var admin = await SignedInTests.FromMenu<DeviceAdminViewModel, DeviceAdminView>();
+                admin.SelectTypeCommand.Execute(DeviceEntityType.Screen);
+                var selector = (DeviceSelectorViewModel)(await Device.Shown<DeviceSelectorView>()).BindingContext;
+                await Device.Until(() => selector.Items?.OfType<DeviceItemViewModel>().Any() == true);
+                var severn = selector.Items.OfType<DeviceItemViewModel>().Single(d => d.Name == "Severn");
+                Assert.False(severn.IsProvisioned);
+                selector.ItemTappedCommand.Execute(new ItemTappedEventArgs(null, severn, 0));
 
-            // Appearing again asks at once instead of after the countdown.
-            page.OnViewDisappearing();
-            page.OnViewAppearing();
-            for (var i = 0; i < 300 && recorder.Calls == ""; i++)
+                var provisioning = (DeviceProvisioningViewModel)(await Device.Shown<DeviceProvisioningView>()).BindingContext;
+                provisioning.ProvisionOtherDevice = true;
+                provisioning.ProvisioningCode = code;
+                provisioning.ProvisionCommand.Execute(null);
+                await Device.Until(() => provisioning.ShowProvisionSuccess);
+            });
+
+            // Shown again, the code page asks at once and signs in with what the provisioning made.
+            OnTheTablet(async () =>
             {
-                Thread.Sleep(100);
-                Device.BeginInvokeOnMainThread(() => Looper.MainLooper.QuitSafely());
-                Looper.Loop();
-                Forms.Init(new global::Android.App.Activity(), null);
-            }
-            page.OnViewDisappearing();
-
-            Assert.Equal("DeviceCode_Success;", recorder.Calls);
+                await ShowCode();
+                var sync = (ForegroundSyncViewModel)(await Device.Shown<ForegroundSyncView>()).BindingContext;
+                await Device.Until(() => sync.SyncSuccess);
+                sync.NextCommand.Execute(null);
+                var screen = (ScreenMainViewModel)(await Device.Shown<ScreenMainView>()).BindingContext;
+                await Device.Until(() => screen.EntityName == "Severn");
+            });
         }
     }
 }
