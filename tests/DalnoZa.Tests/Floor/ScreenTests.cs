@@ -45,15 +45,6 @@ namespace DalnoZa.Tests.Floor
             new AuthorizeOblatraCommand(server.ClientProvider, new NetworkActivityIndicator(), new BackgroundableTask(), new StopwatchFactory())
                 .Login(username, password).GetAwaiter().GetResult().AccessToken;
 
-        internal static async Task Until(Func<bool> condition)
-        {
-            for (var i = 0; i < 300 && !condition(); i++)
-            {
-                await Task.Delay(100);
-            }
-            Assert.True(condition());
-        }
-
         /// <summary>
         /// Signs the screen in through its pages and opens its room all week (the seed's hours are
         /// office hours).
