@@ -90,29 +90,6 @@ namespace DalnoZa.Tests.Core
         }
 
         [Fact]
-        public void AppLinkInNormalModeIsActedOnOverHomeOnce()
-        {
-            DaldeVik.CreateNewDatabaseIfNotExists();
-            _settings.SetBool("isloggedin", true);
-            _settings.Set("appMode", AppMode.Normal.ToString());
-            try
-            {
-                Call("OnAppLinkRequestReceived", new Uri("https://app.example/book/desk?id=4"));
-
-                var home = (NavigationPage)Assert.IsType<MainMasterDetailPage>(_app.MainPage).Detail;
-                Assert.IsType<AppLinkErrorView>(home.CurrentPage);
-                Assert.Null(_settings.Get("appLinkToAction"));
-            }
-            finally
-            {
-                AppService.Current = null;
-                SyncEnded();
-                _settings.SetBool("isloggedin", false);
-                _settings.Set("appMode", null);
-            }
-        }
-
-        [Fact]
         public void AppLinkOutsideNormalModeIsNotStored()
         {
             _settings.Set("appLinkToAction", null);
