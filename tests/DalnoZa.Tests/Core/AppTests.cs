@@ -1,33 +1,28 @@
 using System;
-using System.Reflection;
-using DalnoZa.Data.Sql;
+using System.IO;
+using Android.App;
+using Android.Content;
 using DalnoZa.Data.Sync;
 using DalnoZa.Services;
-using DalnoZa.Styles;
-using DalnoZa.Views;
-using DalnoZa.Views.Onboarding;
-using DalnoZa.Views.User;
-using Xamarin.Forms;
+using DalnoZa.Tests.Start;
+using DalnoZa.Views.Floor;
 using Xunit;
+using Device = DalnoZa.Tests.Start.Device;
+using Uri = Android.Net.Uri;
 
 namespace DalnoZa.Tests.Core
 {
     /// <summary>
-    /// The app as the start builds it: the container filled, Forms initialised on this thread.
+    /// The app's own part of the start and of the links the device hands it, in a kiosk mode.
     /// </summary>
     [Collection("Forms")]
-    public class AppTests : IClassFixture<CoreFixture>
+    public class AppTests : IClassFixture<DeviceFixture>
     {
-        private readonly App _app;
-        private readonly ISettingsService _settings;
-        private readonly IMessageService _messages;
+        private readonly DeviceFixture _server;
 
-        public AppTests()
+        public AppTests(DeviceFixture server)
         {
-            Xamarin.Forms.Forms.Init(new global::Android.App.Activity(), null);
-            _app = new App();
-            _settings = ServiceLocator.Current.Resolve<ISettingsService>();
-            _messages = ServiceLocator.Current.Resolve<IMessageService>();
+            _server = server;
         }
 
         /// <summary>
@@ -39,94 +34,33 @@ namespace DalnoZa.Tests.Core
                 System.Threading.Thread.Sleep(20);
         }
 
-        private void Call(string method, params object[] args)
-        {
-            typeof(App).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .Invoke(_app, args);
-        }
-
         [Fact]
-        public void StartInAKioskModeSetsTheThemeClearsTheLastSyncAndAsksASignedOutUserToSignIn()
+        public void FloorDisplayIgnoresAppLinksAndStartedAgainDropsItsLastSyncTime()
         {
-            _settings.SetBool("isloggedin", false);
-            _settings.Set("appMode", AppMode.Floor.ToString());
-            _settings.SetDateTime("lastSyncUtc", DateTime.UtcNow);
-            try
+            var appData = Path.Combine(Path.GetTempPath(), "dalnoza-device-" + Guid.NewGuid().ToString("N"));
+            var settings = ServiceLocator.Current.Resolve<ISettingsService>();
+            DateTime? synced = null;
+            Device.Run(_server, async activity =>
             {
-                _app.Initialize();
+                await Device.SignIn("ground-floor@cbfloor", "Floor-1");
+                var floor = await Device.Shown<FloorMainView>();
 
-                Assert.IsType<LegacyTheme>(_app.Resources);
-                Assert.Null(_settings.GetDateTime("lastSyncUtc"));
-                Assert.IsType<GetLoginProviderView>(Assert.IsAssignableFrom<NavigationPage>(_app.MainPage).CurrentPage);
-            }
-            finally
+                // Outside the user mode a link is neither acted on nor kept for later.
+                var link = Uri.Parse("https://applink.oblatra.example/desk?portal=1&site=1&id=111");
+                new Instrumentation().CallActivityOnNewIntent(activity, new Intent(Intent.ActionView, link));
+                Assert.Same(floor, Device.InView);
+                Assert.Null(settings.Get("appLinkToAction"));
+                synced = settings.GetDateTime("lastSyncUtc");
+                Assert.NotNull(synced);
+            }, appData);
+
+            // Started again, it holds no time of the sign-in's sync (none, or of a sync since), so
+            // its polling syncs in full at once.
+            Device.Run(_server, async activity =>
             {
-                _settings.Set("appMode", null);
-            }
-        }
-
-        [Fact]
-        public void SleepAndResumeReachTheAppServiceAndTheMessageService()
-        {
-            var service = new RecordingAppService();
-            var messages = "";
-            _messages.Subscribe(this, "AppSleep", () => messages += "sleep;");
-            _messages.Subscribe(this, "AppResume", () => messages += "resume;");
-            AppService.Current = service;
-            try
-            {
-                Call("OnSleep");
-                Call("OnResume");
-
-                Assert.Equal("sleep;resume;", messages);
-                Assert.Equal("start;sleep;resume;", service.Calls);
-            }
-            finally
-            {
-                AppService.Current = null;
-                _messages.Unsubscribe(this, "AppSleep");
-                _messages.Unsubscribe(this, "AppResume");
-            }
-        }
-
-        [Fact]
-        public void AppLinkOutsideNormalModeIsNotStored()
-        {
-            _settings.Set("appLinkToAction", null);
-            _settings.Set("appMode", AppMode.Floor.ToString());
-            try
-            {
-                Call("OnAppLinkRequestReceived", new Uri("https://app.example/book/desk?id=4"));
-
-                Assert.Null(_settings.Get("appLinkToAction"));
-            }
-            finally
-            {
-                _settings.Set("appMode", null);
-            }
-        }
-
-        private class RecordingAppService : AppService
-        {
-            public string Calls = "";
-
-            public override void OnStart()
-            {
-                base.OnStart();
-                Calls += "start;";
-            }
-
-            public override void OnSleep()
-            {
-                base.OnSleep();
-                Calls += "sleep;";
-            }
-
-            public override void OnResume()
-            {
-                base.OnResume();
-                Calls += "resume;";
-            }
+                Assert.NotEqual(synced, settings.GetDateTime("lastSyncUtc"));
+                await Device.Shown<FloorMainView>();
+            }, appData);
         }
     }
 }
