@@ -640,8 +640,9 @@ namespace DalnoZa.Controls
                             // Text is centre-aligned, so x is the label's centre. TimeMargin is a
                             // divisor: 4 puts the start label a quarter of the bar in from the
                             // left edge and the end label a quarter in from the right.
-                            canvas.DrawText(GetClusterLabel(0, cluster.PeriodStartHour), barStartX + clusterWidth / TimeMargin, txt_y_start, _textPaint);
-                            canvas.DrawText(GetClusterLabel(0, cluster.PeriodEndHour), barEndX - clusterWidth / TimeMargin, txt_y_start, _textPaint);
+                            var labelInset = TimeMargin != 0 ? clusterWidth / TimeMargin : 0;
+                            canvas.DrawText(GetClusterLabel(0, cluster.PeriodStartHour), barStartX + labelInset, txt_y_start, _textPaint);
+                            canvas.DrawText(GetClusterLabel(0, cluster.PeriodEndHour), barEndX - labelInset, txt_y_start, _textPaint);
 
                             var clusterInMins = (cluster.EndTime - cluster.StartTime).TotalMinutes;
                             if (nowMins != null && clusterInMins > 0)
@@ -1019,9 +1020,9 @@ namespace DalnoZa.Controls
                     {
                         foreach (var booking in bookingsSegregatedByHour)
                         {
-                            // Only groups whose earliest booking lies within this cluster's range,
+                            // Only groups whose earliest booking starts within this cluster's range,
                             // give or take one second, are considered.
-                            if (booking.Value[0].StartTime.Add(new TimeSpan(0, 0, 1)) >= cluster.StartTime && booking.Value[0].EndTime_MidnightSafe.Add(new TimeSpan(0, 0, -1)) <= cluster.EndTime)
+                            if (booking.Value[0].StartTime.Add(new TimeSpan(0, 0, 1)) >= cluster.StartTime && (booking.Value[0].EndTime_MidnightSafe.Add(new TimeSpan(0, 0, -1)) <= cluster.EndTime || booking.Value[0].StartTime < cluster.EndTime))
                             {
                                 bookingsSegregatedByHour.TryGetValue(booking.Key, out var bookings_x);
                                 bookingsForClusterList.Add(bookings_x);
