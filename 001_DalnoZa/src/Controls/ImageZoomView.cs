@@ -117,7 +117,17 @@ namespace DalnoZa.Controls
                 // quality 100. SkiaSharp then decodes that stream. Any failure leaves _bitmap
                 // null.
                 using (var bitmapStream = await ImageService.Instance.LoadUrl(imageUri).AsJPGStreamAsync(100))
-                    _bitmap = SKBitmap.Decode(bitmapStream);
+                {
+                    var bitmap = SKBitmap.Decode(bitmapStream);
+                    if (!string.Equals(imageUri, ImageUri, StringComparison.Ordinal))
+                    {
+                        bitmap?.Dispose();
+                        return;
+                    }
+
+                    _bitmap?.Dispose();
+                    _bitmap = bitmap;
+                }
             }
             catch (Exception)
             {
