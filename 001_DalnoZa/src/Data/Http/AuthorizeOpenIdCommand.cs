@@ -104,7 +104,7 @@ namespace DalnoZa.Data.Http
 				IdentityModel.OidcClient.LoginResult loginResult;
 				if (config.ClientSecret != null)
 				{
-					options.Policy.Discovery.ValidateEndpoints = false;
+					options.Policy.Discovery.ValidateEndpoints = !config.IsGoogle;
 					loginResult = await oidcClient.LoginAsync(new LoginRequest
 					{
 						FrontChannelExtraParameters = frontChannelExtraParameters
