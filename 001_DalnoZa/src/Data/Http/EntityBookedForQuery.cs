@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Net.Http;
 using DalnoZa.Data.Sql;
 using DalnoZa.Services;
@@ -25,7 +26,7 @@ namespace DalnoZa.Data.Http
         {
             HttpQSCollection collection = new HttpQSCollection()
             {
-                { "bookingDate", bookingDate.ToString("dd MMM yyyy") },
+                { "bookingDate", bookingDate.ToString("dd MMM yyyy", CultureInfo.InvariantCulture) },
                 { "entityTypeId", EntityTypeId.ToString("D") },
                 { "entityId", EntityId.ToString("D") }
             };
