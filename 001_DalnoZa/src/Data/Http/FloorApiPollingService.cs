@@ -85,6 +85,7 @@ namespace DalnoZa.Data.Http
         private bool _fixedConfig;
         private Timer _timer;
         private int _errorCount;
+        private string _nfcBookingsFilter;
 
         /// <summary>
         /// The message shows only after two failed refreshes in a row; any fully successful refresh
@@ -179,11 +180,11 @@ namespace DalnoZa.Data.Http
 
         private void DataRefresh()
         {
-            // Config loads before the try block, so a database error here skips scheduling the
-            // next call and polling stops.
-            if (!_fixedConfig) { RefreshConfig(); }
             try
             {
+                // Config loads inside the try block, so a database error here counts as an error
+                // and polling continues.
+                if (!_fixedConfig) { RefreshConfig(); }
                 if (_areaId != 0)
                 {
                     // The non-short-circuit | makes card-user bookings refresh even when
@@ -198,6 +199,10 @@ namespace DalnoZa.Data.Http
                 }
                 // A full sync can start even before an area is chosen.
                 SyncIfRequired();
+            }
+            catch
+            {
+                _errorCount++;
             }
             finally
             {
@@ -386,9 +391,10 @@ namespace DalnoZa.Data.Http
                 if (string.IsNullOrEmpty(accessToken)) { return false; }
 
                 var eTagEntity = context.ETags.FirstOrDefault(e => e.Entity == "BookingNfcUser");
+                string filter = $"{_siteId}/{_dateUtc.Ticks}";
                 var call = ServiceLocator.Current.Resolve<BookingsQuery>();
                 call.OverrideAccessToken = accessToken;
-                call.ETagIn = eTagEntity?.Value;
+                call.ETagIn = filter == _nfcBookingsFilter ? eTagEntity?.Value : null;
                 call.Execute().GetAwaiter().GetResult();
 
                 // A 304 or any failure leaves stored card-user bookings and the ETag unchanged.
@@ -416,6 +422,7 @@ namespace DalnoZa.Data.Http
                 eTagEntity.Value = call.ETagOut;
 
                 context.SaveChanges();
+                _nfcBookingsFilter = filter;
                 return true;
             }
         }
