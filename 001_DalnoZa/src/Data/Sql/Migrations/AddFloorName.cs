@@ -22,7 +22,7 @@ namespace DalnoZa.Data.Sql.Migrations
 		/// </summary>
 		protected override void Up(MigrationBuilder migrationBuilder)
 		{
-            migrationBuilder.AddColumn<String>("Name", "Floors");
+            migrationBuilder.AddColumn<String>("Name", "Floors", nullable: true);
         }
 
         /// <summary>
