@@ -24,7 +24,7 @@ namespace DalnoZa.Data.Sql.Migrations
 PRAGMA legacy_alter_table=on;
 
 CREATE TABLE BookingTypes_TEMP AS SELECT * FROM BookingTypes;
-CREATE TABLE Sites_TEMP AS SELECT * FROM Sites WHERE SiteGroupId;
+CREATE TABLE Sites_TEMP AS SELECT * FROM Sites;
 
 DROP TABLE BookingTypes;
 DROP TABLE Sites;
