@@ -82,11 +82,13 @@ namespace DalnoZa.Data.Sync
                     context.CheckInConfigs.Add(existing);
                 }
 
-                // This also copies the new ETag, so the next run sends it and can get NotModified.
+                // This also copies the new ETag; the previous one is kept until every table is
+                // written, so the next run sends the new ETag only after a complete update.
+                var previousETag = existing.ETag;
                 this.UpdateCheckInConfig(existing, model);
-                // Saved before the child tables so the config and its ETag are stored even if a
-                // later step is cancelled or fails; the next run will then skip the child merges
-                // because the ETag already matches.
+                existing.ETag = previousETag;
+                // Saved before the child tables; if a later step is cancelled or fails, the stored
+                // ETag is still the old one, so the next run fetches the full config again.
                 context.SaveChanges();
                 cancellationToken.ThrowIfCancellationRequested();
 
@@ -169,6 +171,7 @@ namespace DalnoZa.Data.Sync
                 }
                 // No cancellation check follows this save; once the items are written the job
                 // reports success.
+                existing.ETag = model.ETag;
                 context.SaveChanges();
             }
 
