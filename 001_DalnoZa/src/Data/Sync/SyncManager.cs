@@ -60,9 +60,9 @@ namespace DalnoZa.Data.Sync
                     return;
                 _cancellationTokenSource = new CancellationTokenSource();
             }
-            // The token is read outside the lock; DoSync nulls the field only when it finishes,
-            // and it cannot finish before this line passes the token to Task.Run.
-            Task.Run(DoSync, _cancellationTokenSource.Token);
+            // DoSync is started without the token so it always runs, even when cancelled before
+            // it begins, and its finally block clears the field.
+            Task.Run(DoSync);
         }
 
         /// <summary>
