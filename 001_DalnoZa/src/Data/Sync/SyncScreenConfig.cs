@@ -251,7 +251,12 @@ namespace DalnoZa.Data.Sync
             {
                 // Find checks tracked entities before the database; when the site is unknown a
                 // stub with only its id is attached so the area's foreign key stays valid.
-                var site = context.Sites.Find(siteId) ?? new Site() { Id = siteId };
+                var site = context.Sites.Find(siteId);
+                if (site == null)
+                {
+                    site = new Site() { Id = siteId };
+                    context.Sites.Add(site);
+                }
                 r.Site = site;
                 r.SiteId = site.Id;
             }
