@@ -778,7 +778,7 @@ namespace DalnoZa.Data.Sync
             // number whose last two digits are minutes, so 930 means 9:30; a value that fails to
             // parse clears both the time and the day count.
             if (m.MinNoticeTime != 0 && m.MinNoticeDays != 0
-                && TimeSpan.TryParseExact(m.MinNoticeTime.ToString(CultureInfo.InvariantCulture), "hmm", CultureInfo.InvariantCulture, out var noticeTime))
+                && TimeSpan.TryParseExact(m.MinNoticeTime.ToString("D4", CultureInfo.InvariantCulture), "hhmm", CultureInfo.InvariantCulture, out var noticeTime))
             {
                 r.MinNoticeTime = noticeTime;
                 r.MinNoticeDays = m.MinNoticeDays;
