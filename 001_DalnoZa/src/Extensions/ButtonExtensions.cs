@@ -130,7 +130,7 @@ namespace DalnoZa.Extensions
 
         public static void SetValueIsDefault(BindableObject view, string value)
         {
-            view.SetValue(ValueIsDefaultProperty, value);
+            view.SetValue(ValueIsDefaultProperty, bool.TryParse(value, out var isDefault) && isDefault);
         }
 
     }
