@@ -60,7 +60,7 @@ namespace DalnoZa.Utilities
 
         /// <summary>
         /// Later rows in descending type order override earlier ones: a false flag adds the day, a
-        /// true flag removes one occurrence.
+        /// true flag removes it.
         /// </summary>
         public static DayOfWeek[] ReturnDaysNotAllocatedForEntity(DayAllocation[] dayAllocations, int companyId, int departmentId, string teamsUserIsPartOf)
         {
@@ -77,10 +77,9 @@ namespace DalnoZa.Utilities
                             {
                                 if (!(bool)data.GetType().GetProperty(name).GetValue(data, null))
                                 {
-                                    // Add does not check for an existing entry, so two rows
-                                    // marking the same day off list it twice and one later true
-                                    // flag removes only one copy.
-                                    daysNotAllocated.Add(dayOfWeek);
+                                    // A day is listed at most once, so one later true flag
+                                    // removes it even when several rows marked it off.
+                                    if (!daysNotAllocated.Contains(dayOfWeek)) daysNotAllocated.Add(dayOfWeek);
                                 }
                                 else
                                 {
@@ -93,7 +92,7 @@ namespace DalnoZa.Utilities
                             {
                                 if (!(bool)data.GetType().GetProperty(name).GetValue(data, null))
                                 {
-                                    daysNotAllocated.Add(dayOfWeek);
+                                    if (!daysNotAllocated.Contains(dayOfWeek)) daysNotAllocated.Add(dayOfWeek);
                                 }
                                 else
                                 {
@@ -106,7 +105,7 @@ namespace DalnoZa.Utilities
                             {
                                 if (!(bool)data.GetType().GetProperty(name).GetValue(data, null))
                                 {
-                                    daysNotAllocated.Add(dayOfWeek);
+                                    if (!daysNotAllocated.Contains(dayOfWeek)) daysNotAllocated.Add(dayOfWeek);
                                 }
                                 else
                                 {
