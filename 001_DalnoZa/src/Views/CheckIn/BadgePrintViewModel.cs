@@ -66,6 +66,7 @@ namespace DalnoZa.Views.CheckIn
 
         string _printUrl;
         string _badgeHtmlWithValues;
+        Task _prepareTask;
 
         public BadgePrintViewModel(IPrintService printService)
         {
@@ -86,7 +87,7 @@ namespace DalnoZa.Views.CheckIn
             PreviewFrameHeight = PreviewHeight + 80;
 
             // do this stuff in the background
-            Task.Run(() =>
+            _prepareTask = Task.Run(() =>
             {
                 _printUrl = GetPrintUrl();
                 _badgeHtmlWithValues = GetBadgeHtml();
@@ -219,6 +220,7 @@ namespace DalnoZa.Views.CheckIn
             IsBusy = true;
             try
             {
+                if (_prepareTask != null) await _prepareTask;
                 await _printService.Print(_badgeHtmlWithValues, _printUrl);
                 await Controller.BadgePrint_Ok();
             }
