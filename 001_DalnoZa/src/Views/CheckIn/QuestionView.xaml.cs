@@ -253,6 +253,11 @@ namespace DalnoZa.Views.CheckIn
                     btnNo.WidthRequest = 50;
                     btnNo.BackgroundColor = (Color)GetResourceValue("HomeScreenCheckInButtonBackgroundColor");
                 }
+                if (question != null && questionItem != null)
+                {
+                    btnYes.IsVisible = bShowQuestion;
+                    btnNo.IsVisible = bShowQuestion;
+                }
                 poGridQ.Children.Add(btnYes, 2, rowIndex - 1);
                 poGridQ.Children.Add(btnNo, 3, rowIndex - 1);
             }
