@@ -763,7 +763,7 @@ namespace DalnoZa.Views.CheckIn
         /// <summary>
         /// Runs the checks in order and stops at the first failure. Only when all pass does it trim
         /// the values and hand them to the controller. Runs from a Command lambda that does not
-        /// await it, so an exception from the controller is not observed by the caller.
+        /// await it, so an exception from the controller is caught and tracked here.
         /// </summary>
         private async Task OnOk()
         {
@@ -804,30 +804,27 @@ namespace DalnoZa.Views.CheckIn
                 return;
             }
 
-            // This compares against string.Empty only, so a null Email (the controller supplied
-            // none and nothing was typed) passes even when email is mandatory.
-            if (this.Email == string.Empty && this.VisitorEmailMandatory)
+            // A null or empty Email fails when email is mandatory.
+            if (string.IsNullOrEmpty(this.Email) && this.VisitorEmailMandatory)
             {
                 this.InvalidSearchCount += 1;
                 return;
             }
 
-            // The name and company checks also compare only against string.Empty: null or
-            // whitespace-only values pass here and reach the controller as empty strings after the
-            // trim below.
-            if (this.Firstname == string.Empty)
+            // The name and company checks reject null, empty and whitespace-only values.
+            if (string.IsNullOrWhiteSpace(this.Firstname))
             {
                 this.InvalidSearchCount += 1;
                 return;
             }
 
-            if (this.Surname == string.Empty)
+            if (string.IsNullOrWhiteSpace(this.Surname))
             {
                 this.InvalidSearchCount += 1;
                 return;
             }
             
-            if (this.Company == string.Empty)
+            if (string.IsNullOrWhiteSpace(this.Company))
             {
                 this.InvalidSearchCount += 1;
                 return;
@@ -905,6 +902,10 @@ namespace DalnoZa.Views.CheckIn
                 var citizenshipDisplay = citizenship?.Trim() ?? string.Empty;
                 await this.Controller.SelfServiceVisitorDetails_Ok(firstname, surname, company, mobile, email, visitorlocation, visitorType, visitorTypeID,
                     visitorLocationID, nationalityID, nationalityDisplay, citizenshipID, citizenshipDisplay);
+            }
+            catch (Exception ex)
+            {
+                AnalyticsService.TrackError(ex);
             }
             finally
             {
