@@ -50,8 +50,8 @@ namespace DalnoZa.Views.CheckIn2
             base.InitFromController(controller);
 
             MessageText = Controller.IsCheckIn
-                ? Config.CheckInCompletedText
-                : Config.CheckOutCompletedText;
+                ? Config?.CheckInCompletedText
+                : Config?.CheckOutCompletedText;
         }
 
         private void OnOk()
