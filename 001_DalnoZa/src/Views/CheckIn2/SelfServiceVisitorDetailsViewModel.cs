@@ -709,9 +709,9 @@ namespace DalnoZa.Views.CheckIn2
                         // raises IsOkEnabled, so Continue is re-evaluated after both values are in
                         // place.
                         VisitorLocationID = i.Id;
-                        // Picking the None entry stores its id but sets the display to null rather
-                        // than the None label.
-                        VisitorLocationDisplay = i.Name == Strings.None_List ? null : i.Name;
+                        // Picking the None entry stores its id but resets the display to the title
+                        // rather than the None label, so nothing counts as chosen.
+                        VisitorLocationDisplay = i.Name == Strings.None_List ? VisitorLocationTitle : i.Name;
                     },
                 };
 
@@ -748,7 +748,7 @@ namespace DalnoZa.Views.CheckIn2
                     {
                         VisitorTypeID = i.Id;
                         // Same handling of the None entry as for venues.
-                        VisitorTypeDisplay = i.Name == Strings.None_List ? null : i.Name;
+                        VisitorTypeDisplay = i.Name == Strings.None_List ? VisitorTypeTitle : i.Name;
                     },
                 };
 
