@@ -990,10 +990,10 @@ namespace DalnoZa.Views.Floor
         private void RefreshSettings(DaldeVik context)
         {
             // If the site id is set but no SiteDetail row matches it, site is null and the
-            // settings below throw.
-            if (this._siteId != null)
+            // settings below are skipped.
+            SiteDetail site = this._siteId == null ? null : context.SiteDetails.Where(d => d.Id == this._siteId.Value).AsNoTracking().FirstOrDefault();
+            if (site != null)
             {
-                SiteDetail site = context.SiteDetails.Where(d => d.Id == this._siteId.Value).AsNoTracking().FirstOrDefault();
                 this.ShowDisabledAccess = site.SettingShowDisabledDesks;
                 this.AllowEmptyTitle = !site.SettingMeetingTitleMandatory;
                 this.ShowColor = site.SettingManualColorBands;
