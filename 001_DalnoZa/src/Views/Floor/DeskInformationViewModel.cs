@@ -736,9 +736,8 @@ OnPropertyChanged(nameof(IsFullDayRestricted));
             ImageUri = String.IsNullOrEmpty(desk.ImageUrl) || _portalId.HasValue == false ? null : String.Format(_configuration.DeskImageUriFormatString, _portalId.Value, desk.ImageUrl);
             
             HasDisabledAccess = desk.HasDisabledAccess;
-            // This dereferences Area, Site and SiteDetail without null checks, unlike the lines
-            // above.
-            ShowDisabledAccess = desk.Area.Site.SiteDetail.SettingShowDisabledDesks;
+            // When Area, Site or SiteDetail is missing, the disabled-access indicator is hidden.
+            ShowDisabledAccess = desk.Area?.Site?.SiteDetail?.SettingShowDisabledDesks ?? false;
             HasPC = desk.HasPC;
             HasNetwork = desk.HasNetwork;
 
