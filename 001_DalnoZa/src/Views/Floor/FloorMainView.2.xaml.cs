@@ -13,6 +13,8 @@ namespace DalnoZa.Views.Floor
 
         private readonly FloorMainViewModel _viewModel;
 
+        private TapGestureRecognizer _tapGestureRecognizer;
+
         /// <summary>
         /// Sets the flag that RefreshUi clears.
         /// </summary>
@@ -92,6 +94,7 @@ namespace DalnoZa.Views.Floor
             // Search
             var searchBar = new SearchBar();
             searchBar.SetBinding(SearchBar.SearchCommandProperty, nameof(FloorMainViewModel.SearchCommand));
+            searchBar.SetBinding(SearchBar.SearchCommandParameterProperty, new Binding(nameof(SearchBar.Text), source: searchBar));
 
             var searchResultHintLabel = new Label();
             searchResultHintLabel.SetBinding(Label.TextProperty, nameof(FloorMainViewModel.SearchResultHint));
@@ -217,8 +220,11 @@ namespace DalnoZa.Views.Floor
                 Command = _viewModel.ItemTappedCommand
             };
 
-            // Each call adds another TapGestureRecognizer, so repeated refreshes leave several
-            // recognizers on the view, each running ItemTappedCommand.
+            // The recognizer added by the previous call is removed first, so only one
+            // recognizer on the view runs ItemTappedCommand.
+            if (_tapGestureRecognizer != null)
+                FloorplanView.GestureRecognizers.Remove(_tapGestureRecognizer);
+            _tapGestureRecognizer = gestureRecognizer;
             FloorplanView.GestureRecognizers.Add(gestureRecognizer);
 
             // The loading label is shown and then hidden within this same call, with no await in
@@ -231,8 +237,8 @@ namespace DalnoZa.Views.Floor
             FloorMainLayout.IsVisible = true;
             LoadingFloorplanLabel.IsVisible = false;
 
-            // Subscribed on every refresh and never removed here, so each RefreshUi adds one more
-            // Floorplan_LongTap call per long tap.
+            // Removed before subscribing, so each long tap makes one Floorplan_LongTap call.
+            FloorplanView.OnLongTap -= Floorplan_LongTap;
             FloorplanView.OnLongTap += Floorplan_LongTap;
 
             FloorplanView.TranslationX = 0;
