@@ -196,7 +196,8 @@ public class DeviceCodeViewModel : BaseViewModel
         _secondsUntilNextConnection = 0;
         // The timer is one-shot: it fires immediately, and each tick re-arms it for one second, so
         // ticks never overlap.
-        _timer = new Timer(_ => ScheduleNextCall(), null, TimeSpan.Zero, RepeatDisabled);
+        _timer = new Timer(_ => ScheduleNextCall(), null, RepeatDisabled, RepeatDisabled);
+        _timer.Change(TimeSpan.Zero, RepeatDisabled);
     }
 
     public override void OnViewDisappearing()
@@ -262,7 +263,7 @@ public class DeviceCodeViewModel : BaseViewModel
 
         var result = await _authorizeCommand.Login(response.Username!, response.Password!).ConfigureAwait(false);
 
-        AnalyticsService.TrackEvent("Login", ("Provider", "cb"), ("Result", result.ToString()),
+        AnalyticsService.TrackEvent("Login", ("Provider", "cb"), ("Result", result?.ToString()),
             ("DeviceCode", bool.TrueString));
 
         if (result?.LoginResult == LoginResult.Success)
