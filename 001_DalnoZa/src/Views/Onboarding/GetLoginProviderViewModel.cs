@@ -414,9 +414,13 @@ namespace DalnoZa.Views.Onboarding
 				if (_nfcRegistration)
 				{
 					// RootDetection is static, so clearing it for an NFC registration turns the
-					// rooted-device check off for every instance for the rest of the process, not
-					// just this sign-in.
+					// rooted-device check off for every instance until a non-NFC sign-in turns it
+					// back on.
 					RootDetection = false;
+				}
+				else
+				{
+					RootDetection = true;
 				}
 				// Set before the root check so that, within this call, the "if (IsBusy)" guards in
 				// the other commands reject taps while the check and lookups run; the finally
