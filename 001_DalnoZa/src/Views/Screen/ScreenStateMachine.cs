@@ -172,7 +172,7 @@ namespace DalnoZa.Views.Screen
         {
             // Matches the first unavailability period, by Id, whose dates cover the current local
             // time.
-            var unavailability = context.UnavailabilityItems.Where(u => u.From_DateOnly <= _nowLocal && u.To_DateOnly >= _nowLocal).AsNoTracking().OrderBy(u => u.Id).FirstOrDefault();
+            var unavailability = context.UnavailabilityItems.Where(u => u.From_DateOnly <= _nowLocal && u.To_DateOnly >= _nowLocal.Date).AsNoTracking().OrderBy(u => u.Id).FirstOrDefault();
 
             IsUnavailable = (unavailability != null);
             UnavailableDescription = (IsUnavailable) ? unavailability.Description : null;
