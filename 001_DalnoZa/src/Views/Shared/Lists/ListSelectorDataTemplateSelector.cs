@@ -39,18 +39,23 @@ namespace DalnoZa.Views.Shared.Lists
             }
         }
 
+        readonly DataTemplate groupTemplate = new DataTemplate(typeof(ListGroupCell));
+        readonly DataTemplate itemTemplate = new DataTemplate(typeof(ListItemCell));
+        readonly DataTemplate spaceTemplate = new DataTemplate(typeof(ListSpaceCell));
+        readonly DataTemplate colorTemplate = new DataTemplate(typeof(ListColorCell));
+
         protected override DataTemplate OnSelectTemplate(object item, BindableObject container)
         {
             switch (item)
             {
                 case ListGroupViewModel _:
-                    return new DataTemplate(typeof(ListGroupCell));
+                    return groupTemplate;
                 case ListItemViewModel _:
-                    return new DataTemplate(typeof(ListItemCell));
+                    return itemTemplate;
                 case ListSpaceViewModel _:
-                    return new DataTemplate(typeof(ListSpaceCell));
+                    return spaceTemplate;
                 case ListColorViewModel _:
-                    return new DataTemplate(typeof(ListColorCell));
+                    return colorTemplate;
                 // Any other item type gets no template; a null item matches no type pattern and
                 // lands here too.
                 default:
