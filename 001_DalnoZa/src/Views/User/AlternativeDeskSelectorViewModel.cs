@@ -500,8 +500,8 @@ namespace DalnoZa.Views.User
             {
                 foreach (var desk in Desks)
                 {
-                    desk.AvailabilityStartTime = serviceInfo.Start;
-                    desk.AvailabilityEndTime = serviceInfo.End_MidnightSafe;
+                    desk.AvailabilityStartTime = serviceInfo?.Start ?? TimeSpan.Zero;
+                    desk.AvailabilityEndTime = serviceInfo?.End_MidnightSafe ?? TimeSpan.Zero;
                     desk.AvailabilityItems = null;
                 }
 
@@ -523,8 +523,8 @@ namespace DalnoZa.Views.User
                 bookingLookup.TryGetValue(bookable.Id, out var booksForBookable);
                 booksForBookable = booksForBookable ?? Array.Empty<AvailabilityQuery.BookingModel>();
 
-                bookable.AvailabilityStartTime = serviceInfo.Start;
-                bookable.AvailabilityEndTime = serviceInfo.End_MidnightSafe;
+                bookable.AvailabilityStartTime = serviceInfo?.Start ?? TimeSpan.Zero;
+                bookable.AvailabilityEndTime = serviceInfo?.End_MidnightSafe ?? TimeSpan.Zero;
                 // Items are sorted by start time so the desk view model receives the day's
                 // bookings in time order.
                 bookable.AvailabilityItems = booksForBookable
@@ -550,7 +550,7 @@ namespace DalnoZa.Views.User
                 // emptied. For example, with opening hours 08:00 to 18:00, a time of 18:30 shows
                 // no desks. If GetServiceInfoForDayOfWeek finds no entry for today, serviceInfo is
                 // null.
-                if (nowTimeOfDay >= serviceInfo.Start && nowTimeOfDay <= serviceInfo.End_MidnightSafe)
+                if (serviceInfo != null && nowTimeOfDay >= serviceInfo.Start && nowTimeOfDay <= serviceInfo.End_MidnightSafe)
                 {
                     filteredList = Desks
                         .Where(r => r.IsAvailable(nowTimeOfDay, nowTimeOfDay))
@@ -600,7 +600,7 @@ namespace DalnoZa.Views.User
         private ServiceInfoDay GetServiceInfoForDayOfWeek(DayOfWeek dayOfWeek)
         {
             // Returns null both before BindServiceInfo has run and when the day has no entry.
-            // Callers read serviceInfo.Start without a null check.
+            // Callers treat a null result as a closed day.
             if (_serviceInfos == null)
             {
                 return null;
