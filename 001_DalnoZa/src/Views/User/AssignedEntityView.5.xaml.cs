@@ -1,3 +1,4 @@
+using System.Collections.Specialized;
 using DalnoZa.Models.None;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -8,6 +9,8 @@ namespace DalnoZa.Views.User
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AssignedEntityView : BaseView
     {
+        private INotifyCollectionChanged subscribedAssignmentExceptions;
+        private NotifyCollectionChangedEventHandler assignmentExceptionsHandler;
         public AssignedEntityView()
         {
             InitializeComponent();
@@ -15,11 +18,16 @@ namespace DalnoZa.Views.User
 
         protected override void OnBindingContextChanged()
         {
+            if (subscribedAssignmentExceptions != null)
+            {
+                subscribedAssignmentExceptions.CollectionChanged -= assignmentExceptionsHandler;
+                subscribedAssignmentExceptions = null;
+            }
             if (this.BindingContext is AssignedEntityViewModel viewModel)
             {
-                // The handler is attached on every binding-context change and is never detached,
-                // so a view model bound more than once gets one extra rebuild per binding.
-                viewModel.AssignmentExceptions.CollectionChanged += delegate
+                // The handler from the previous binding is detached before a new one is attached,
+                // so each change triggers a single rebuild.
+                assignmentExceptionsHandler = delegate
                 {
                     // Clearing first means every change, even a single add or remove, rebuilds the
                     // whole list from the collection.
@@ -35,6 +43,9 @@ namespace DalnoZa.Views.User
                         }
                     }
                 };
+                viewModel.AssignmentExceptions.CollectionChanged += assignmentExceptionsHandler;
+                subscribedAssignmentExceptions = viewModel.AssignmentExceptions;
+                assignmentExceptionsHandler(null, null);
             }
             base.OnBindingContextChanged();
         }
