@@ -384,7 +384,7 @@ namespace DalnoZa.Views.User
 
             // Lifted nullable arithmetic keeps DateTo null when there is no assignment or it has
             // no end. A null DateTo means the assignment is ongoing.
-            DateTo = AssignmentModel?.To_DateOnly?.Date + midnightTimespan;
+            DateTo = AssignmentModel?.To_DateOnly?.Date + middayTimespan;
             _entityId = initObj.EntityId;
             _entityType = initObj.EntityType;
 
