@@ -664,12 +664,12 @@ namespace DalnoZa.Views.User
                 // The match is case sensitive and checks the type's name text.
                 if (item.ResourceType.ToString().Contains("Projector"))
                 {
-                    ShowProjector = false;
+                    ShowProjector = true;
                 }
 
                 if (item.ResourceType.ToString().Contains("Video Con"))
                 {
-                    ShowVideoConference = false;
+                    ShowVideoConference = true;
                 }
 
                 var itemSelected = false;
@@ -697,8 +697,9 @@ namespace DalnoZa.Views.User
             }
 
             ResourceTypes = data.ToArray();
-            // Starts empty even when items are ticked. It is only filled by OnIsSelectedChanged.
+            // Filled from the ticked items by OnIsSelectedChanged.
             ResourceTypesFilter = new System.Collections.Generic.List<ResourceTypeItemViewModel>();
+            OnIsSelectedChanged();
         }
 
         /// <summary>
