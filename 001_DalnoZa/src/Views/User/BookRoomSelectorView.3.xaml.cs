@@ -43,7 +43,7 @@ namespace DalnoZa.Views.User
 
         static void PaginationChanged(BindableObject bindable, object oldValue, object newValue)
         {
-            (bindable as BookRoomSelectorView).GenerateFloorPlan((FloorplanModel)newValue);
+            (bindable as BookRoomSelectorView).GenerateFloorPlan(null);
         }
 
         public PaginationModel Pagination
