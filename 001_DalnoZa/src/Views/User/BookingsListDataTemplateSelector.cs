@@ -8,12 +8,15 @@ namespace DalnoZa.Views.User
 	/// </summary>
 	public class BookingsListDataTemplateSelector : DataTemplateSelector
 	{
+		private readonly DataTemplate _groupTemplate = new DataTemplate(typeof(BookingsGroupCell));
+		private readonly DataTemplate _itemTemplate = new DataTemplate(typeof(BookingsItemCell));
+
 		protected override DataTemplate OnSelectTemplate(object item, BindableObject container)
 		{
 			switch (item)
 			{
-				case BookingsGroupViewModel _: return new DataTemplate(typeof(BookingsGroupCell));
-				case BookingsItemViewModel _: return new DataTemplate(typeof(BookingsItemCell));
+				case BookingsGroupViewModel _: return _groupTemplate;
+				case BookingsItemViewModel _: return _itemTemplate;
 				default: return null;
 			}
 		}
