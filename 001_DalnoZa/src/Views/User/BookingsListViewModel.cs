@@ -2,6 +2,7 @@ namespace DalnoZa.Views.User
 {
   using System;
   using System.Linq;
+  using System.Threading;
   using System.Threading.Tasks;
   using System.Windows.Input;
   using DalnoZa.Data.Http;
@@ -35,6 +36,7 @@ namespace DalnoZa.Views.User
     private BookingsListFilterState _filter;
     private int _portalId;
     private int _currentUserId;
+    private readonly SemaphoreSlim _refreshLock = new SemaphoreSlim(1, 1);
 
     public bool IsPullToRefreshActive
     {
@@ -220,7 +222,7 @@ namespace DalnoZa.Views.User
       this._alertService = alertService;
     }
 
-    public override void OnViewAppearing()
+    public override async void OnViewAppearing()
     {
       base.OnViewAppearing();
 
@@ -228,8 +230,8 @@ namespace DalnoZa.Views.User
       // does not refresh it; the handler runs on the synchronization context.
       this.MessageService.SubscribeOnSynchronizationContext(this, "SyncComplete", () => this.OnSyncComplete());
 
-      // Not awaited; loading runs in the background and IsReady is set when it ends.
-      this.Refresh();
+      // Loading runs in the background and IsReady is set when it ends.
+      await this.Refresh();
     }
 
     public override void OnViewDisappearing()
@@ -243,21 +245,30 @@ namespace DalnoZa.Views.User
 
     private async Task Refresh()
     {
-      // Database work runs off the UI thread. Properties set inside raise change notifications
-      // from that background thread.
-      await Task.Run(() =>
+      await this._refreshLock.WaitAsync();
+      try
       {
-        // With no stored portal id, 0 is used in the image URI format.
-        this._portalId = this._settingsService.GetInt("currentPortalId") ?? 0;
         this.BindFilter();
-        using DaldeVik context = new DaldeVik();
 
-        this.RefreshUserProperties(context);
+        // Database work runs off the UI thread. Bound properties set inside are posted to the
+        // main thread.
+        await Task.Run(() =>
+        {
+          // With no stored portal id, 0 is used in the image URI format.
+          this._portalId = this._settingsService.GetInt("currentPortalId") ?? 0;
+          using DaldeVik context = new DaldeVik();
 
-        this.RefreshBookings(context);
-      });
+          this.RefreshUserProperties(context);
 
-      this.IsReady = true;
+          this.RefreshBookings(context);
+        });
+
+        this.IsReady = true;
+      }
+      finally
+      {
+        this._refreshLock.Release();
+      }
     }
 
     private void RefreshUserProperties(DaldeVik context)
@@ -299,13 +310,17 @@ namespace DalnoZa.Views.User
 
       if (bookingsFromCurrentTime.Length == 0)
       {
-        this.Items = Array.Empty<BookingsBaseViewModel>();
         // Refresh calls BindFilter first, so _filter is never null here.
-        this.NoBookingsMessage = this._filter.IsDefault ? Strings.BookingsList_NoBookings : Strings.BookingsList_NoBookings_Filtered;
+        string message = this._filter.IsDefault ? Strings.BookingsList_NoBookings : Strings.BookingsList_NoBookings_Filtered;
+        Device.BeginInvokeOnMainThread(() =>
+        {
+          this.Items = Array.Empty<BookingsBaseViewModel>();
+          this.NoBookingsMessage = message;
+        });
         return;
       }
 
-      this.NoBookingsMessage = string.Empty;
+      Device.BeginInvokeOnMainThread(() => this.NoBookingsMessage = string.Empty);
 
       // Grouping uses the device's local calendar date, while the query above compares in UTC.
       DateTime todayLocal = DateTime.Now.Date;
@@ -417,7 +432,7 @@ namespace DalnoZa.Views.User
         }
       }
 
-      this.Items = items;
+      Device.BeginInvokeOnMainThread(() => this.Items = items);
     }
 
     private BookingsItemViewModel CreateBookingsItemViewModel(DaldeVik context, Booking model)
@@ -522,10 +537,10 @@ namespace DalnoZa.Views.User
       ServiceLocator.Current.Resolve<ISyncManager>().Start();
     }
 
-    private void OnSyncComplete()
+    private async void OnSyncComplete()
     {
       this.IsPullToRefreshActive = false;
-      this.Refresh();
+      await this.Refresh();
     }
 
     private async Task OnItemTapped(ItemTappedEventArgs args)
