@@ -238,8 +238,8 @@ namespace DalnoZa.Views.User
             EntityAssignments = response.Assignments;
             EntityExceptions = response.Exceptions;
 
-            // An empty assignment array shows the "no assignments" state. In that case the user,
-            // others and combined lists keep their earlier values.
+            // An empty assignment array shows the "no assignments" state. In that case the user
+            // and combined lists and the last end date are cleared as well.
             if (EntityAssignments.Length != 0)
             {
                 NoAssignments = false;
@@ -294,16 +294,19 @@ namespace DalnoZa.Views.User
                 // assignment is open-ended. The value is passed on to the add and edit screens.
                 LastAssignmentEnd = AllAssignments.OrderBy(x => x.DateFrom).Last().DateTo;
                 // An assignment with no end date runs indefinitely. The add button is hidden when
-                // no such open-ended assignment exists.
+                // such an open-ended assignment exists.
                 var existingAssignments =
                     AllAssignments.Where(x => !x.DateTo.HasValue).ToArray();
-                HideAddNewAssignment = existingAssignments.Count() < 1;
+                HideAddNewAssignment = existingAssignments.Count() >= 1;
 
             }
             else
             {
                 NoAssignments = true;
-
+                UserAssignments = Array.Empty<AssignmentItemViewModel>();
+                AllAssignments = Array.Empty<AssignmentItemViewModel>();
+                LastAssignmentEnd = null;
+                HideAddNewAssignment = false;
             }
         }
 
@@ -372,19 +375,23 @@ namespace DalnoZa.Views.User
             // Moves the earliest date forward past any day of the week that is disabled for
             // service. For example, Saturday becomes Monday when weekends are off.
             var minimum = currentDate;
-            while (infoArray.Any(i => i.DayOfWeek == minimum.DayOfWeek && !i.Enabled))
+            while (minimum < currentDate.AddDays(7) && infoArray.Any(i => i != null && i.DayOfWeek == minimum.DayOfWeek && !i.Enabled))
             {
                 minimum = minimum.AddDays(1);
             }
 
-            var maximumFromNow = serviceInfo.GetMaxNoticePeriodFromDate(currentDate);
+            var maximumFromNow = serviceInfo?.GetMaxNoticePeriodFromDate(currentDate);
             // With no configured maximum notice, the limit defaults to two years from the site's
             // today. It is then moved back to the nearest enabled day.
             var maximum = maximumFromNow ?? currentDate.AddYears(2);
-            while (infoArray.Any(i => i.DayOfWeek == maximum.DayOfWeek && !i.Enabled))
+            var latest = maximum;
+            while (maximum > latest.AddDays(-7) && infoArray.Any(i => i != null && i.DayOfWeek == maximum.DayOfWeek && !i.Enabled))
             {
                 maximum = maximum.AddDays(-1);
             }           
+
+            // With no service info row there are no notice messages.
+            if (serviceInfo == null) return;
 
             MinimumNoticeMessage = StringFormatter.GetMinimumNoticeMessage(serviceInfo);
             MaximumNoticeMessage = StringFormatter.GetMaximumNoticeMessage(serviceInfo);
