@@ -560,11 +560,11 @@ namespace DalnoZa.Views.User
             _settingsService.SetBool("isloggedin", true);
             _settingsService.Set("username", codeCommand.Response.Username);
             _settingsService.Set("auth.provider", "cb");
-            // ConfigureAwait(false) means the following code, including PushModalAsync, may
-            // continue off the UI thread.
+            // Awaited on the captured context, so the following code, including PushModalAsync,
+            // continues on the UI thread.
             await _settingsService.SetSecure("auth.oblatra.password", 
-                codeCommand.Response.Password).ConfigureAwait(false);
-            await _settingsService.SetSecure("auth.token", authResult.AccessToken).ConfigureAwait(false);
+                codeCommand.Response.Password);
+            await _settingsService.SetSecure("auth.token", authResult.AccessToken);
 
             var routingQuery = ServiceLocator.Current.Resolve<RoutingQuery>();
             await routingQuery.Execute();
