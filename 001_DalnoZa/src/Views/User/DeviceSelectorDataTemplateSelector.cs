@@ -4,6 +4,9 @@ namespace DalnoZa.Views.User
 {
     public class DeviceSelectorDataTemplateSelector : DataTemplateSelector
     {
+        private readonly DataTemplate _groupTemplate = new DataTemplate(typeof(DeviceGroupCell));
+        private readonly DataTemplate _itemTemplate = new DataTemplate(typeof(DeviceItemCell));
+
         /// <summary>
         /// Group rows and device rows get different cells; any other item type gets null.
         /// </summary>
@@ -12,9 +15,9 @@ namespace DalnoZa.Views.User
             switch (item)
             {
                 case DeviceGroupViewModel _:
-                    return new DataTemplate(typeof(DeviceGroupCell));
+                    return _groupTemplate;
                 case DeviceItemViewModel _:
-                    return new DataTemplate(typeof(DeviceItemCell));
+                    return _itemTemplate;
                 default:
                     return null;
             }
