@@ -246,9 +246,9 @@ namespace DalnoZa.Views.User
 				}
 
 				var currentPortal = allPortals.FirstOrDefault(p => p.Id == currentPortalId);
-				// If the current portal id is not among the fetched portals, _filter stays null
-				// and BindDevices, which runs next, reads _filter.CurrentPortal.
-				if (currentPortal == null) return;
+				// If the current portal id is not among the fetched portals, the first fetched
+				// portal is used so that BindDevices, which runs next, has a portal to read.
+				if (currentPortal == null) currentPortal = allPortals[0];
 
 				_filter = new DeviceSelectorFilterState { AllPortals = allPortals, DefaultPortal = currentPortal, CurrentPortal = currentPortal };
 			}
