@@ -121,6 +121,8 @@ namespace DalnoZa.Views.User
 
                 isSearching = value;
                 OnPropertyChanged(nameof(IsSearching));
+                (SearchCommand as Command)?.ChangeCanExecute();
+                (ChooseAreaCommand as Command)?.ChangeCanExecute();
             }
         }
 
