@@ -30,6 +30,7 @@ namespace DalnoZa.Views.User
                 if (viewModel.Rating.HasValue)
                 {
                     RatingLayout.IsVisible = false;
+                    FeedbackLayout.Opacity = 1;
                 }
 
                 if (viewModel.Feedback.HasValue)
