@@ -8,20 +8,26 @@ namespace DalnoZa.Views.User
 	/// </summary>
 	public class HomeItemDataTemplateSelector : DataTemplateSelector
 	{
+		private readonly DataTemplate bookingItemTemplate = new DataTemplate(typeof(HomeBookingItemCell));
+		private readonly DataTemplate noBookingsItemTemplate = new DataTemplate(typeof(HomeNoBookingsItemCell));
+		private readonly DataTemplate upcomingBookingsItemTemplate = new DataTemplate(typeof(HomeUpcomingBookingsItemCell));
+		private readonly DataTemplate appRatingItemTemplate = new DataTemplate(typeof(HomeAppRatingItemCell));
+		private readonly DataTemplate assignedItemTemplate = new DataTemplate(typeof(HomeAssignedItemCell));
+
 		protected override DataTemplate OnSelectTemplate(object item, BindableObject container)
 		{
 			switch (item)
 			{
 				case HomeBookingItemViewModel _:
-					return new DataTemplate(typeof(HomeBookingItemCell));
+					return bookingItemTemplate;
 				case HomeNoBookingsItemViewModel _:
-					return new DataTemplate(typeof(HomeNoBookingsItemCell));
+					return noBookingsItemTemplate;
 				case HomeUpcomingBookingsItemViewModel _:
-					return new DataTemplate(typeof(HomeUpcomingBookingsItemCell));
+					return upcomingBookingsItemTemplate;
 				case HomeAppRatingItemViewModel _:
-					return new DataTemplate(typeof(HomeAppRatingItemCell));
+					return appRatingItemTemplate;
 				case HomeAssignedItemViewModel _:
-					return new DataTemplate(typeof(HomeAssignedItemCell));
+					return assignedItemTemplate;
 
 				default:
 					// Any item type not listed gets no template.
