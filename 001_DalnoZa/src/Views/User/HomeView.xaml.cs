@@ -214,8 +214,6 @@ namespace DalnoZa.Views.User
                 {
                     Device.BeginInvokeOnMainThread(async () =>
                     {
-                        await Navigation.PopAsync();
-
                         if (BindingContext is HomeViewModel viewModel)
                         {
                             await viewModel.OnQrCode(result.Barcodes.First().Text);
