@@ -250,8 +250,8 @@ namespace DalnoZa.Views.User
 
         private async Task Refresh()
         {
-            // Database reads run off the UI thread; the property setters raise their change
-            // notifications from that thread.
+            // Database reads run off the UI thread; the property setters are posted back to the
+            // UI thread.
             await Task.Run(() =>
             {
                 using (var context = new DaldeVik())
@@ -289,20 +289,23 @@ namespace DalnoZa.Views.User
                 })
                 .FirstOrDefault();
 
-            // All user fields tolerate a missing Myself row, since null first and last names are
-            // passed through to the formatter.
-            AvatarInitials = StringFormatter.GetAvatarInitials(info?.FirstName, info?.LastName);
-            FullName = StringFormatter.GetFullName(info?.FirstName, info?.LastName);
-            CompanyName = info?.Company;
-            // The cached image name is relative and is joined to the user images folder; with no
-            // cached name the avatar image is cleared and initials can show instead.
-            AvatarImageUri = info?.ImageCacheLocation != null
-                ? new FileImageSource() { File = Path.Combine(_filePathProvider.UserImagesPath, info.ImageCacheLocation) }
-                : null;
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                // All user fields tolerate a missing Myself row, since null first and last names
+                // are passed through to the formatter.
+                AvatarInitials = StringFormatter.GetAvatarInitials(info?.FirstName, info?.LastName);
+                FullName = StringFormatter.GetFullName(info?.FirstName, info?.LastName);
+                CompanyName = info?.Company;
+                // The cached image name is relative and is joined to the user images folder; with
+                // no cached name the avatar image is cleared and initials can show instead.
+                AvatarImageUri = info?.ImageCacheLocation != null
+                    ? new FileImageSource() { File = Path.Combine(_filePathProvider.UserImagesPath, info.ImageCacheLocation) }
+                    : null;
 
-            // Device admin is shown only when a Myself row exists and flags the user as an admin;
-            // with no row it is hidden.
-            _menuItemDeviceAdmin.IsVisible = info != null && info.IsDeviceAdmin;
+                // Device admin is shown only when a Myself row exists and flags the user as an
+                // admin; with no row it is hidden.
+                _menuItemDeviceAdmin.IsVisible = info != null && info.IsDeviceAdmin;
+            });
         }
 
         private void BindMenuItemsBasedOnAvailableServices(DaldeVik context)
@@ -326,15 +329,18 @@ namespace DalnoZa.Views.User
                 })
                 .FirstOrDefault(s => s.Id == currentSite.Value);
 
-            // An unknown site id hides all three booking entries rather than failing.
-            _menuItemRooms.IsVisible = siteServices != null && siteServices.ServiceRoom;
-            _menuItemDesks.IsVisible = siteServices != null && siteServices.ServiceDesk;
-            _menuItemParking.IsVisible = siteServices != null && siteServices.ServiceParking;
-            // A new array is built on every refresh, so the reference check in the setter always
-            // raises a change. Entries keep the fixed order of _menuItems.
-            MenuItems = _menuItems
-                .Where(p => p.IsVisible)
-                .ToArray();
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                // An unknown site id hides all three booking entries rather than failing.
+                _menuItemRooms.IsVisible = siteServices != null && siteServices.ServiceRoom;
+                _menuItemDesks.IsVisible = siteServices != null && siteServices.ServiceDesk;
+                _menuItemParking.IsVisible = siteServices != null && siteServices.ServiceParking;
+                // A new array is built on every refresh, so the reference check in the setter
+                // always raises a change. Entries keep the fixed order of _menuItems.
+                MenuItems = _menuItems
+                    .Where(p => p.IsVisible)
+                    .ToArray();
+            });
         }
 
         protected override string GetViewNameForAnalytics()
