@@ -23,16 +23,20 @@ namespace DalnoZa.Views.User
             }
         }
 
+        private readonly DataTemplate parkingSpaceTemplate = new DataTemplate(typeof(ParkingSpaceItemCell));
+
+        private readonly DataTemplate parkingAreaTemplate = new DataTemplate(typeof(ParkingAreaItemCell));
+
         protected override DataTemplate OnSelectTemplate(object item, BindableObject container)
         {
             // Space is tested first, so an entry matching both types gets the space layout.
             if (item is ParkingSpaceItemViewModel)
             {
-                return new DataTemplate(typeof(ParkingSpaceItemCell));
+                return parkingSpaceTemplate;
             }
             else if (item is ParkingAreaItemViewModel)
             {
-                return new DataTemplate(typeof(ParkingAreaItemCell));
+                return parkingAreaTemplate;
             }
 
             return null;
