@@ -321,7 +321,7 @@ namespace DalnoZa.Views.User
             ImageUri = string.IsNullOrEmpty(room.ImageUrl) || !_portalId.HasValue ? null : string.Format(_configuration.RoomImageUriFormatString, _portalId.Value, room.ImageUrl);
             Capacity = room.Capacity.ToString("D");
             HasDisabledAccess = room.HasDisabledAccess;
-            ShowDisabledAccess = room.Area.Site.SiteDetail.SettingShowDisabledRooms;
+            ShowDisabledAccess = room.Area?.Site?.SiteDetail?.SettingShowDisabledRooms ?? false;
             HasVideoConference = room.HasVideoConference;
             HasProjector = room.HasProjector;
 
@@ -329,8 +329,11 @@ namespace DalnoZa.Views.User
             // and comparing the two gives the offset text, such as "+1 hour" when the site is an
             // hour behind the device.
             var now = System.DateTime.Today.AddHours(9);
-            var converted = _dateTimeConverter.ConvertSiteToLocal(_siteId.Value, now);
-            SiteTimezoneOffset = StringFormatter.GetLongSiteTimeZoneOffset(now, converted);
+            if (_siteId.HasValue)
+            {
+                var converted = _dateTimeConverter.ConvertSiteToLocal(_siteId.Value, now);
+                SiteTimezoneOffset = StringFormatter.GetLongSiteTimeZoneOffset(now, converted);
+            }
 
             // Resources are sorted by their type's display order, and ties are broken by display
             // text. A resource with no type sorts with order 0.
@@ -345,7 +348,7 @@ namespace DalnoZa.Views.User
                 .AsNoTracking()
                 .FirstOrDefault();
 
-            ServiceNowEnabled = siteDetail.Setting_ServiceNowEnabled;
+            ServiceNowEnabled = siteDetail?.Setting_ServiceNowEnabled ?? false;
         }
 
         /// <summary>
