@@ -55,6 +55,7 @@ namespace DalnoZa.Android.Data.Http
                     result.ResultType = BrowserResultType.UnknownError;
                     break;
                 case 2003:
+                    result.ResultType = BrowserResultType.Success;
                     result.Response = data?.GetStringExtra("com.oblatra.dalnoza.finalUrl");
                     break;
                 default:
