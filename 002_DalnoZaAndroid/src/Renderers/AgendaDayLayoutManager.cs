@@ -79,7 +79,7 @@ namespace DalnoZa.Android.Renderers
 				if (_verticalSize < nowFixedDiff + Height)
 					nowFixedDiff = _verticalSize - Height;
 
-				_verticalOffset = nowFixedDiff;
+				_verticalOffset = Math.Max(0, nowFixedDiff);
 			}
 			
 			// Compute visible views
