@@ -246,6 +246,8 @@ namespace DalnoZa.Android.Renderers
 
 		public void SurfaceDestroyed(ISurfaceHolder holder)
 		{
+			// SurfaceCreated starts the camera again when the surface comes back.
+			Stop();
 		}
 
 		async void OnCapture(object sender, CaptureEventArgs e)
@@ -296,6 +298,17 @@ namespace DalnoZa.Android.Renderers
 			}
 			// Cleared after completing, so a second callback cannot set the same task twice.
 			_takePhotoTaskCompletionSource = null;
+
+			try
+			{
+				// The platform stops the preview after a capture, so it is started again here.
+				_camera?.StartPreview();
+			}
+			catch (Exception ex)
+			{
+				var analyticsService = ServiceLocator.Current.Resolve<IAnalyticsService>();
+				analyticsService.TrackError(ex);
+			}
 		}
 
 		void MirrorImage(string fullPath)
