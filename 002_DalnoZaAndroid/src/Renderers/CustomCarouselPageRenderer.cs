@@ -29,8 +29,8 @@ namespace DalnoZa.Android.Renderers
 		private void UpdateIsSwipeEnabled()
 		{
 			var isSwipeEnabled = Element.GetIsSwipeEnabled();
-			// Swiping is always turned off here whatever the element's setting.
-			this.SetEnableGesture(false);
+			// Swiping follows the element's setting.
+			this.SetEnableGesture(isSwipeEnabled);
 		}
 	}
 }
