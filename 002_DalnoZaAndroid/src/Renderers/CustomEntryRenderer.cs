@@ -50,7 +50,7 @@ namespace DalnoZa.Android.Renderers
 			// Workaround for https://github.com/xamarin/Xamarin.Forms/issues/8952
 			if (_element.UnderlineColour != Color.Default)
 			{
-				EditText.SetBackgroundColor(_element.UnderlineColour.ToAndroid());
+				EditText.Background?.Mutate()?.SetColorFilter(_element.UnderlineColour.ToAndroid(), global::Android.Graphics.PorterDuff.Mode.SrcAtop);
 			}
 
 			// Workaround for https://github.com/xamarin/Xamarin.Forms/issues/9260

@@ -42,6 +42,8 @@ namespace Android.Graphics.Drawables
 		public void InvalidateSelf ()
 		{
 		}
+
+		public Drawable Mutate () => this;
 	}
 
 	[Register ("android/graphics/drawable/ColorDrawable", DoNotGenerateAcw = true)]
