@@ -42,6 +42,16 @@ namespace DalnoZa.Android.Renderers
             }
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _element != null)
+            {
+                _element.SizeChanged -= OnElementSizeChanged;
+            }
+
+            base.Dispose(disposing);
+        }
+
         /// <summary>
         /// Builds a new background on every size change of the element.
         /// </summary>
