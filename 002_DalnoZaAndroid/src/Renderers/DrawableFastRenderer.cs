@@ -173,7 +173,9 @@ namespace DalnoZa.Android.Renderers
 
         private void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == DrawableView.ColorProperty.PropertyName)
+            if (e.PropertyName == DrawableView.ColorProperty.PropertyName
+                || e.PropertyName == DrawableView.StartColorProperty.PropertyName
+                || e.PropertyName == DrawableView.EndColorProperty.PropertyName)
             {
                 UpdateColor();
             }
