@@ -185,9 +185,9 @@ namespace DalnoZa.Android.Renderers
 
             // Inclusive range of days from minimum to maximum, minus disabled weekdays. For a
             // Monday to Sunday range with Saturday and Sunday disabled this gives five dates. If
-            // the maximum is before the minimum the count is zero or negative; a negative count
-            // makes Enumerable.Range throw.
-            var possibleDates = Enumerable.Range(0, (int) endDate.Subtract(startDate).TotalDays + 1)
+            // the maximum is before the minimum the count is held at zero and no enabled dates are
+            // listed.
+            var possibleDates = Enumerable.Range(0, Math.Max(0, (int) endDate.Subtract(startDate).TotalDays + 1))
                                           .Select(i => startDate.AddDays(i))
                                           .Where(d => !disabled.Contains(d.DayOfWeek))
                                           .ToArray();
