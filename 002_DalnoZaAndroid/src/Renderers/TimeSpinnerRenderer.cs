@@ -247,6 +247,7 @@ namespace DalnoZa.Android.Renderers
 
 			_minutes = values.ToArray();
 
+			_minutesPicker.SetDisplayedValues(null);
 			_minutesPicker.MinValue = 0;
 			_minutesPicker.MaxValue = _minutes.Length - 1;
 			_minutesPicker.SetDisplayedValues(_minutes.Select(h => h.Item1).ToArray());
