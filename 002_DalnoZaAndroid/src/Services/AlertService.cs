@@ -86,22 +86,26 @@ namespace DalnoZa.Android.Services
         /// </summary>
         private async void OnCancel(object sender, EventArgs e)
         {
+            var tcs = _taskCompletionSource;
+            _taskCompletionSource = null;
             Cleanup();
 
             // We have to give android enough time to call onstop 
             await Task.Delay(300);
 
-            _taskCompletionSource?.SetResult(false);
+            tcs?.TrySetResult(false);
         }
 
         private async void OnOk(object sender, EventArgs e)
         {
+            var tcs = _taskCompletionSource;
+            _taskCompletionSource = null;
             Cleanup();
 
             // We have to give android enough time to call onstop 
             await Task.Delay(300);
 
-            _taskCompletionSource?.SetResult(true);
+            tcs?.TrySetResult(true);
         }
 
         private void Cleanup()
