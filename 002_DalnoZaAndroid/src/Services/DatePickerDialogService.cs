@@ -127,8 +127,8 @@ namespace DalnoZa.Android.Services
         }
 
         /// <summary>
-        /// Cleanup unhooks DismissEvent before hiding, so OnCancel does not fire a second time and
-        /// call SetResult on a completed task.
+        /// Cleanup unhooks DismissEvent before dismissing, so OnCancel does not fire a second time
+        /// and call SetResult on a completed task.
         /// </summary>
         private void OnCancel(object sender, EventArgs e)
         {
@@ -152,7 +152,7 @@ namespace DalnoZa.Android.Services
                 return;
 
             _dialog.DismissEvent -= OnCancel;
-            _dialog.Hide();
+            _dialog.Dismiss();
             _dialog.Dispose();
             _dialog = null;
         }
