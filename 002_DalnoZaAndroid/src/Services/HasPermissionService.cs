@@ -59,8 +59,21 @@ namespace DalnoZa.Android.Services
 
         public void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults)
         {
-            if (requestCode != RequestCode || permissions == null || permissions.Length == 0 || grantResults == null || grantResults.Length == 0)
+            if (requestCode != RequestCode)
             {
+                return;
+            }
+
+            if (permissions == null || permissions.Length == 0 || grantResults == null || grantResults.Length == 0)
+            {
+                // An interrupted request delivers empty results; treat the pending camera request as denied.
+                lock (_requests)
+                {
+                    if (_requests.Remove(Manifest.Permission.Camera, out var pending))
+                    {
+                        pending.TrySetResult(false);
+                    }
+                }
                 return;
             }
 
