@@ -116,7 +116,7 @@ namespace DalnoZa.Android.Services
                     return;
 
                 _dialog.DismissEvent -= OnCancel;
-                _dialog.Hide();
+                _dialog.Dismiss();
                 _dialog.Dispose();
                 _dialog = null;
             }
