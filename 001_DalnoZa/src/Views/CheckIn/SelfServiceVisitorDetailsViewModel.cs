@@ -915,7 +915,7 @@ namespace DalnoZa.Views.CheckIn
 
         /// <summary>
         /// Shows the stored locations plus a trailing "None" entry with Id 0. Picking "None" stores
-        /// ID 0 and clears the display to null.
+        /// ID 0 and resets the display to the title.
         /// </summary>
         private async Task OnVisitorLocation()
         {
@@ -961,10 +961,9 @@ namespace DalnoZa.Views.CheckIn
                 if (sel != null)
                 {
                     this.VisitorLocationID = sel.Id;
-                    // After "None", the display is null and no longer equals the title, so
-                    // IsDefaultVisitorLocation turns false and the mandatory location check passes
-                    // with ID 0.
-                    this.VisitorLocationDisplay = sel.Name == Strings.None_List ? null : sel.Name;
+                    // After "None", the display is back at the title, so nothing counts as
+                    // chosen and a mandatory location is still asked for.
+                    this.VisitorLocationDisplay = sel.Name == Strings.None_List ? this.VisitorLocationTitle : sel.Name;
                 }
             }
             catch (Exception ex)
