@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using DalnoZa.Android;
 using DalnoZa.Data.Http;
@@ -142,6 +143,31 @@ namespace DalnoZa.Tests.Floor
                 screen.FaultItems[0].IsSelected = true;
                 screen.ReportFaultCommand.Execute(null);
                 await Device.Until(() => !screen.ShowFaultReport);
+            });
+        }
+
+        /// <summary>
+        /// The room is closed from yesterday through today: on the period's last day the screen
+        /// shows it unavailable.
+        /// </summary>
+        [Fact]
+        public void RoomClosedThroughTodayShowsUnavailable()
+        {
+            Device.Run(_server, async activity =>
+            {
+                var screen = await ScreenTests.SignedIn(activity);
+                using (var db = new DaldeVik())
+                {
+                    db.UnavailabilityItems.Add(new Unavailability
+                    {
+                        Id = 1001, SiteId = db.Sites.First().Id, EntityId = 101, ServiceType = ServiceType.Room,
+                        From_DateOnly = DateTime.Today.AddDays(-1), To_DateOnly = DateTime.Today, Description = "Repainting",
+                    });
+                    db.SaveChanges();
+                }
+                Device.OffAndOn(activity);
+                await Device.Until(() => screen.ShowUnavailable);
+                Assert.False(screen.ShowBookingInfo);
             });
         }
     }
