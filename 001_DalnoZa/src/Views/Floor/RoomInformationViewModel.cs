@@ -116,7 +116,8 @@ namespace DalnoZa.Views.Floor
                     ? context.UnavailabilityItemsNfcUsers.Any(u => u.EntityId == _roomId && u.ServiceType == Data.Sql.ServiceType.Room && u.From_DateOnly <= today && u.To_DateOnly >= today)
                     : context.UnavailabilityItems.Any(u => u.EntityId == _roomId && u.ServiceType == Data.Sql.ServiceType.Room && u.From_DateOnly <= today && u.To_DateOnly >= today);
 
-                var day = context.ServiceInfos.AsNoTracking().FirstOrDefault(s => s.SiteId == room.Area.SiteId && s.ServiceType == Data.Sql.ServiceType.Room)?.ToServiceInfoDay(today.DayOfWeek);
+                var siteId = room.Area?.SiteId;
+                var day = context.ServiceInfos.AsNoTracking().FirstOrDefault(s => s.SiteId == siteId && s.ServiceType == Data.Sql.ServiceType.Room)?.ToServiceInfoDay(today.DayOfWeek);
                 if (day != null)
                 {
                     ServiceStartTime = day.Start;
