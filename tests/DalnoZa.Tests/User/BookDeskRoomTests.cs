@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using DalnoZa.Data.Sql;
+using DalnoZa.Resources;
 using DalnoZa.Services;
 using DalnoZa.Tests.Start;
 using DalnoZa.Utilities;
@@ -94,6 +95,25 @@ namespace DalnoZa.Tests.User
 
             // A time filter keeps only the desks free for all of it.
             Assert.Equal(new[] { "Desk G.02" }, await Filtered(f => (f.StartTime, f.EndTime) = (TimeSpan.FromHours(10), TimeSpan.FromHours(11))));
+        });
+
+        [Fact]
+        public void FloorPlanSearchTappedTwiceSearchesOnceAndOpensItsResultsOnce() => Device.Run(_server, async activity =>
+        {
+            await Device.SignIn("anna.berg", "Dalnoza-1");
+            var selector = await SignedInTests.FromMenu<BookDeskSelectorViewModel, BookDeskSelectorView>();
+            await Device.Until(() => selector.CurrentSiteDisplay != null);
+            selector.FloorplanSearchCommand.Execute(null);
+            var search = (FloorplanSearchViewModel)(await Device.Shown<FloorplanSearchView>()).BindingContext;
+            search.SearchText = "Desk G";
+
+            // The search button is greyed out while its search runs, so the second tap of a double tap does nothing.
+            Device.Tap(b => b.Text == Strings.Search_SearchButton);
+            Assert.False(Device.Elements(Device.InView).OfType<Button>().Single(b => b.Text == Strings.Search_SearchButton).IsEnabled);
+            Device.Tap(b => b.Text == Strings.Search_SearchButton);
+            var results = await Device.Shown<FloorplanSearchResultsView>();
+            await Device.Until(() => !search.IsSearching);
+            Assert.Single(results.Navigation.NavigationStack.OfType<FloorplanSearchResultsView>());
         });
 
         [Fact]
