@@ -1,6 +1,8 @@
+using System.IO;
 using System.Linq;
 using DalnoZa.Data.Sql;
 using DalnoZa.Tests.Core;
+using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Metadata;
@@ -34,6 +36,26 @@ namespace DalnoZa.Tests.Data
                 var snapshotModel = db.GetService<IModelRuntimeInitializer>().Initialize(snapshot, designTime: true);
                 var model = db.GetService<IDesignTimeModel>().Model;
                 Assert.False(db.GetService<IMigrationsModelDiffer>().HasDifferences(snapshotModel.GetRelationalModel(), model.GetRelationalModel()));
+            }
+        }
+
+        [Fact]
+        public void AnUpgradeKeepsASiteWithoutASiteGroup()
+        {
+            // A database of the version before the site tables were rebuilt, holding a site that
+            // belongs to no site group, as a screen device stores it.
+            SqliteConnection.ClearAllPools();
+            File.Delete(DaldeVik.DatabasePath);
+            using (var db = new DaldeVik())
+            {
+                db.GetService<IMigrator>().Migrate("20190927111244_AddFloorOccupancyFlag");
+                db.Database.ExecuteSqlRaw("INSERT INTO Sites (Id, Name, SiteGroupId, ServiceRoom, ServiceDesk, ServiceParking, SyncDetails) VALUES ({0}, {1}, NULL, 1, 0, 0, 0)", 3, "Riverside");
+            }
+
+            using (var db = new DaldeVik())
+            {
+                db.Database.Migrate();
+                Assert.Equal("Riverside", db.Sites.Single(s => s.Id == 3).Name);
             }
         }
 
