@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
@@ -210,8 +211,8 @@ namespace DalnoZa.Views.User
             _excludeDesks = initObj.ExcludeDesks;
             _excludeRooms = initObj.ExcludeRooms;
             // The date is stored as text, e.g. 5 March 2024 becomes "05 Mar 2024". The month
-            // abbreviation follows the current culture.
-            _searchDate = initObj.SearchDate.ToString("dd MMM yyyy");
+            // abbreviation is the invariant culture's, which the service reads.
+            _searchDate = initObj.SearchDate.ToString("dd MMM yyyy", CultureInfo.InvariantCulture);
             
             // Only ExcludeDesks picks the title. ExcludeRooms does not change it.
             SearchTitle = !_excludeDesks
