@@ -171,7 +171,7 @@ namespace DalnoZa.Views.User
                 ? null
                 : string.Format(_configuration.DeskImageUriFormatString, _portalId.Value, desk.ImageUrl);
             HasDisabledAccess = desk.HasDisabledAccess;
-            ShowDisabledAccess = desk.Area.Site.SiteDetail.SettingShowDisabledDesks;
+            ShowDisabledAccess = desk.Area?.Site?.SiteDetail?.SettingShowDisabledDesks ?? false;
             HasPC = desk.HasPC;
             HasNetwork = desk.HasNetwork;
             IsPermenant = desk.IsPermanent;
@@ -179,14 +179,17 @@ namespace DalnoZa.Views.User
             // The assignment list is shown only when the site enables desk assignments and the
             // desk is marked permanent. GetAssignments reads this flag and does nothing while it
             // is false.
-            ShowAssignments = desk.Area.Site?.SiteDetail.Setting_DeskAssignmentEnabled == true && IsPermenant;     
+            ShowAssignments = desk.Area?.Site?.SiteDetail?.Setting_DeskAssignmentEnabled == true && IsPermenant;     
 
             // Takes 09:00 today as a site-local reference time. Converting it to device-local time
             // gives the gap between the site zone and the device zone, which is then formatted for
             // display.
             var minDate = DateTime.Today.AddHours(9);
-            var convertedDate = _dateTimeConverter.ConvertSiteToLocal(_siteId.Value, minDate);
-            SiteTimezoneOffset = StringFormatter.GetLongSiteTimeZoneOffset(minDate, convertedDate);
+            if (_siteId.HasValue)
+            {
+                var convertedDate = _dateTimeConverter.ConvertSiteToLocal(_siteId.Value, minDate);
+                SiteTimezoneOffset = StringFormatter.GetLongSiteTimeZoneOffset(minDate, convertedDate);
+            }
 
             // Resources are sorted by their type's display order, then by display text. A resource
             // with no type sorts with order 0.
@@ -200,7 +203,7 @@ namespace DalnoZa.Views.User
             var siteDetail = context.SiteDetails.Where(d => d.Id == _siteId)
                 .AsNoTracking()
                 .FirstOrDefault();
-            ServiceNowEnabled = siteDetail.Setting_ServiceNowEnabled;
+            ServiceNowEnabled = siteDetail?.Setting_ServiceNowEnabled ?? false;
         }
 
         /// <summary>
