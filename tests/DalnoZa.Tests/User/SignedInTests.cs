@@ -124,5 +124,21 @@ namespace DalnoZa.Tests.User
             Assert.True(mine.ShowExceptionsNote);
             Assert.Equal(2, alerts.Count);
         });
+
+        [Fact]
+        public void DeskAssignedWithoutAnEndOffersNoFurtherAssignment() => Device.Run(_server, async activity =>
+        {
+            await Device.SignIn("anna.berg", "Dalnoza-1");
+
+            // Desk G.02 is Ben's from January on, with no end, so no assignment can follow it.
+            var selector = await FromMenu<BookDeskSelectorViewModel, BookDeskSelectorView>();
+            selector.SelectedDate = DateTime.Today.AddDays(1);
+            await Device.Until(() => selector.DesksFiltered.Any(d => d.Name == "Desk G.02"));
+            selector.DeskInformationTappedCommand.Execute(selector.DesksFiltered.Single(d => d.Name == "Desk G.02"));
+            var page = await Device.Shown<DeskInformationView>();
+            var information = (DeskInformationViewModel)page.BindingContext;
+            await Device.Until(() => information.AllAssignments?.Any() == true);
+            Assert.False(Device.Elements(page).OfType<Button>().Single(b => b.Text == "+").IsVisible);
+        });
     }
 }
