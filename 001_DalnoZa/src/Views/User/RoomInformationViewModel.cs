@@ -391,6 +391,9 @@ namespace DalnoZa.Views.User
             ServiceItemSaturday     = viewModels[5];
             ServiceItemSunday       = viewModels[6];
 
+            // With no service info row there are no notice messages.
+            if (serviceInfo == null) return;
+
             MinimumNoticeMessage = StringFormatter.GetMinimumNoticeMessage(serviceInfo);
             MaximumNoticeMessage = StringFormatter.GetMaximumNoticeMessage(serviceInfo);
             CustomMaximumNoticeMessage = StringFormatter.GetCustomMaximumNoticeMessage(serviceInfo);
