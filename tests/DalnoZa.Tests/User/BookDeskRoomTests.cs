@@ -104,13 +104,15 @@ namespace DalnoZa.Tests.User
             var selector = await SignedInTests.FromMenu<BookDeskSelectorViewModel, BookDeskSelectorView>();
             await Device.Until(() => selector.CurrentSiteDisplay != null);
             selector.FloorplanSearchCommand.Execute(null);
-            var search = (FloorplanSearchViewModel)(await Device.Shown<FloorplanSearchView>()).BindingContext;
+            var page = await Device.Shown<FloorplanSearchView>();
+            var search = (FloorplanSearchViewModel)page.BindingContext;
             search.SearchText = "Desk G";
 
             // The search button is greyed out while its search runs, so the second tap of a double tap does nothing.
-            Device.Tap(b => b.Text == Strings.Search_SearchButton);
-            Assert.False(Device.Elements(Device.InView).OfType<Button>().Single(b => b.Text == Strings.Search_SearchButton).IsEnabled);
-            Device.Tap(b => b.Text == Strings.Search_SearchButton);
+            var button = Device.Elements(page).OfType<Button>().Single(b => b.Text == Strings.Search_SearchButton);
+            ((IButtonController)button).SendClicked();
+            Assert.False(button.IsEnabled);
+            ((IButtonController)button).SendClicked();
             var results = await Device.Shown<FloorplanSearchResultsView>();
             await Device.Until(() => !search.IsSearching);
             Assert.Single(results.Navigation.NavigationStack.OfType<FloorplanSearchResultsView>());
