@@ -22,7 +22,7 @@ namespace DalnoZa.Views.Shared.Snackbars
         private bool _showing;
 
         public int IntervalMs { get => _intervalMs; set { if (_intervalMs != value) { _intervalMs = value; OnPropertyChanged(); } } }
-        private int _intervalMs = 5000;
+        private int _intervalMs = SnackbarConstants.LongIntervalMs;
 
         public AutoResetCountdownSnackbar()
         {
@@ -79,7 +79,7 @@ namespace DalnoZa.Views.Shared.Snackbars
                     TranslationY = GetOffscreenTranslateY();
                     Opacity = 1;
 
-                    await this.TranslateYTo(0, 200, Easing.CubicOut);
+                    await this.TranslateYTo(0, SnackbarConstants.AnimateInDuration, Easing.CubicOut);
                 }
                 else
                 {
@@ -150,7 +150,7 @@ namespace DalnoZa.Views.Shared.Snackbars
                 {
                     double offset = GetOffscreenTranslateY();
 
-                    await this.TranslateYTo(offset, 150, Easing.CubicIn);
+                    await this.TranslateYTo(offset, SnackbarConstants.AnimateOutDuration, Easing.CubicIn);
 
                     // and reset to onscreen position, but keep it invisible.
                     Opacity = 0;

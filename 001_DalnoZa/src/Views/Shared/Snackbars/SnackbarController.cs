@@ -150,9 +150,9 @@ namespace DalnoZa.Views.Shared.Snackbars
             // complete.
             var tcs = new TaskCompletionSource<bool>();
             var message1 = Resources.Strings.NfcRegisterRejectedSnackbar1;
-            var snackbar1 = new SimpleMessageSnackbar { IntervalMs = 2500 };
+            var snackbar1 = new SimpleMessageSnackbar { IntervalMs = SnackbarConstants.ShortIntervalMs };
             var message2 = Resources.Strings.NfcRegisterRejectedSnackbar2;
-            var snackbar2 = new SimpleMessageSnackbar { IntervalMs = 2500 };
+            var snackbar2 = new SimpleMessageSnackbar { IntervalMs = SnackbarConstants.ShortIntervalMs };
 
             snackbar1.Initialize(message1, () =>
             {
@@ -178,9 +178,9 @@ namespace DalnoZa.Views.Shared.Snackbars
         {
             var tcs = new TaskCompletionSource<bool>();
             var message1 = string.Format(Resources.Strings.NfcSignInRejectedSnackbar1_FormatString, userName);
-            var snackbar1 = new SimpleMessageSnackbar { IntervalMs = 2500 };
+            var snackbar1 = new SimpleMessageSnackbar { IntervalMs = SnackbarConstants.ShortIntervalMs };
             var message2 = Resources.Strings.NfcSignInRejectedSnackbar2;
-            var snackbar2 = new SimpleMessageSnackbar { IntervalMs = 2500 };
+            var snackbar2 = new SimpleMessageSnackbar { IntervalMs = SnackbarConstants.ShortIntervalMs };
 
             snackbar1.Initialize(message1, () =>
             {
@@ -233,8 +233,8 @@ namespace DalnoZa.Views.Shared.Snackbars
         {
             var tcs = new TaskCompletionSource<bool>();
 
-            var snackbar1 = new SimpleMessageSnackbar { IntervalMs = 2500 };
-            var snackbar2 = new SimpleMessageSnackbar { IntervalMs = 2500 };
+            var snackbar1 = new SimpleMessageSnackbar { IntervalMs = SnackbarConstants.ShortIntervalMs };
+            var snackbar2 = new SimpleMessageSnackbar { IntervalMs = SnackbarConstants.ShortIntervalMs };
 
             snackbar1.Initialize(Resources.Strings.Screen_GeneralErrorSnackbar1, () =>
             {

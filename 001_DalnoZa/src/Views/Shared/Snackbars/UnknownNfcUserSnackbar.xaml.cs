@@ -63,7 +63,7 @@ namespace DalnoZa.Views.Shared.Snackbars
                 {
                     TranslationY = GetOffscreenTranslateY();
                     Opacity = 1;
-                    await this.TranslateYTo(0, 200, Easing.CubicOut);
+                    await this.TranslateYTo(0, SnackbarConstants.AnimateInDuration, Easing.CubicOut);
                 }
                 else
                 {
@@ -121,7 +121,7 @@ namespace DalnoZa.Views.Shared.Snackbars
                 if (animate)
                 {
                     var translateY = GetOffscreenTranslateY();
-                    await this.TranslateYTo(translateY, 150, Easing.CubicIn);
+                    await this.TranslateYTo(translateY, SnackbarConstants.AnimateOutDuration, Easing.CubicIn);
                     Opacity = 0;
                     // Resetting this matters for a non-animated Show, which sets only Opacity.
                     TranslationY = 0;
