@@ -125,7 +125,7 @@ namespace DalnoZa.Views.CheckIn
                 var template = LoadTestResource("DalnoZa.Resources.badge.html");
                 var success = await _printService.Print(template, Printer.PrintUrl);
                 var message = success ? Strings.PrinterDiscovery_TestSucceededMessage : Strings.PrinterDiscovery_TestFailedMessage;
-                MessageService.Send("ShowSnackbar", new ShowSnackbarPayload(0, message));
+                MessageService.Send("ShowSnackbar", new ShowSnackbarPayload(ShowSnackbarPayload.Generic, message));
             }
             finally
             {

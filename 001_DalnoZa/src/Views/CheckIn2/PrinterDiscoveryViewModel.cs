@@ -365,7 +365,7 @@ namespace DalnoZa.Views.CheckIn2
                 string message = wasSuccessful ? Strings.PrinterDiscovery_TestSucceededMessage : Strings.PrinterDiscovery_TestFailedMessage;
                 // The outcome is reported only as a snackbar. A false result from Print shows the
                 // failure message.
-                MessageService.Send("ShowSnackbar", new ShowSnackbarPayload(0, message));
+                MessageService.Send("ShowSnackbar", new ShowSnackbarPayload(ShowSnackbarPayload.Generic, message));
             }
             finally
             {
