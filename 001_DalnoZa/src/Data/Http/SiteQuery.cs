@@ -44,8 +44,8 @@ namespace DalnoZa.Data.Http
             // HttpQSCollection.
             var uri = GetUri("dalnoza2/site.ashx?" + query.ToString());
 
-            var rqm = new HttpRequestMessage(HttpMethod.Get, uri);
-            return rqm;
+            var request = new HttpRequestMessage(HttpMethod.Get, uri);
+            return request;
         }
 
         public class ResponseModel

@@ -23,8 +23,8 @@ namespace DalnoZa.Data.Http
 
             var uri = GetUri("dalnoza2/user.ashx?" + query.ToString());
 
-            var rqm = new HttpRequestMessage(HttpMethod.Get, uri);
-            return rqm;
+            var request = new HttpRequestMessage(HttpMethod.Get, uri);
+            return request;
         }
 
         protected override void OnResponseReady()

@@ -35,8 +35,8 @@ namespace DalnoZa.Data.Http
 
             var uri = GetUri($"dalnoza2/userSearch.ashx?{ query }");
 
-            var rqm = new HttpRequestMessage(HttpMethod.Get, uri);
-            return rqm;
+            var request = new HttpRequestMessage(HttpMethod.Get, uri);
+            return request;
         }
 
         public class ResponseModel
