@@ -192,10 +192,10 @@ namespace DalnoZa.Data.Http
                     bool changed =
                         RefreshAvailability() |
                         RefreshNfcUserBookingsIfLoggedIn();
-                    bool o = false;
-                    if (_showOccupancy) { o = RefreshOccupancy(); }
+                    bool occupancyChanged = false;
+                    if (_showOccupancy) { occupancyChanged = RefreshOccupancy(); }
                     // Listeners are told only when at least one source brought new data.
-                    if (changed || o) { _messageService.Send("FloorAvailabilityUpdated"); }
+                    if (changed || occupancyChanged) { _messageService.Send("FloorAvailabilityUpdated"); }
                 }
                 // A full sync can start even before an area is chosen.
                 SyncIfRequired();

@@ -835,11 +835,11 @@ namespace DalnoZa.Views.CheckIn
             // fails on the plus sign and the space.
             if (!string.IsNullOrEmpty(this.Mobile))
             {
-                bool b = this.Mobile.Length > 15;
-                bool flag = !this.Mobile.All(Char.IsDigit);
+                bool tooLong = this.Mobile.Length > 15;
+                bool notAllDigits = !this.Mobile.All(Char.IsDigit);
                 // This flag stays set after a failed attempt and is only recomputed here, so the
                 // warning keeps showing until the next OK press with a non-empty mobile.
-                this.ShowMobileValidation = (b || flag);
+                this.ShowMobileValidation = (tooLong || notAllDigits);
                 if (this.ShowMobileValidation)
                 {
                     this.InvalidSearchCount += 1;
