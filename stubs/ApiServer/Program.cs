@@ -1,5 +1,5 @@
 // Stand-in for the booking service that the app's HTTP commands and sync call
-// (001_DalnoZa/src/Data/Http, Data/Sync): a small ASP.NET Core server with in-memory state, seeded from
+// (DalnoZa/src/Data/Http, Data/Sync): a small ASP.NET Core server with in-memory state, seeded from
 // seed.json beside this file. It answers each endpoint the app calls, and only those, with answers
 // computed from the request and the state. It listens on http://localhost:5080 unless --urls (or
 // ASPNETCORE_URLS) names another address; tests start it in-process with ApiServerHost.Create.
