@@ -27,8 +27,7 @@ namespace DalnoZa.Data.Http
                 { "build", Build.ToString(CultureInfo.InvariantCulture) }
             };
             var uri = GetUri($"dalnoza2/deviceupdates.ashx?{collection}");
-            var request = new HttpRequestMessage(HttpMethod.Get, uri);
-            return request;
+            return new HttpRequestMessage(HttpMethod.Get, uri);
         }
 
         #region Models

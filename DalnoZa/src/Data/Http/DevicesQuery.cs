@@ -23,8 +23,7 @@ namespace DalnoZa.Data.Http
             // The query string is built from the collection above, so adding a key there adds it
             // to the request.
             var uri = GetUri($"dalnoza2/devices.ashx?{collection}");
-            var request = new HttpRequestMessage(HttpMethod.Get, uri);
-            return request;
+            return new HttpRequestMessage(HttpMethod.Get, uri);
         }
 
         #region Models

@@ -25,8 +25,7 @@ namespace DalnoZa.Data.Http
                 { "entityId", EntityId.ToString("D") }
             };
             var uri = GetUri($"dalnoza2/EntityAssignments.ashx?{collection}");
-            var request = new HttpRequestMessage(HttpMethod.Get, uri);
-            return request;
+            return new HttpRequestMessage(HttpMethod.Get, uri);
         }
 
         /// <summary>

@@ -31,8 +31,7 @@ namespace DalnoZa.Data.Http
                 { "entityId", EntityId.ToString("D") }
             };
             var uri = GetUri($"dalnoza2/EntityBookedFor.ashx?{collection}");
-            var request = new HttpRequestMessage(HttpMethod.Get, uri);
-            return request;
+            return new HttpRequestMessage(HttpMethod.Get, uri);
         }
 
         #region Models

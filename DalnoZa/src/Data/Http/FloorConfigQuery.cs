@@ -9,8 +9,7 @@ namespace DalnoZa.Data.Http
     {
         protected override HttpRequestMessage CreateRequestMessage()
         {
-            var request = new HttpRequestMessage(HttpMethod.Get, GetUri("dalnoza2/cbfloor/config.ashx"));
-            return request;
+            return new HttpRequestMessage(HttpMethod.Get, GetUri("dalnoza2/cbfloor/config.ashx"));
         }
 
         protected override void OnResponseReady()

@@ -44,8 +44,7 @@ namespace DalnoZa.Data.Http
             // HttpQSCollection.
             var uri = GetUri("dalnoza2/site.ashx?" + query.ToString());
 
-            var request = new HttpRequestMessage(HttpMethod.Get, uri);
-            return request;
+            return new HttpRequestMessage(HttpMethod.Get, uri);
         }
 
         public class ResponseModel

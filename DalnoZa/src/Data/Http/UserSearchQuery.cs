@@ -35,8 +35,7 @@ namespace DalnoZa.Data.Http
 
             var uri = GetUri($"dalnoza2/userSearch.ashx?{ query }");
 
-            var request = new HttpRequestMessage(HttpMethod.Get, uri);
-            return request;
+            return new HttpRequestMessage(HttpMethod.Get, uri);
         }
 
         public class ResponseModel

@@ -23,8 +23,7 @@ namespace DalnoZa.Data.Http
 
             var uri = GetUri("dalnoza2/visitor.ashx?" + query.ToString());
 
-            var request = new HttpRequestMessage(HttpMethod.Get, uri);
-            return request;
+            return new HttpRequestMessage(HttpMethod.Get, uri);
         }
 
         protected override void OnResponseReady()
