@@ -17,7 +17,7 @@ namespace DalnoZa.Views.Shared.Snackbars
         private bool _hiding = false;
         private bool _showing = false;
 
-        private int _interval = 5000;
+        private int _interval = SnackbarConstants.LongIntervalMs;
         public int IntervalMs
         {
             get
@@ -67,7 +67,7 @@ namespace DalnoZa.Views.Shared.Snackbars
                 {
                     TranslationY = GetOffscreenTranslateY();
                     Opacity = 1.0;
-                    await this.TranslateYTo(0, 200, Easing.CubicOut);
+                    await this.TranslateYTo(0, SnackbarConstants.AnimateInDuration, Easing.CubicOut);
                 }
                 else
                 {
@@ -131,7 +131,7 @@ namespace DalnoZa.Views.Shared.Snackbars
                 if (animate == true)
                 {
                     var offscreenTranslation = GetOffscreenTranslateY();
-                    await this.TranslateYTo(offscreenTranslation, 150, Easing.CubicIn);
+                    await this.TranslateYTo(offscreenTranslation, SnackbarConstants.AnimateOutDuration, Easing.CubicIn);
                     Opacity = 0.0;
                     // Reset so the next Show sets its own start offset; opacity is already zero,
                     // so the jump is not visible.
