@@ -48,7 +48,7 @@ namespace DalnoZa.Tests.User
         private static async Task Choose<TPage>(string name) where TPage : Page
         {
             var list = (await Device.Shown<ListSelectorView>()).FindByName<ListView>("ListView");
-            list.NotifyRowTapped(list.ItemsSource.Cast<object>().ToList().FindIndex(i => ((i as ListItemViewModel)?.Name ?? ((ListColorViewModel)i).Name) == name));
+            list.NotifyRowTapped(list.ItemsSource.Cast<object>().ToList().FindIndex(i => ((i as ListItemViewModel)?.Name ?? (i as ListColorViewModel)?.Name) == name));
             await Device.Shown<TPage>();
         }
 
@@ -116,6 +116,23 @@ namespace DalnoZa.Tests.User
             var results = await Device.Shown<FloorplanSearchResultsView>();
             await Device.Until(() => !search.IsSearching);
             Assert.Single(results.Navigation.NavigationStack.OfType<FloorplanSearchResultsView>());
+        });
+
+        [Fact]
+        public void RoomAtASiteWithNoRoomOpeningHoursShowsItsInformation() => Device.Run(_server, async activity =>
+        {
+            await SignIn();
+            var selector = await SignedInTests.FromMenu<BookRoomSelectorViewModel, BookRoomSelectorView>();
+            selector.SelectSiteCommand.Execute(null);
+            var sites = (SiteSelectorViewModel)(await Device.Shown<ListSelectorView>()).BindingContext;
+            await Device.Until(() => sites.Items.OfType<ListItemViewModel>().Any(i => i.Name == "Manchester"));
+            await Choose<BookRoomSelectorView>("Manchester");
+            await Device.Until(() => selector.RoomsFiltered?.Any(r => r.Name == "Pennine") == true);
+            selector.RoomInformationTappedCommand.Execute(selector.RoomsFiltered.Single(r => r.Name == "Pennine"));
+
+            var room = (RoomInformationViewModel)(await Device.Shown<RoomInformationView>()).BindingContext;
+            await Device.Until(() => room.IsReady);
+            Assert.Equal(("Pennine", "Manchester"), (room.Name, room.Site));
         });
 
         [Fact]
