@@ -110,12 +110,14 @@ namespace DalnoZa.Services
             }
 
             var nowUtc = DateTime.UtcNow;
+            // Read once: a pulse on the UI thread may clear the field while this callback runs.
+            var lastPulseUtc = _lastPulseUtc;
 
             // With no pulse since the last reset or clear, the idle clock is not running and
             // nothing fires.
-            if (_lastPulseUtc.HasValue)
+            if (lastPulseUtc.HasValue)
             {
-                if (_lastPulseUtc.Value.Add(_resetInterval) < nowUtc)
+                if (lastPulseUtc.Value.Add(_resetInterval) < nowUtc)
                 {
                     // Clearing the pulse before navigating means the reset fires once per idle
                     // period rather than on every tick.
@@ -133,9 +135,9 @@ namespace DalnoZa.Services
             }
 
             // The flag limits the warning to one per idle period until the next pulse or reset.
-            if (!_sentCountdownMessage && _lastPulseUtc.HasValue)
+            if (!_sentCountdownMessage && lastPulseUtc.HasValue)
             {
-                if (_lastPulseUtc.Value.Add(_warningInterval) < nowUtc)
+                if (lastPulseUtc.Value.Add(_warningInterval) < nowUtc)
                 {
                     _sentCountdownMessage = true;
                     var payload = new ShowSnackbarPayload(ShowSnackbarPayload.AutoResetCountdown, _warningIntervalSecs);
