@@ -298,7 +298,7 @@ namespace DalnoZa.Views.User
             times.SetBinding(VisualElement.IsVisibleProperty, nameof(BookDeskViewModel.showTimes));
 
             var startTimeLabel = new Label();
-            startTimeLabel.SetBinding(VisualElement.IsVisibleProperty, nameof(BookDeskViewModel.IsAmPmOption));
+            startTimeLabel.SetBinding(VisualElement.IsVisibleProperty, nameof(BookDeskViewModel.IsAllDayAvailabilty));
             startTimeLabel.SetBinding(Label.TextProperty, nameof(BookDeskViewModel.StartTimeDisplay));
 
             var amPmStartTimeLabel = new Label();
