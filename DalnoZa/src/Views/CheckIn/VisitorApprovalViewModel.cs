@@ -367,15 +367,14 @@ namespace DalnoZa.Views.CheckIn
         /// </summary>
         public async Task OnAccept()
         {
-            // Confirm runs whether the save succeeded or failed. On a failed save, the error alert
-            // and the confirmation dialog are both requested.
-            await CallActivitySave(Approval_ManualApproved, BookingVisitorID);
-            Confirm(Approval_ManualApproved);
+            // Confirm runs only when the save succeeded; a failed save shows only the error alert.
+            if (await CallActivitySave(Approval_ManualApproved, BookingVisitorID))
+                Confirm(Approval_ManualApproved);
         }
         public async Task OnReject()
         {
-            await CallActivitySave(Approval_ManualRejected, BookingVisitorID);
-            Confirm(Approval_ManualRejected);
+            if (await CallActivitySave(Approval_ManualRejected, BookingVisitorID))
+                Confirm(Approval_ManualRejected);
         }
 
         public class QuestionAnswerModel
@@ -389,7 +388,7 @@ namespace DalnoZa.Views.CheckIn
             public bool IsFlagged { get; set; }
         }
 
-        private async Task CallActivitySave(int ApprovalStatus, int BookingVisitorID)
+        private async Task<bool> CallActivitySave(int ApprovalStatus, int BookingVisitorID)
         {
             var command = ServiceLocator.Current.Resolve<CheckInAdminActivitySaveCommand>();
             command.Request = CreateRequest(ApprovalStatus, BookingVisitorID);
@@ -407,6 +406,7 @@ namespace DalnoZa.Views.CheckIn
                 MessageService.Send("AutoResetPulse", true);
                 ErrorAlert();
             }
+            return command.ResponseStatusCode == HttpStatusCode.OK;
         }
 
         private CheckInAdminActivitySaveCommand.RequestModel CreateRequest(int ApprovalStatus, int BookingVisitorId)
