@@ -128,5 +128,31 @@ namespace DalnoZa.Tests.Onboarding
                 await Device.Until(() => screen.EntityName == "Severn");
             });
         }
+
+        [Fact]
+        public void DeviceOpenedForProvisioningShowsItsFormAndNoSuccessPanel() => Device.Run(_server, async activity =>
+        {
+            await Device.SignIn("anna.berg", "Dalnoza-1");
+            var admin = await SignedInTests.FromMenu<DeviceAdminViewModel, DeviceAdminView>();
+            admin.SelectTypeCommand.Execute(DeviceEntityType.Floor);
+            var selector = (DeviceSelectorViewModel)(await Device.Shown<DeviceSelectorView>()).BindingContext;
+            await Device.Until(() => selector.Items?.OfType<DeviceItemViewModel>().Any() == true);
+            selector.ItemTappedCommand.Execute(new ItemTappedEventArgs(null, selector.Items.OfType<DeviceItemViewModel>().Single(d => d.Name == "First floor display"), 0));
+
+            var page = await Device.Shown<DeviceProvisioningView>();
+            var provisioning = (DeviceProvisioningViewModel)page.BindingContext;
+            // A button is on screen only when it and every layout around it are visible.
+            bool OnScreen(Button button)
+            {
+                for (Element element = button; element != page; element = element.Parent)
+                    if (!((VisualElement)element).IsVisible)
+                        return false;
+                return true;
+            }
+            var buttons = Device.Elements(page).OfType<Button>().ToList();
+            Assert.True(OnScreen(buttons.Single(b => b.Command == provisioning.ProvisionCommand)));
+            Assert.False(OnScreen(buttons.Single(b => b.Command == provisioning.CloseCommand)));
+            Assert.False(OnScreen(buttons.Single(b => b.Command == provisioning.ProvisionAfterDeprovisionCommand)));
+        });
     }
 }

@@ -296,6 +296,7 @@ namespace DalnoZa.Views.User
 
             SuccessLayout = new CustomScrollView
             {
+                IsVisible = false,
                 Content = new StackLayout
                 {
                     Children =
